@@ -1,0 +1,10 @@
+namespace Elmerex.Generator.AdcCommon.MapName
+{
+    /// <summary>
+    /// Resource name constants.
+    /// </summary>
+    public class ResourceName
+    {
+        public const string HwTriggRegValue = "HwTriggRegValue";
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+using Elmerex.Generator.AdcU2x.Common.Attribute;
+using Elmerex.Generator.AdcU2x.Common.Extension;
+using Elmerex.Generator.AdcU2x.Common.ModeQuery;
+using Elmerex.Generator.AdcU2x.Common.Validation;
+using Elmerex.Generator.AdcU2x.EcuC;
+using Elmerex.Generator.AdcU2x.Properties;
+using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
+using Elmerex.Generator.MCALConfGen.CrossCutting.Query;
+using System.Xml.XPath;
+using Elmerex.Generator.AdcU2x.Common;
+using Elmerex.Generator.AdcU2x.MapName;
+using Elmerex.Generator.AdcU2x.Common.Intermediate;
+using Elmerex.Generator.AdcU2x.Common.Constraint;
+using Elmerex.Generator.MCALConfGen.CrossCutting.Exceptions;
+using Elmerex.Generator.AdcU2x.EcucParameter;
+using Elmerex.Generator.AdcU2x.Common.Generation;
+using Elmerex.Generator.AdcU2x.Common.Extension.Model;
+using Elmerex.Generator.AdcU2x.Common.Extension.Intermediate;
+
+namespace Elmerex.Generator.AdcU2x.U2A16.Generation
+{
+    /// <summary>
+    /// Registers the configuration-file output stage for the U2A16 devices. Keep this Device list
+    /// the same as the other U2A16 stages, or the factory match for a device will differ between
+    /// stages.
+    /// </summary>
+    [ObjectFactory(Version = "1.0.0", AutoSarVersion = "4.3.1",
+    Device = "R7F702300EBBG, R7F702300AEBBC, R7F702300BEBBC, R7F702300EBBB, R7F702300AEBBB, R7F702300BEBBB, R7F702300EABA, R7F702300AFABA, R7F702300BFABA",
+    Variant = "U2x")]
+    public class AdcU2A16CfgFileGeneration : AdcU2xCfgFileGeneration
+    {
+        /// <summary>
+        /// All file content comes from AdcU2xCfgFileGeneration.
+        /// </summary>
+        public AdcU2A16CfgFileGeneration() : base() { }
+
+        /// <summary>
+        /// A shared instance, created once at type initialization.
+        /// </summary>
+        public static readonly AdcU2A16CfgFileGeneration Instance = new AdcU2A16CfgFileGeneration();
+    }
+}

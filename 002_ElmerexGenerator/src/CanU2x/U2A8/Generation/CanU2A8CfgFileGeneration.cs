@@ -1,0 +1,26 @@
+using System;
+using Elmerex.Generator.CanCommon.Common;
+using Elmerex.Generator.CanCommon.Common.CfgHandler;
+using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
+using Elmerex.Generator.CanCommon.Common.Handlers;
+using Elmerex.Generator.CanCommon.Common.Util;
+using Elmerex.Generator.CanU2x.Common.Generation;
+using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
+using Elmerex.Generator.MCALConfGen.Generation;
+using Elmerex.Generator.MCALConfGen.Util;
+
+namespace Elmerex.Generator.CanU2x.U2A8.Generation
+{
+    /// <summary>
+    /// The CanU2A8CfgFileGeneration class.
+    /// </summary>
+    [ObjectFactory(Device = "R7F702301EABG, R7F702301EBBA, R7F702301AFABG, R7F702301AEBBA, R7F702301BEBBA, R7F702301BFABG",
+                    Version = "1.0.0", AutoSarVersion = "4.3.1", Variant = "U2x")]
+    public class CanU2A8CfgFileGeneration : CanU2xCfgFileGeneration
+    {
+        /// <summary>
+        /// Static instance
+        /// </summary>
+        public static readonly CanU2A8CfgFileGeneration Instance = new CanU2A8CfgFileGeneration();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Elmerex.Generator.EthCommon.MapName
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class Generation
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Elmerex.Generator.EthCommon.MapName
+{
+    //Intermediate
+    public class Intermediate
+    {
+    }
+}

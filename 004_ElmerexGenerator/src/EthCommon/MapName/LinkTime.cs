@@ -1,0 +1,9 @@
+namespace Elmerex.Generator.EthCommon.MapName
+{
+    /// <summary>
+    /// Placeholder type with no members.
+    /// </summary>
+    public class LinkTime
+    {
+    }
+}

@@ -1,0 +1,8 @@
+namespace Elmerex.Generator.EthCommon.MapName
+{
+    //Validation 
+
+    public class Validation
+    {
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using Elmerex.Generator.EthU2x.Common.Generation;
+using Elmerex.Generator.EthU2x.Properties;
+using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
+using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
+using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
+using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
+using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
+
+namespace Elmerex.Generator.EthU2x.U2A6.Generation
+{
+    /// <summary>
+    /// The attribute selects this class for the U2A6 part numbers to write the pre-compile header
+    /// Eth_Cfg.h.
+    /// </summary>
+    [ObjectFactory(AutoSarVersion = "4.3.1",
+    Device = "R7F702302FABB, R7F702302FAFK, R7F702302FAFM", Variant = "U2x", Version = "1.0.0")]
+    public class EthU2A6CfgFileGeneration : EthU2xCfgFileGeneration
+    {
+        /// <summary>
+        /// Public property for accessing the singleton object.
+        /// </summary>
+        /// <returns> A reference to the singleton object.</returns>
+        new public static readonly EthU2A6CfgFileGeneration Instance = new EthU2A6CfgFileGeneration();
+
+        /// <summary>
+        /// Default constructor for initialization
+        /// </summary>
+        protected EthU2A6CfgFileGeneration() :
+        this(ObjectFactory.GetInstance<ILogger>(), ObjectFactory.GetInstance<IBasicConfiguration>(), ObjectFactory.GetInstance<IRuntimeConfiguration>(), ObjectFactory.GetInstance<IIntermediateData>())
+        {
+        }
+
+        /// <summary>
+        /// Constructor for initialization.
+        /// </summary>
+        /// <param name="logger">Object of type logger.</param>
+        /// <param name="BasicConfiguration">Object of type basicConfiguration.</param>
+        /// <param name="IntermediateData">Object of type IntermediateData.</param>
+        protected EthU2A6CfgFileGeneration(ILogger logger, IBasicConfiguration BasicConfiguration, IRuntimeConfiguration runtimeConfiguration,
+            IIntermediateData IntermediateData) :
+        base("Eth_Cfg.h", "./", logger, BasicConfiguration, runtimeConfiguration, IntermediateData)
+        {
+            // The "./" passed to the base constructor is replaced here by the configured include
+            // folder.
+            base.OutputDirectory = runtimeConfiguration.IncOutputDirectory;
+            // The header is labelled with the pre-compile comment text.
+            base.Description = Resources.PreCompileComment;
+        }
+    }
+}

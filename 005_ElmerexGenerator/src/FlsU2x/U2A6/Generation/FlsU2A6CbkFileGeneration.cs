@@ -1,0 +1,21 @@
+using Elmerex.Generator.FlsU2x.Common.Generation;
+using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
+
+namespace Elmerex.Generator.FlsU2x.U2A6.Generation
+{
+  /// <summary>
+  /// Callback file generation for this group; everything is inherited.
+  /// </summary>
+  [ObjectFactory(AutoSarVersion = "4.3.1", Version = "1.0.0", Variant = "U2x", Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM")]
+  public class FlsU2A6CbkFileGeneration : FlsU2xCbkFileGeneration
+  {
+    #region Singleton instance
+
+    /// <summary>
+    /// Single shared instance picked by the object factory.
+    /// </summary>
+    public static readonly FlsU2A6CbkFileGeneration Instance = new FlsU2A6CbkFileGeneration();
+
+    #endregion
+  }
+}

@@ -1,0 +1,21 @@
+using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
+
+namespace Elmerex.Generator.GptU2x.U2A16.Generation
+{
+    /// <summary>
+    /// This class output [PROJECT]_Gpt_PBCfg.c
+    /// file that contains post build configurations.
+    /// </summary>
+    [ObjectFactoryAttribute(
+        Device = "R7F702300EABA, R7F702300EBBB, R7F702300EBBG, R7F702300AEBBC, R7F702300AEBBB, R7F702300AFABA, R7F702300BEBBC, R7F702300BEBBB, R7F702300BFABA",
+        Variant = "U2x",
+        AutoSarVersion = "4.3.1",
+        Version = "1.0.0")]
+    public class GptU2A16PbCfgFileGeneration : GptU2x.Common.Generation.GptCommonPbCfgFileGeneration
+    {
+        /// <summary>
+        /// Instance field for ObjectFactory
+        /// </summary>
+        public static new readonly GptU2A16PbCfgFileGeneration Instance = new GptU2A16PbCfgFileGeneration();
+    }
+}

@@ -1,0 +1,40 @@
+#region Using Directives
+using Elmerex.Generator.McuCommon.Generation;
+using Elmerex.Generator.MCALConfGen.Business.Generation;
+using Elmerex.Generator.MCALConfGen.CrossCutting;
+using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
+using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
+using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
+using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
+using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
+using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
+#endregion Using Directives
+
+namespace Elmerex.Generator.McuU2x.Common.Generation
+{
+    /// <summary>
+    /// McuU2x Cbk File Generation class.
+    /// </summary>
+    public class McuU2xCbkFileGeneration : CommonCbkFileGeneration
+    {
+        /// <summary>
+        /// Initializes a new instance of the McuU2xCbkFileGeneration class.
+        /// </summary>
+        protected McuU2xCbkFileGeneration()
+            : this(ObjectFactory.GetInstance<ILogger>(),
+                  ObjectFactory.GetInstance<IBasicConfiguration>(),
+                  ObjectFactory.GetInstance<IRuntimeConfiguration>(),
+                  ObjectFactory.GetInstance<IIntermediateData>())
+        {
+        }
+
+        /// <summary>
+        /// Initializes a new instance of the McuU2xCbkFileGeneration class.
+        /// </summary>
+        protected McuU2xCbkFileGeneration(ILogger logger, IBasicConfiguration basicConfiguration
+                                , IRuntimeConfiguration runtimeConfiguration, IIntermediateData intermediateData)
+            : base(logger, basicConfiguration, runtimeConfiguration, intermediateData)
+        {
+        }
+    }
+}
