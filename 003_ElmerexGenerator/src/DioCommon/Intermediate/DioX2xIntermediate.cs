@@ -10,7 +10,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Business.Intermediate;
-using Elmerex.Generator.MCALConfGen.Business.Intermediate.Utils;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.DioCommon.Utils;
 using Elmerex.Generator.DioCommon.Properties;

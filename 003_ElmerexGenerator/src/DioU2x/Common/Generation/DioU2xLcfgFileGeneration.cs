@@ -4,7 +4,6 @@ using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.DioCommon.Generation;
-using Elmerex.Generator.MCALConfGen.Common;
 
 namespace Elmerex.Generator.DioU2x.Common.Generation
 {

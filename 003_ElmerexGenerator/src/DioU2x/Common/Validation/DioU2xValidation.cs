@@ -5,7 +5,6 @@ using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.DioCommon.Validation;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Common;
 
 namespace Elmerex.Generator.DioU2x.Common.Validation
 {

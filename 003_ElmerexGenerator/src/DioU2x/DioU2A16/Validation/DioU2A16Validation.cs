@@ -3,7 +3,6 @@ using Elmerex.Generator.DioU2x.Common.Validation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.UserInterface;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Validation;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;

@@ -1,0 +1,116 @@
+// Stand-in for the host generator: the file generation bases that write the items of a plug-in's
+// [ItemGeneration] methods, section by section, as plain C.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
+using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
+using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
+using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
+using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
+
+namespace Elmerex.Generator.MCALConfGen.Business.Generation
+{
+    [AttributeUsage(AttributeTargets.Method, Inherited = true)]
+    public class ItemGenerationAttribute : Attribute
+    {
+        /// <summary>The sections of a file, in the order they are written.</summary>
+        public enum SectionName
+        {
+            Section1, Section2, Section3, Section4, Section5, Section6, Section7, Section8, Section9,
+            Section10, Section11, Section12, Section13, Section14, Section15,
+        }
+
+        public SectionName Section { get; set; }
+        public float SectionOrder { get; set; }
+    }
+
+    /// <summary>A generated file: its name, folder and the items its [ItemGeneration] methods give.</summary>
+    public abstract class FileGeneration
+    {
+        protected FileGeneration(string fileName, string directory, ILogger logger, IBasicConfiguration basicConfiguration,
+            IRuntimeConfiguration runtimeConfiguration, IIntermediateData intermediateData)
+        {
+            FileName = fileName;
+            Directory = directory;
+            Logger = logger;
+            BasicConfiguration = basicConfiguration;
+            RuntimeConfiguration = runtimeConfiguration;
+            IntermediateData = intermediateData;
+        }
+
+        public string FileName { get; set; }
+        public string Directory { get; set; }
+        public string Description { get; set; }
+        public ILogger Logger { get; set; }
+        public IBasicConfiguration BasicConfiguration { get; set; }
+        public IRuntimeConfiguration RuntimeConfiguration { get; set; }
+        public IIntermediateData IntermediateData { get; set; }
+
+        protected virtual string Begin()
+        {
+            return string.Empty;
+        }
+
+        protected virtual string End()
+        {
+            return string.Empty;
+        }
+
+        /// <summary>Writes the file from the items, given in section order.</summary>
+        public string Write(IEnumerable<BaseGenerationItem> items)
+        {
+            StringBuilder text = new StringBuilder();
+            text.AppendLine("/* " + FileName + " */");
+            if (!string.IsNullOrEmpty(Description))
+            {
+                text.AppendLine("/* " + Description + " */");
+            }
+            text.Append(Begin());
+            foreach (BaseGenerationItem item in items.Where(i => i != null))
+            {
+                text.AppendLine(item.Render());
+            }
+            text.Append(End());
+            System.IO.Directory.CreateDirectory(Directory);
+            string path = Path.Combine(Directory, FileName);
+            File.WriteAllText(path, text.ToString());
+            return path;
+        }
+    }
+
+    public abstract class HeaderFileGeneration : FileGeneration
+    {
+        protected HeaderFileGeneration(string fileName, string directory, ILogger logger, IBasicConfiguration basicConfiguration,
+            IRuntimeConfiguration runtimeConfiguration, IIntermediateData intermediateData)
+            : base(fileName, directory, logger, basicConfiguration, runtimeConfiguration, intermediateData)
+        {
+        }
+
+        private string Guard
+        {
+            get { return Path.GetFileName(FileName).ToUpperInvariant().Replace('.', '_'); }
+        }
+
+        protected override string Begin()
+        {
+            return "#ifndef " + Guard + Environment.NewLine + "#define " + Guard + Environment.NewLine;
+        }
+
+        protected override string End()
+        {
+            return "#endif /* " + Guard + " */" + Environment.NewLine;
+        }
+    }
+
+    public abstract class SourceFileGeneration : FileGeneration
+    {
+        protected SourceFileGeneration(string fileName, string directory, ILogger logger, IBasicConfiguration basicConfiguration,
+            IRuntimeConfiguration runtimeConfiguration, IIntermediateData intermediateData)
+            : base(fileName, directory, logger, basicConfiguration, runtimeConfiguration, intermediateData)
+        {
+        }
+    }
+}
