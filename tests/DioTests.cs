@@ -51,7 +51,7 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("/* ulPortGroupNum */ 26UL,", lcfg);
             Assert.Contains("/* usMask */ 0x1000U,", lcfg);
             Assert.Matches(new Regex(@"usMask \*/ 0x00F0U,\s+/\* ucOffset \*/ 0x04U,\s+/\* ucPortIndex \*/ 0x02U"), lcfg);
-            Assert.Matches(new Regex(@"GaaPweData\[32\] =\s+\{\s+0x00000000UL,\s+0x00000000UL,\s+0x00000008UL"), lcfg);
+            Assert.Matches(new Regex(@"GaaPweData\[\] =\s+\{\s+0x00000000UL,\s+0x00000000UL,\s+0x00000008UL"), lcfg);
         }
 
         [Theory]

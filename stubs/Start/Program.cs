@@ -46,7 +46,18 @@ namespace Elmerex.Generator.Start
             }
         }
 
+        private static readonly object OneRunAtATime = new object();
+
+        /// <summary>Runs one module for one device; the host's services are process-wide, so runs take turns.</summary>
         public static int Run(string[] args, TextWriter log)
+        {
+            lock (OneRunAtATime)
+            {
+                return RunOnce(args, log);
+            }
+        }
+
+        private static int RunOnce(string[] args, TextWriter log)
         {
             Dictionary<string, List<string>> options = new Dictionary<string, List<string>>();
             for (int i = 0; i + 1 < args.Length; i += 2)
@@ -168,6 +179,11 @@ namespace Elmerex.Generator.Start
                     .OrderBy(m => m.Attribute.Section).ThenBy(m => m.Attribute.SectionOrder))
                 {
                     items.AddRange(Items(method.Method.Invoke(generation, null)));
+                    NewLineAttribute newLine = (NewLineAttribute)Attribute.GetCustomAttribute(method.Method, typeof(NewLineAttribute), true);
+                    if (newLine != null)
+                    {
+                        items.Add(new BreakLineGenerationItem(newLine.Breakline));
+                    }
                 }
                 log.WriteLine("Generated {0}", generation.Write(items));
             }

@@ -21,10 +21,27 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
         {
             Section1, Section2, Section3, Section4, Section5, Section6, Section7, Section8, Section9,
             Section10, Section11, Section12, Section13, Section14, Section15,
+            SECTION_6 = Section6, SECTION_7 = Section7, SECTION_8 = Section8, SECTION_9 = Section9, SECTION_10 = Section10,
+            SECTION_11 = Section11, SECTION_12 = Section12, SECTION_13 = Section13, PbCfg = Section13,
+            Include, Includes, CodingRule, Private, VersionInformation, VersionCheck, VendorSpecific_Version, Details, ShariableExternalData, GlobalData, Prototype,
+            PublishInformation, PreCompileTime, Map, Pragma, PwmGlobalData, GlobalDataDefinition, FunctionPrototype, CodingRuleViolationSpecific,
+            BEFORE_INCLUDE, DEFINE, COMMON_PARA, PUBLIC_PARA, GLOBAL_DATA_TYPE, GLOBAL_DATA_PROTOTYPE, SECT,
         }
 
         public SectionName Section { get; set; }
         public float SectionOrder { get; set; }
+    }
+
+    /// <summary>Blank lines written after the item's text.</summary>
+    [AttributeUsage(AttributeTargets.Method, Inherited = true)]
+    public class NewLineAttribute : Attribute
+    {
+        public NewLineAttribute(int breakline)
+        {
+            Breakline = breakline;
+        }
+
+        public int Breakline { get; private set; }
     }
 
     /// <summary>A generated file: its name, folder and the items its [ItemGeneration] methods give.</summary>
@@ -43,11 +60,30 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
 
         public string FileName { get; set; }
         public string Directory { get; set; }
+        public string OutputDirectory { get { return Directory; } set { Directory = value; } }
         public string Description { get; set; }
         public ILogger Logger { get; set; }
         public IBasicConfiguration BasicConfiguration { get; set; }
         public IRuntimeConfiguration RuntimeConfiguration { get; set; }
         public IIntermediateData IntermediateData { get; set; }
+
+        /// <summary>The global data types; none unless a plug-in overrides it with its own [ItemGeneration].</summary>
+        protected virtual BaseGenerationItem[] GenGLOBAL_DATA_TYPE()
+        {
+            return new BaseGenerationItem[0];
+        }
+
+        /// <summary>The global data; none unless a plug-in overrides it with its own [ItemGeneration].</summary>
+        protected virtual BaseGenerationItem[] GenGLOBAL_DATA()
+        {
+            return new BaseGenerationItem[0];
+        }
+
+        /// <summary>The version check; none unless a plug-in overrides it with its own [ItemGeneration].</summary>
+        protected virtual BaseGenerationItem[] GenVERSION_CHECK()
+        {
+            return new BaseGenerationItem[0];
+        }
 
         protected virtual string Begin()
         {
@@ -89,6 +125,8 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
         {
         }
 
+
+
         private string Guard
         {
             get { return Path.GetFileName(FileName).ToUpperInvariant().Replace('.', '_'); }
@@ -112,5 +150,6 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             : base(fileName, directory, logger, basicConfiguration, runtimeConfiguration, intermediateData)
         {
         }
+
     }
 }

@@ -63,6 +63,12 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
 
     public class DefineGenerationItem : BaseGenerationItem
     {
+        public DefineGenerationItem(string comment, string indent, Dictionary<string, string> qacMessage, string defineText, string value,
+            int tabCount, bool appendNewLine, bool isAppendSemiColon, AppendType appendType = AppendType.None)
+            : this(comment, string.Empty, qacMessage, defineText, value, tabCount)
+        {
+        }
+
         public DefineGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string value,
             int instance = 0, bool multiInstance = true)
         {
@@ -85,6 +91,74 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         }
     }
 
+    /// <summary>Blank lines.</summary>
+    public class BreakLineGenerationItem : BaseGenerationItem
+    {
+        public BreakLineGenerationItem(int lines = 1)
+        {
+            Lines = lines;
+        }
+
+        public int Lines { get; set; }
+
+        public override string Render()
+        {
+            return string.Concat(Enumerable.Repeat(Environment.NewLine, Math.Max(Lines - 1, 0)));
+        }
+    }
+
+    /// <summary>A variable declaration: type, name, and an initial value when given.</summary>
+    public class VariableGenerationItem : BaseGenerationItem
+    {
+        public VariableGenerationItem(string comment, string indent, Dictionary<string, string> qacMessage, string typeName, string variableName,
+            string value, bool appendNewLine, bool isAppendSemiColon, AppendType appendType)
+        {
+            Comment = comment;
+            Indent = indent ?? string.Empty;
+            Qac = qacMessage;
+            TypeName = typeName;
+            VariableName = variableName;
+            Value = value;
+        }
+
+        public new string Comment { get; set; }
+        public string Indent { get; set; }
+        public string TypeName { get; set; }
+        public string VariableName { get; set; }
+        public string Value { get; set; }
+
+        public override string Render()
+        {
+            string init = string.IsNullOrEmpty(Value) ? string.Empty : " = " + Value;
+            return BaseGenerationItem.Comment(Comment) + QacComment() + Indent + TypeName + " " + VariableName + init + ";";
+        }
+    }
+
+    /// <summary>One member (element) of a structure or array: its value, with its name as a comment.</summary>
+    public class StructMemberGenerationItem : BaseGenerationItem
+    {
+        public StructMemberGenerationItem(string name, string indent, Dictionary<string, string> qac, string value,
+            bool isAppendComma = true, AppendType appendType = AppendType.Instance)
+        {
+            Name = name;
+            Indent = indent ?? string.Empty;
+            Qac = qac;
+            Value = value;
+            IsAppendComma = isAppendComma;
+        }
+
+        public string Name { get; set; }
+        public string Indent { get; set; }
+        public string Value { get; set; }
+        public bool IsAppendComma { get; set; }
+
+        public override string Render()
+        {
+            string name = string.IsNullOrEmpty(Name) ? string.Empty : "/* " + Name + " */ ";
+            return QacComment() + Indent + "  " + name + Value + (IsAppendComma ? "," : string.Empty);
+        }
+    }
+
     /// <summary>
     /// An array of structures (or of values) from an intermediate item: the item's value is the
     /// element type, each child an element, each child's children the element's members.
@@ -96,18 +170,67 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         public Dictionary<string, Dictionary<string, string>> qacMapping;
         public Dictionary<string, List<string>> memorySectionMapping;
         public string includeMemMap;
+        /// <summary>The memory class of the array; CONFIG_DATA when empty.</summary>
+        public string memClass;
+
+        public StructGenerationItem()
+        {
+        }
 
         public StructGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string type,
-            int size, bool isPointer, AppendType appendType)
+            int size, bool isPointer)
+            : this(preComment, postComment, qac, name, type, size, isPointer, AppendType.None)
         {
-            Qac = qac;
         }
+
+        public StructGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string type)
+            : this(preComment, postComment, qac, name, type, 0, false, AppendType.None)
+        {
+        }
+
+        public StructGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string type,
+            int size, bool isSTRUCTWithLEVEL4, AppendType layout)
+        {
+            PreComment = preComment;
+            Qac = qac;
+            Name = name;
+            Type = type;
+        }
+
+        public string PreComment { get; set; }
+        public string Name { get; set; }
+        public string Type { get; set; }
+        public List<BaseGenerationItem> Children { get; } = new List<BaseGenerationItem>();
 
         private string Text { get; set; }
 
+        public void AddChild(BaseGenerationItem child)
+        {
+            Children.Add(child);
+        }
+
+        /// <summary>The array given by GenStructure, else "type name = { children };".</summary>
         public override string Render()
         {
-            return Text;
+            if (Text != null)
+            {
+                return Text;
+            }
+            StringBuilder text = new StringBuilder();
+            text.Append(Comment(PreComment));
+            text.Append(QacComment());
+            text.AppendLine(Type + " " + Name + " =");
+            text.AppendLine("{");
+            foreach (BaseGenerationItem child in Children.Where(c => c != null))
+            {
+                string line = child.Render();
+                if (line.Length > 0)
+                {
+                    text.AppendLine(line);
+                }
+            }
+            text.Append("};");
+            return text.ToString();
         }
 
         private string Section(string name, string startOrStop)
@@ -150,7 +273,7 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         }
 
         /// <summary>Renders the array named name with the qualifier; the items returned are the ones to write.</summary>
-        public List<BaseGenerationItem> GenStructure(string name, string qualifier, string comment, string postComment, bool isArray)
+        public List<BaseGenerationItem> GenStructure(string name, string qualifier, string comment, string QualifierName = "", bool skipArraySize = false)
         {
             StringBuilder text = new StringBuilder();
             text.Append(Comment(comment));
@@ -163,7 +286,7 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
             string module = basicConfig == null ? string.Empty : basicConfig.ModuleName.ToUpperInvariant() + "_";
             string type = data == null ? "void" : data.Value;
             int count = data == null ? 0 : data.Childs.Count;
-            text.AppendLine(string.Format("{0}({1}, {2}CONFIG_DATA) {3}{4} =", qualifier, type, module, name, isArray ? "[" + count + "]" : string.Empty));
+            text.AppendLine(string.Format("{0}({1}, {2}{3}) {4}{5} =", qualifier, type, module, string.IsNullOrEmpty(memClass) ? "CONFIG_DATA" : memClass, name, skipArraySize ? "[]" : "[" + count + "]"));
             text.AppendLine("{");
             if (data != null)
             {
@@ -182,8 +305,37 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
 
 namespace Elmerex.Generator.MCALConfGen.CrossCutting.Util
 {
+    /// <summary>Numbers named for reading; modules may derive their own constants from it.</summary>
+    public class Constant
+    {
+        public const int INT_ZERO = 0;
+        public const int INT_ONE = 1;
+        public const int INT_TWO = 2;
+        public const int INT_FIVE = 5;
+        public const int INDEX_NUM_1 = 1;
+        public const int INDEX_NUM_2 = 2;
+    }
+
     public static class StringUtils
     {
+        /// <summary>The part after the last separator (the whole text when there is none).</summary>
+        public static string GetElementLastInArray(this string text, char separator)
+        {
+            return text == null ? null : text.Substring(text.LastIndexOf(separator) + 1);
+        }
+
+        /// <summary>True when the text names no function: empty, or the null pointer.</summary>
+        public static bool IsNullPointer(this string text)
+        {
+            return string.IsNullOrWhiteSpace(text) || text.Trim() == "NULL_PTR" || text.Trim() == "NULL";
+        }
+
+        /// <summary>True when the text is a C identifier.</summary>
+        public static bool IsNameSyntaxAsC(string text)
+        {
+            return text != null && System.Text.RegularExpressions.Regex.IsMatch(text, "^[A-Za-z_][A-Za-z0-9_]*$");
+        }
+
         /// <summary>Gives each name the static-analysis deviations (message number to tag) that apply to it.</summary>
         public static Dictionary<string, Dictionary<string, string>> GetQacSignChar(List<string> names, Dictionary<string, string> qacMessages)
         {
@@ -194,5 +346,13 @@ namespace Elmerex.Generator.MCALConfGen.CrossCutting.Util
             }
             return result;
         }
+    }
+}
+
+namespace Elmerex.Generator.MCALConfGen.Source.Utility
+{
+    /// <summary>The host's utility base class; the plug-ins call none of its members.</summary>
+    public class McalConfGenUtility
+    {
     }
 }

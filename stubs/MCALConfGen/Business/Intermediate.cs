@@ -8,20 +8,6 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 
 namespace Elmerex.Generator.MCALConfGen.Business.Intermediate
 {
-    [AttributeUsage(AttributeTargets.Method, Inherited = true)]
-    public class IntermediateItemAttribute : Attribute
-    {
-        public IntermediateItemAttribute(int procedureStep)
-        {
-            ProcedureStep = procedureStep;
-        }
-
-        /// <summary>The items run in the order of this number.</summary>
-        public int ProcedureStep { get; private set; }
-        /// <summary>Where the item is stored; its name when empty or "/".</summary>
-        public string DBPath { get; set; }
-    }
-
     public abstract class BaseIntermediate
     {
         protected BaseIntermediate() : this(ObjectFactory.GetInstance<ILogger>(), ObjectFactory.GetInstance<IRepository>(),
@@ -40,6 +26,27 @@ namespace Elmerex.Generator.MCALConfGen.Business.Intermediate
         public ILogger Logger { get; set; }
         public IRepository Repo { get; set; }
         public IIntermediateData IntermediateData { get; set; }
+        /// <summary>The same store as IntermediateData.</summary>
+        public IIntermediateData Interdata { get { return IntermediateData; } set { IntermediateData = value; } }
         public IBasicConfiguration BasicConfiguration { get; set; }
+    }
+}
+
+namespace Elmerex.Generator.MCALConfGen.Data.IntermediateData
+{
+    using System;
+
+    [AttributeUsage(AttributeTargets.Method, Inherited = true)]
+    public class IntermediateItemAttribute : Attribute
+    {
+        public IntermediateItemAttribute(int procedureStep)
+        {
+            ProcedureStep = procedureStep;
+        }
+
+        /// <summary>The items run in the order of this number.</summary>
+        public int ProcedureStep { get; private set; }
+        /// <summary>Where the item is stored; its name when empty or "/".</summary>
+        public string DBPath { get; set; }
     }
 }

@@ -95,6 +95,9 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
         public IBasicConfiguration BasicConfiguration { get; set; }
         public IIntermediateData IntermediateData { get; set; }
 
+        /// <summary>True: every rule runs, even after a rule whose ContinueIfFailed is false reported an error.</summary>
+        public bool ForceAllContinueIfFailed { get; set; }
+
         /// <summary>
         /// For each container definition to check, each of its containers must hold every parameter
         /// that the map lists for that definition; one message per parameter missing.

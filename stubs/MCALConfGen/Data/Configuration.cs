@@ -6,6 +6,8 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
     {
         Plus,
         INSTANCE_VALUE,
+        None, NONE = None, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
+        ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend,
     }
 
     public interface IBasicConfiguration
@@ -13,6 +15,14 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
         string ModuleName { get; }
         int ModuleId { get; }
         string DeviceName { get; }
+        /// <summary>The index of the driver instance generated (0 for a single instance).</summary>
+        int InstanceIndex { get; }
+        /// <summary>The macro (or type) name for the instance: the name itself for instance 0.</summary>
+        string AppendInstanceToMacro(string name, AppendType appendType = AppendType.Instance);
+        /// <summary>The file name for the instance: the name itself for instance 0.</summary>
+        string AppendInstanceToFileName(string fileName);
+        /// <summary>The instance text put into names: empty for instance 0, else the index (None) or "_" and the index.</summary>
+        string ToInstanceValue(AppendType appendType);
     }
 
     public class BasicConfiguration : IBasicConfiguration
@@ -20,6 +30,35 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
         public string ModuleName { get; set; }
         public int ModuleId { get; set; }
         public string DeviceName { get; set; }
+        public int InstanceIndex { get; set; }
+
+        public string AppendInstanceToMacro(string name, AppendType appendType = AppendType.Instance)
+        {
+            if (name == null || InstanceIndex == 0 || appendType == AppendType.DoNotAppend)
+            {
+                return name;
+            }
+            return name + "_" + InstanceIndex;
+        }
+
+        public string ToInstanceValue(AppendType appendType)
+        {
+            if (InstanceIndex == 0)
+            {
+                return string.Empty;
+            }
+            return appendType == AppendType.None ? InstanceIndex.ToString() : "_" + InstanceIndex;
+        }
+
+        public string AppendInstanceToFileName(string fileName)
+        {
+            if (fileName == null || InstanceIndex == 0)
+            {
+                return fileName;
+            }
+            int dot = fileName.LastIndexOf('.');
+            return dot < 0 ? fileName + "_" + InstanceIndex : fileName.Substring(0, dot) + "_" + InstanceIndex + fileName.Substring(dot);
+        }
     }
 }
 

@@ -18,6 +18,13 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
 
         public string DefName { get; private set; }
         public string Text { get; private set; }
+        public string DefinitionPath { get; set; }
+
+        /// <summary>The whole DEFINITION-REF of the value.</summary>
+        public string DefinitionRef()
+        {
+            return DefinitionPath ?? DefName;
+        }
 
         public T Value<T>()
         {
@@ -56,12 +63,17 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
     /// <summary>An ECUC container value: its short name, definition, values and sub-containers.</summary>
     public class Container
     {
+        public Container()
+        {
+        }
+
         public Container(string shortName, string defName, Container parent, string fileName)
         {
             ShortName = shortName;
             DefName = defName;
             Parent = parent;
             FileName = fileName;
+            DefinitionRef = defName;
             Path = (parent == null ? string.Empty : parent.Path) + "/" + shortName;
         }
 
@@ -73,6 +85,35 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
         public List<Container> Childs { get; } = new List<Container>();
         public List<ItemValue> Parameters { get; } = new List<ItemValue>();
         public List<ItemValue> References { get; } = new List<ItemValue>();
+
+        /// <summary>The definition of the container (its last part is the def name).</summary>
+        public string DefinitionRef { get; set; }
+
+        /// <summary>The text of the parameter, else null.</summary>
+        public string GetStringValue(string defName)
+        {
+            ItemValue value = GetParameterValue(defName);
+            return value == null ? null : value.Value<string>();
+        }
+
+        /// <summary>The value of the parameter, else null.</summary>
+        public T? GetParamValue<T>(string defName) where T : struct
+        {
+            ItemValue value = GetParameterValue(defName);
+            return value == null ? (T?)null : value.Value<T>();
+        }
+
+        /// <summary>The first reference of that definition name, else null.</summary>
+        public ItemValue GetReferenceValue(string defName)
+        {
+            return References.FirstOrDefault(r => r.DefName == defName);
+        }
+
+        /// <summary>The index-th direct sub-container of that definition name, else null.</summary>
+        public Container GetChildByDefName(string defName, int index = 0)
+        {
+            return Childs.Where(c => c.DefName == defName).ElementAtOrDefault(index);
+        }
 
         /// <summary>The first value of the parameter (or reference) of that definition name, else null.</summary>
         public ItemValue GetParameterValue(string defName)
@@ -123,7 +164,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items
         public string Name { get; set; }
         public string Value { get; set; }
         public BaseIntermediateItem Parent { get; private set; }
-        public List<BaseIntermediateItem> Childs { get; } = new List<BaseIntermediateItem>();
+        public List<BaseIntermediateItem> Childs { get; set; } = new List<BaseIntermediateItem>();
 
         public void AddChild(BaseIntermediateItem child)
         {
@@ -132,6 +173,13 @@ namespace Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items
                 child.Parent = this;
                 Childs.Add(child);
             }
+        }
+
+        /// <summary>The value of the descendant at the path, else null.</summary>
+        public string GetStringDataByPath(string path)
+        {
+            BaseIntermediateItem item = GetItemByPath(path);
+            return item == null ? null : item.Value;
         }
 
         /// <summary>Finds a descendant by a path of names separated by "/", with or without a leading "/".</summary>

@@ -15,7 +15,18 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
     public interface IRepository
     {
         string GetCdfFileName(string moduleName);
-        Container GetConfiguration(string moduleName);
+        Configuration GetConfiguration(string moduleName);
+        ItemValue GetParameterValue(string moduleName, string parameterName);
+        T? GetParamValue<T>(string parameterName) where T : struct;
+        Container GetContainerByShortNamePath(string moduleName, string path);
+        Dictionary<string, IList<Container>> GetAllInstancesContainersByDefName(string moduleName, string defName, int depth = 0);
+        BaseIntermediateItem ComputeDemEventParams(Dictionary<string, string> demEventParams);
+        string GetStartOfDbToc();
+        bool IsExistModuleName(string moduleName);
+        IList<Container> GetContainers(string moduleName);
+        IList<ItemValue> GetParameterValues(string moduleName, string parameterName);
+        ItemValue GetReferenceValue(string moduleName, string referenceName);
+        bool IsExistedPath(string path, string moduleName);
         IList<Container> GetContainersByDefName(string moduleName, string defName, int depth = 0);
         Container GetContainerByDefName(string moduleName, string defName, int index = 0);
         Container GetContainerByShortNamePath(string path);
@@ -25,6 +36,14 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         string GetMacroAddressValue(string macroLabel);
         string GetAddressByMacroDefinition(string macroName);
         bool IsRegisterExist(string macroName);
+    }
+
+    /// <summary>A module's configuration (ECUC-MODULE-CONFIGURATION-VALUES).</summary>
+    public class Configuration : Container
+    {
+        public Configuration(string shortName, string defName, string fileName) : base(shortName, defName, null, fileName)
+        {
+        }
     }
 
     /// <summary>What the inputs say of one module: its id, vendor and versions.</summary>
@@ -41,7 +60,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
     public class Repository : IRepository
     {
         private static readonly XNamespace none = XNamespace.None;
-        private readonly List<Container> modules = new List<Container>();
+        private readonly List<Configuration> modules = new List<Configuration>();
         private readonly Dictionary<string, ModuleDescription> descriptions = new Dictionary<string, ModuleDescription>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> macros = new Dictionary<string, string>();
 
@@ -106,7 +125,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
             {
                 string packagePath = string.Concat(element.Ancestors().Where(e => e.Name.LocalName == "AR-PACKAGE")
                     .Reverse().Select(e => "/" + Local(e, "SHORT-NAME")));
-                Container module = new Container(Local(element, "SHORT-NAME"), LastPart(Local(element, "DEFINITION-REF")), null, file);
+                Configuration module = new Configuration(Local(element, "SHORT-NAME"), LastPart(Local(element, "DEFINITION-REF")), file);
                 module.Path = packagePath + module.Path;
                 foreach (XElement child in Children(element, "CONTAINERS", "ECUC-CONTAINER-VALUE"))
                 {
@@ -119,13 +138,14 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         private static Container ReadContainer(XElement element, Container parent, string file)
         {
             Container container = new Container(Local(element, "SHORT-NAME"), LastPart(Local(element, "DEFINITION-REF")), parent, file);
+            container.DefinitionRef = Local(element, "DEFINITION-REF");
             foreach (XElement value in element.Elements().Where(e => e.Name.LocalName == "PARAMETER-VALUES").Elements())
             {
-                container.Parameters.Add(new ItemValue(LastPart(Local(value, "DEFINITION-REF")), Local(value, "VALUE")));
+                container.Parameters.Add(new ItemValue(LastPart(Local(value, "DEFINITION-REF")), Local(value, "VALUE")) { DefinitionPath = Local(value, "DEFINITION-REF") });
             }
             foreach (XElement value in element.Elements().Where(e => e.Name.LocalName == "REFERENCE-VALUES").Elements())
             {
-                container.References.Add(new ItemValue(LastPart(Local(value, "DEFINITION-REF")), Local(value, "VALUE-REF")));
+                container.References.Add(new ItemValue(LastPart(Local(value, "DEFINITION-REF")), Local(value, "VALUE-REF")) { DefinitionPath = Local(value, "DEFINITION-REF") });
             }
             foreach (XElement child in Children(element, "SUB-CONTAINERS", "ECUC-CONTAINER-VALUE"))
             {
@@ -148,9 +168,85 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
             }
         }
 
-        public Container GetConfiguration(string moduleName)
+        public Configuration GetConfiguration(string moduleName)
         {
-            return modules.FirstOrDefault(m => m.DefName == moduleName) ?? modules.FirstOrDefault(m => m.ShortName == moduleName);
+            return modules.FirstOrDefault(m => m.DefName == moduleName) ?? modules.FirstOrDefault(m => m.ShortName == moduleName)
+                ?? modules.FirstOrDefault(m => string.Equals(m.DefName, moduleName, StringComparison.OrdinalIgnoreCase));
+        }
+
+        /// <summary>The first value of that parameter in the module's containers, else null.</summary>
+        public ItemValue GetParameterValue(string moduleName, string parameterName)
+        {
+            Container module = GetConfiguration(moduleName);
+            return module == null ? null : module.Descendants().Select(c => c.GetParameterValue(parameterName)).FirstOrDefault(v => v != null);
+        }
+
+        /// <summary>The value of that parameter in the module being generated, else null.</summary>
+        public IList<ItemValue> GetParameterValues(string moduleName, string parameterName)
+        {
+            Container module = GetConfiguration(moduleName);
+            return module == null ? new List<ItemValue>()
+                : module.Descendants().SelectMany(c => c.Parameters.Where(p => p.DefName == parameterName)).ToList();
+        }
+
+        /// <summary>The first reference of that definition name anywhere in the module, else null.</summary>
+        public ItemValue GetReferenceValue(string moduleName, string referenceName)
+        {
+            Container module = GetConfiguration(moduleName);
+            return module == null ? null
+                : module.Descendants().SelectMany(c => c.References.Where(r => r.DefName == referenceName)).FirstOrDefault();
+        }
+
+        public T? GetParamValue<T>(string parameterName) where T : struct
+        {
+            ItemValue value = GetParameterValue(ModuleName, parameterName);
+            return value == null ? (T?)null : value.Value<T>();
+        }
+
+        /// <summary>The container of that short-name path, looked for in the configuration of that module.</summary>
+        public Container GetContainerByShortNamePath(string moduleName, string path)
+        {
+            Container module = GetConfiguration(moduleName);
+            string wanted = "/" + (path ?? string.Empty).Trim('/');
+            return module == null ? null : new[] { module }.Concat(module.Descendants()).FirstOrDefault(c => c.Path == wanted);
+        }
+
+        /// <summary>The containers of that definition in the module, by their definition name.</summary>
+        public Dictionary<string, IList<Container>> GetAllInstancesContainersByDefName(string moduleName, string defName, int depth = 0)
+        {
+            Dictionary<string, IList<Container>> result = new Dictionary<string, IList<Container>>();
+            IList<Container> containers = GetContainersByDefName(moduleName, defName, depth);
+            if (containers.Count > 0)
+            {
+                result[defName] = containers;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// For each reference name (key) of the module being generated, a child named by its macro (value)
+        /// whose value is the Dem symbolic name of the referenced event: DemConf_DemEventParameter_{short name}.
+        /// </summary>
+        public BaseIntermediateItem ComputeDemEventParams(Dictionary<string, string> demEventParams)
+        {
+            BaseIntermediateItem result = new BaseIntermediateItem("DemEventParams", string.Empty);
+            Container module = GetConfiguration(ModuleName);
+            foreach (KeyValuePair<string, string> pair in demEventParams)
+            {
+                ItemValue reference = module == null ? null : module.Descendants().Select(c => c.GetReferenceValue(pair.Key)).FirstOrDefault(v => v != null);
+                Container evt = reference == null ? null : GetContainerByShortNamePath(reference.Value<string>());
+                if (evt != null)
+                {
+                    result.AddChild(new BaseIntermediateItem(pair.Value, "DemConf_DemEventParameter_" + evt.ShortName));
+                }
+            }
+            return result;
+        }
+
+        /// <summary>The start of the database table of contents, as hex digits.</summary>
+        public string GetStartOfDbToc()
+        {
+            return (0x0EF00000 | (Describe(ModuleName).ModuleId << 8)).ToString("X8");
         }
 
         public string GetCdfFileName(string moduleName)
@@ -176,6 +272,24 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
             return modules.SelectMany(m => new[] { m }.Concat(m.Descendants())).FirstOrDefault(c => c.Path == wanted);
         }
 
+        /// <summary>Every container of the module, at any depth, in file order.</summary>
+        public IList<Container> GetContainers(string moduleName)
+        {
+            Container module = GetConfiguration(moduleName);
+            return module == null ? new List<Container>() : module.Descendants().ToList();
+        }
+
+        public bool IsExistModuleName(string moduleName)
+        {
+            return GetConfiguration(moduleName) != null;
+        }
+
+        /// <summary>True when a container of that module has the short-name path.</summary>
+        public bool IsExistedPath(string path, string moduleName)
+        {
+            return GetContainerByShortNamePath(moduleName, path) != null;
+        }
+
         /// <summary>For each parameter name (key), a child named by its macro (value): STD_ON when the parameter is true, else STD_OFF.</summary>
         public BaseIntermediateItem ComputeOnOffParams(Dictionary<string, string> onOffParams)
         {
@@ -193,7 +307,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         public BaseIntermediateItem GetVersionInformation()
         {
             ModuleDescription description = Describe(ModuleName);
-            string prefix = ModuleName.ToUpperInvariant();
+            string prefix = ModuleName.ToUpperInvariant() + (string.IsNullOrEmpty(description.VendorApiInfix) ? string.Empty : "_" + description.VendorId + "_" + description.VendorApiInfix);
             string[] ar = description.ArVersion.Split('.');
             string[] sw = description.SwVersion.Split('.');
             string[] arNames = { "AR_RELEASE_MAJOR_VERSION", "AR_RELEASE_MINOR_VERSION", "AR_RELEASE_REVISION_VERSION" };

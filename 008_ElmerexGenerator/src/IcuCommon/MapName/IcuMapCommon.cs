@@ -298,6 +298,16 @@ namespace Elmerex.Generator.IcuCommon.MapName
         /// Deviation the issue: Priority order cannot be set in ICU of RH850 X1X.
         /// </summary>
         public static readonly string QacJV01 = "JV-01";
+
+        /// <summary>
+        /// IcuMaxChannel value of 14 channels.
+        /// </summary>
+        public const int VALUE_OF_MAX_CHANNEL_14 = 14;
+
+        /// <summary>
+        /// IcuMaxChannel value of 15 channels.
+        /// </summary>
+        public const int VALUE_OF_MAX_CHANNEL_15 = 15;
         #endregion
         /// <summary>
         /// MapNames of DEMDriver
@@ -309,5 +319,27 @@ namespace Elmerex.Generator.IcuCommon.MapName
             /// </summary>
             public static readonly string Dem = "Dem";
         }
+    }
+
+    /// <summary>
+    /// Instance index passed to the container look-ups (the first instance).
+    /// </summary>
+    public static class ReferenceDepth
+    {
+        /// <summary>
+        /// The first instance, as the look-ups elsewhere pass 0.
+        /// </summary>
+        public const int NORMALIZED_MULTIPLICITY = 0;
+    }
+
+    /// <summary>
+    /// Constants of the generation attributes.
+    /// </summary>
+    public static class GenAppNoteConstants
+    {
+        /// <summary>
+        /// One new line.
+        /// </summary>
+        public const int LINE_ONE = 1;
     }
 }

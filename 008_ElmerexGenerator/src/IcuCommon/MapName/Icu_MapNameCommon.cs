@@ -1,4 +1,3 @@
-using Elmerex.Generator.IcuCommon.ParsingCdf;
 namespace Elmerex.Generator.IcuCommon.MapName
 {
     /// <summary>

@@ -89,7 +89,7 @@ namespace Elmerex.Generator.IcuU2x.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to QAC_Only.
+        ///   Looks up a localized string similar to the C comment placed before the post-build configuration data (QAC messages 1504, 1531, 3408).
         /// </summary>
         internal static string CodingRule
         {
@@ -100,7 +100,7 @@ namespace Elmerex.Generator.IcuU2x.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Icu_Cfg.c_REFERENCE 10.1.
+        ///   Looks up a localized string similar to the C comment placed at the top of Icu_Cfg.h (QAC message 0791).
         /// </summary>
         internal static string CodingRule_Cfg
         {
@@ -369,7 +369,7 @@ namespace Elmerex.Generator.IcuU2x.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to [Error] In the Container: {0}, Container: ({1}) is added or removed using the PDF and it doesn&apos;t match KDS-CDR file. Please check the configuration..
+        ///   Looks up a localized string similar to Channel {0} is wakeup capable and IcuReportWakeupSource is enabled, but its IcuWakeup container has no IcuChannelWakeupInfo reference. File: {1}, Path: {2}.
         /// </summary>
         internal static string ERROR122032
         {
@@ -380,7 +380,7 @@ namespace Elmerex.Generator.IcuU2x.Properties
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to [Error] In the Container: {0}, Parameter: ({1}) in {2} - Package : {3} - Container: {4} is added or removed using the PDF and it doesn&apos;t match KDS-CDR file. Please check the configuration..
+        ///   Looks up a localized string similar to The IcuChannelWakeupInfo reference &apos;{0}&apos; of channel {1} does not point to an existing EcuM wakeup source. File: {2}, Path: {3}.
         /// </summary>
         internal static string ERROR122033
         {

@@ -11,9 +11,9 @@ using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
-using Elmerex.Generator.PortCommon.MapName.Output;
+using static Elmerex.Generator.PortCommon.MapName.Output;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.PortCommon.MapName.Input;
+using static Elmerex.Generator.PortCommon.MapName.Input;
 
 namespace Elmerex.Generator.PortCommon.Generation
 {
@@ -129,7 +129,7 @@ namespace Elmerex.Generator.PortCommon.Generation
         protected virtual BaseGenerationItem[] GenPortGeneralConfig()
         {
             List<BaseGenerationItem> items = new List<BaseGenerationItem>();
-            BaseIntermediateItem[] generalItems = IntermediateData.GetItemByPath(PortMap.PortGeneral).Childs;
+            List<BaseIntermediateItem> generalItems = IntermediateData.GetItemByPath(PortMap.PortGeneral).Childs;
             foreach (BaseIntermediateItem item in generalItems)
             {
                 // Looks up a comment resource named after the item; a missing resource yields null

@@ -10,9 +10,9 @@ using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
-using Elmerex.Generator.PortCommon.MapName.Output;
+using static Elmerex.Generator.PortCommon.MapName.Output;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.PortCommon.MapName.Input;
+using static Elmerex.Generator.PortCommon.MapName.Input;
 
 namespace Elmerex.Generator.PortCommon.Generation
 {

@@ -937,10 +937,8 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Intermediate
             {
                 gptConfig = new BaseIntermediateItem(configSet.ShortName, string.Empty);
                 gptConfig.AddChild(new BaseIntermediateItem("ulStartOfDbToc", string.Format("0x{0}UL", Repo.GetStartOfDbToc())));
-                // Every config set points at the index of the last config set, which is Count - 1,
-                // rather than at its own position.
-                gptConfig.AddChild(new BaseIntermediateItem("pChannelConfig", string.Format("&{0}", string.Format(GptResource.Gpt_GaaChannelConfigMulti, numberInstance)) + string.Format("[{0}]", configSets.Count - 1)));
-                gptConfig.AddChild(new BaseIntermediateItem("pChannelRamData", string.Format("&{0}", string.Format(GptResource.Gpt_GaaChannelRamDataMulti, numberInstance)) + string.Format("[{0}]", configSets.Count - 1)));
+                gptConfig.AddChild(new BaseIntermediateItem("pChannelConfig", string.Format("&{0}", string.Format(GptResource.Gpt_GaaChannelConfigMulti, numberInstance)) + string.Format("[{0}]", configSets.IndexOf(configSet))));
+                gptConfig.AddChild(new BaseIntermediateItem("pChannelRamData", string.Format("&{0}", string.Format(GptResource.Gpt_GaaChannelRamDataMulti, numberInstance)) + string.Format("[{0}]", configSets.IndexOf(configSet))));
         if (!"NotUsedPredef".Equals(this.predefTypeUsed()))
                 {
                     gptConfig.AddChild(new BaseIntermediateItem("pPredefTimerConfig", string.Format("&{0}[0]", string.Format(GptResource.Gpt_GaaPredefTimerConfigMulti, numberInstance))));

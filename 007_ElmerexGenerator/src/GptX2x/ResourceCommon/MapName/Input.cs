@@ -3,7 +3,6 @@ using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.CrossCutting.MessageDialog;
 
 namespace Elmerex.Generator.GptX2x.ResourceCommon.MapName
 {

@@ -8,7 +8,6 @@ using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Message;
 
 namespace Elmerex.Generator.GptX2x.ResourceCommon.Util
 {

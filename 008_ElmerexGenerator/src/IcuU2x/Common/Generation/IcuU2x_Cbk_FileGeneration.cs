@@ -5,10 +5,7 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Utilities;
 
-using Elmerex.Generator.IcuCommon.Data.Raw;
-using Elmerex.Generator.IcuCommon.Data.Logic;
 using Elmerex.Generator.IcuCommon;
 using Elmerex.Generator.IcuCommon.MapName;
 using Elmerex.Generator.IcuCommon.Validation;

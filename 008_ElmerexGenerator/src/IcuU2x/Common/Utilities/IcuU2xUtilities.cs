@@ -1,6 +1,4 @@
 using System.Reflection;
-using Elmerex.Generator.MCALConfGen.Business.Intermediation.Actions;
-using Elmerex.Generator.MCALConfGen.Business.FileGeneration.Actions;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
@@ -9,7 +7,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.UserInterface;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Parameters;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.IcuCommon.MapName;
 using Elmerex.Generator.IcuCommon.Utilities;

@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Globalization;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Business.Intermediation.Actions;
-using Elmerex.Generator.MCALConfGen.Business.FileGeneration.Actions;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
@@ -15,8 +13,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
-using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Register;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Parameters;
 using Elmerex.Generator.IcuCommon.MapName;
 using Elmerex.Generator.IcuCommon.Utilities;
 using Elmerex.Generator.IcuCommon.Validation;
@@ -42,7 +38,7 @@ namespace Elmerex.Generator.IcuU2x.Common.Validation
                 int lastChannelTaud;
                 // int.Parse throws when IcuMaxChannel is missing or not numeric. The value is read
                 // again on every property access, not cached.
-                int tauChannelMaxSupport = int.Parse(ConfigsetContainer.GetParameterValue(MapName.IcuMap.IcuMaxChannel));
+                int tauChannelMaxSupport = int.Parse(ConfigsetContainer.GetParameterValue(MapName.IcuMap.IcuMaxChannel).Value<string>());
 
                 // This maps the configured channel count to the highest TAUD channel index. A
                 // limit of 14 gives index 13 and 15 gives 14. Any other value, including 16 or
@@ -73,7 +69,7 @@ namespace Elmerex.Generator.IcuU2x.Common.Validation
             get
             {
                 int lastChannelTauj;
-                int tauChannelMaxSupport = int.Parse(ConfigsetContainer.GetParameterValue(MapName.IcuMap.IcuMaxChannel));
+                int tauChannelMaxSupport = int.Parse(ConfigsetContainer.GetParameterValue(MapName.IcuMap.IcuMaxChannel).Value<string>());
 
                 // Only a limit of 14 narrows TAUJ to index 1. Every other configured value allows
                 // channels up to index 3.

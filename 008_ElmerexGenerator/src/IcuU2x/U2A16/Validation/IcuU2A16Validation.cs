@@ -2,7 +2,6 @@ using Elmerex.Generator.IcuCommon.MapName;
 using Elmerex.Generator.IcuCommon.Utilities;
 using Elmerex.Generator.IcuU2x.Common.Validation;
 using Elmerex.Generator.IcuU2x.Properties;
-using Elmerex.Generator.MCALConfGen.Business.ConfigurationManagement;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;

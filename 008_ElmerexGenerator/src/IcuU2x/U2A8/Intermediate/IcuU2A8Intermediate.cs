@@ -1,6 +1,4 @@
 using Elmerex.Generator.IcuU2x.Common.Intermediate;
-using Elmerex.Generator.MCALConfGen.Business.ConfigurationManagement;
-using Elmerex.Generator.MCALConfGen.Business.Intermediation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using System;
 

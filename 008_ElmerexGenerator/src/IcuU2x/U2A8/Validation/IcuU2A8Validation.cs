@@ -1,6 +1,5 @@
 using Elmerex.Generator.IcuCommon.MapName;
 using Elmerex.Generator.IcuU2x.Common.Validation;
-using Elmerex.Generator.MCALConfGen.Business.ConfigurationManagement;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using System;

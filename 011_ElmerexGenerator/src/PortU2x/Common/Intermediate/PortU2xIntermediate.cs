@@ -1,12 +1,13 @@
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
+using Elmerex.Generator.MCALConfGen.Business.Intermediate;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.PortCommon.Generation.CommonData;
+using Elmerex.Generator.PortCommon.Generation;
+using static Elmerex.Generator.PortCommon.Generation.CommonData;
 using Elmerex.Generator.PortCommon.Intermediate;
-using Elmerex.Generator.PortCommon.MapName.Input;
-using Elmerex.Generator.PortCommon.MapName.Output;
+using static Elmerex.Generator.PortCommon.MapName.Input;
+using static Elmerex.Generator.PortCommon.MapName.Output;
 using Elmerex.Generator.PortCommon.Properties;
 using System;
 using System.Collections.Generic;

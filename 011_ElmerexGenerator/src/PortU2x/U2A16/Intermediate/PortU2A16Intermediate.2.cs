@@ -3,10 +3,6 @@ namespace Elmerex.Generator.PortU2x.U2A16.Intermediate
     using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
     using Elmerex.Generator.PortU2x.Common.Intermediate;
 
-    [ObjectFactoryAttribute(AutoSarVersion = "4.3.1",
-                            Version = "1.0.0",
-                            Variant = "U2x",
-                            Device = "R7F702300EABA, R7F702300EBBB, R7F702300EBBG, R7F702300AFABA, R7F702300AEBBB, R7F702300AEBBC, R7F702300BFABA, R7F702300BEBBB, R7F702300BEBBC")]
     public partial class PortU2A16Intermediate : PortU2xIntermediate
     {
         /// <summary>

@@ -1,15 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using Elmerex.Generator.MCALConfGen.Common.Contract;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Source.DataMapper.Intermediate;
-using Elmerex.Generator.MCALConfGen.Source.Utility;
-using Elmerex.Generator.PortCommon.Generation.CommonData;
-using Elmerex.Generator.PortCommon.Generation.IntermediateObject.PortPin;
-using Elmerex.Generator.PortCommon.MapName.Input;
-using Elmerex.Generator.PortCommon.MapName.Input.AutosarContainer;
+using static Elmerex.Generator.PortCommon.Generation.CommonData;
+using static Elmerex.Generator.PortCommon.MapName.Input;
 using Elmerex.Generator.PortU2x.Common.Intermediate;
-using Elmerex.Generator.PortU2x.Common.Intermediate.PortPin;
 using Elmerex.Generator.PortCommon.Generation.Utility;
 namespace Elmerex.Generator.PortU2x.U2A16.Intermediate
 {
@@ -23,8 +17,8 @@ namespace Elmerex.Generator.PortU2x.U2A16.Intermediate
     {
         #region Reg Not Exist Definition
         /// <summary>
-        /// These maps start as null and must be filled before IsRegisterExisted runs on a device of
-        /// the matching package.
+        /// These maps start as null; the constructor fills them from the device file before
+        /// IsRegisterExisted runs.
         /// </summary>
         protected Dictionary<string, string> RegNotExistMap_516 = null;
         protected Dictionary<string, string> RegNotExistMap_373 = null;
@@ -51,6 +45,19 @@ namespace Elmerex.Generator.PortU2x.U2A16.Intermediate
         /// portNameMode:port name and mode
         /// </summary>
         public readonly Dictionary<string, List<string>> portNameModeList_292;
+
+        /// <summary>
+        /// Fills the package tables from the device file.
+        /// </summary>
+        public PortU2A16Intermediate()
+        {
+            RegNotExistMap_516 = ReadRegNotExistMap("516");
+            portNameModeList_516 = ReadPortNameModeList("516");
+            RegNotExistMap_373 = ReadRegNotExistMap("373");
+            portNameModeList_373 = ReadPortNameModeList("373");
+            RegNotExistMap_292 = ReadRegNotExistMap("292");
+            portNameModeList_292 = ReadPortNameModeList("292");
+        }
 
         /// <summary>
         /// Method that checks if the given register exists in a specific device

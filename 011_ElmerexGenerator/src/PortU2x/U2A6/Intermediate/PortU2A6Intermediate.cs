@@ -4,8 +4,8 @@ namespace Elmerex.Generator.PortU2x.U2A6.Intermediate
     using System.Collections.Generic;
     using System.Linq;
     using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-    using Elmerex.Generator.PortCommon.Generation.CommonData;
-    using Elmerex.Generator.PortCommon.MapName.Input;
+    using static Elmerex.Generator.PortCommon.Generation.CommonData;
+    using static Elmerex.Generator.PortCommon.MapName.Input;
     using Elmerex.Generator.PortU2x.Common.Intermediate;
 
     [ObjectFactory(AutoSarVersion = "4.3.1", Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM", Variant = "U2x", Version = "1.0.0")]
@@ -23,6 +23,21 @@ namespace Elmerex.Generator.PortU2x.U2A6.Intermediate
         public readonly Dictionary<string, List<string>> portNameModeList_176;
         public readonly Dictionary<string, List<string>> portNameModeList_156;
         public readonly Dictionary<string, List<string>> portNameModeList_144;
+
+        /// <summary>
+        /// Fills the package tables from the device file.
+        /// </summary>
+        public PortU2A6Intermediate()
+        {
+            RegNotExistMap_292 = ReadRegNotExistMap("292");
+            portNameModeList_292 = ReadPortNameModeList("292");
+            RegNotExistMap_176 = ReadRegNotExistMap("176");
+            portNameModeList_176 = ReadPortNameModeList("176");
+            RegNotExistMap_156 = ReadRegNotExistMap("156");
+            portNameModeList_156 = ReadPortNameModeList("156");
+            RegNotExistMap_144 = ReadRegNotExistMap("144");
+            portNameModeList_144 = ReadPortNameModeList("144");
+        }
 
         protected override bool IsRegisterExisted(string regName, int portGroup, int portPin, PortGroupType portType)
         {

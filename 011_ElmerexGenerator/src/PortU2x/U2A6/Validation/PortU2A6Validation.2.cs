@@ -2,7 +2,7 @@ namespace Elmerex.Generator.PortU2x.U2A6.Validation
 {
     using System.Collections.Generic;
     using Elmerex.Generator.PortU2x.Common.Validation;
-    using Elmerex.Generator.PortCommon.MapName.Input;
+    using static Elmerex.Generator.PortCommon.MapName.Input;
 
     /// <summary>
     /// U2A6 Port Validation.

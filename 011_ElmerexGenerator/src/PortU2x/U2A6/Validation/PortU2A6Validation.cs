@@ -12,13 +12,8 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 namespace Elmerex.Generator.PortU2x.U2A6.Validation
 {
     [ObjectFactory(Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM", Version = "1.0.0", Variant = "U2x" , AutoSarVersion = "4.3.1")]
-    public class PortU2A6Validation : PortU2xValidation
+    public partial class PortU2A6Validation : PortU2xValidation
     {
-        protected Dictionary<string, List<string>> PortFilterGroupU2A6_292;
-        protected Dictionary<string, List<string>> PortFilterGroupU2A6_176;
-        protected Dictionary<string, List<string>> PortFilterGroupU2A6_156;
-        protected Dictionary<string, List<string>> PortFilterGroupU2A6_144;
-
         /// <summary>
         /// Runs before intermediation, so it checks the raw configuration repository.
         /// </summary>
@@ -85,19 +80,19 @@ namespace Elmerex.Generator.PortU2x.U2A6.Validation
                     }
                 }
             }
-            //Getting the Unique values only
-            List<string> removeDuplicate = tempValidationList.Select(str => str).Distinct().ToList<string>();
+            //Getting the Unique parameter names only
+            List<string> removeDuplicate = tempValidationList.Select(str => str.GetElementLastInArray('/')).Distinct().ToList<string>();
             List<string> configuratedParams = new List<string>();
             foreach (var item in removeDuplicate)
             {
-                // Collects every configured value for the path as a string; a parameter counts as
-                // present when its path appears among these values.
+                // Collects the definition path of every configured value of the parameter; a
+                // parameter counts as present when one of these paths contains its path.
                 List<ItemValue> itemsValue = Repository.GetParameterValues(BasicConfiguration.ModuleName, item).ToList<ItemValue>();
-                configuratedParams.AddRange(itemsValue.Select(itemValue => itemValue.Value.ToString()).ToList<string>());
+                configuratedParams.AddRange(itemsValue.Select(itemValue => itemValue.DefinitionRef()).ToList<string>());
             }
             // Filters the original list rather than the de-duplicated one, so a required parameter
             // listed twice is reported twice.
-            var portIndexValidationList = tempValidationList.Where(param => !configuratedParams.Contains(param)).ToList<string>();
+            var portIndexValidationList = tempValidationList.Where(param => !configuratedParams.Any(y => y.Contains(param))).ToList<string>();
             foreach (string item in portIndexValidationList)
             {
                 string[] word = item.Split('/');

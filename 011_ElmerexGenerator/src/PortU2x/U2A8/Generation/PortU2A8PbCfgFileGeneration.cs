@@ -1,5 +1,4 @@
 using Elmerex.Generator.MCALConfGen.CrossCutting;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Generation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.PortU2x.Common.Generation;
 

@@ -3,7 +3,7 @@ namespace Elmerex.Generator.PortU2x.U2A8.Intermediate
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Elmerex.Generator.PortCommon.MapName.Input;
+    using static Elmerex.Generator.PortCommon.MapName.Input;
     using Elmerex.Generator.PortCommon.Generation;
     using Elmerex.Generator.PortU2x.Common.Intermediate;
     using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
@@ -26,6 +26,17 @@ namespace Elmerex.Generator.PortU2x.U2A8.Intermediate
         #endregion
 
         #endregion
+
+        /// <summary>
+        /// Fills the package tables from the device file.
+        /// </summary>
+        public PortU2A8Intermediate()
+        {
+            RegNotExistMap_373 = ReadRegNotExistMap("373");
+            portNameModeList_373 = ReadPortNameModeList("373");
+            RegNotExistMap_292 = ReadRegNotExistMap("292");
+            portNameModeList_292 = ReadPortNameModeList("292");
+        }
 
         /// <summary>
         /// Returns false only when the pin's entry in the package map lists regName; a pin with no

@@ -5,15 +5,17 @@ namespace Elmerex.Generator.PortU2x.U2A8.Validation
     using System.Linq;
     using System.Text;
     using Elmerex.Generator.MCALConfGen.Business.Validation;
+    using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
     using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
     using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-    using Elmerex.Generator.PortCommon.MapName.Input;
+    using static Elmerex.Generator.PortCommon.MapName.Input;
     using Elmerex.Generator.PortCommon.Properties;
     using Elmerex.Generator.PortU2x.Common.Validation;
 
     /// <summary>
     /// Validation for U2x
     /// </summary>
+    [ObjectFactory(Device = "R7F702301EABG, R7F702301EBBA, R7F702301AEBBA, R7F702301AFABG, R7F702301BEBBA, R7F702301BFABG", Variant = "U2x", AutoSarVersion = "4.3.1", Version = "1.0.0")]
     public partial class PortU2A8Validation : PortU2xValidation
         {
             /// <summary>

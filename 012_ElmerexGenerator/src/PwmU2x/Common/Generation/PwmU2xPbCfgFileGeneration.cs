@@ -270,6 +270,22 @@ namespace Elmerex.Generator.PwmU2x.Common.Generation
         protected override BaseGenerationItem[] GenPwmGlobalData()
         {
             var generetedItems = new List<BaseGenerationItem>();
+            // The diagnostic tables are appended to the config-data section only when the
+            // diagnostic unit is enabled, once per run, and each name only if not yet listed.
+            if (IntermediateData.GetStringDataByPath("/" + MapName.PreCompileTime.PwmDiagUnitUsed).Equals("STD_ON"))
+            {
+                var memorySections = new List<string>() {
+                    MapName.PostBuildTime.PwmGaaDiagChConfig,
+                    MapName.PostBuildTime.PwmGaaPrescalerConfig,
+                    MapName.PostBuildTime.PwmGaaPeriodConfig,
+                    MapName.PostBuildTime.PwmGaaDiagNotifyConfig,
+                    MapName.PostBuildTime.PwmGaaDiagNotiGrConfig,
+                    MapName.PostBuildTime.PwmGaaPeriodSelectConfig,
+                    MapName.PostBuildTime.PwmGaaDiagUnitConfig,
+                };
+                List<string> configDataSection = MemorySectionMapping[Properties.Resources.CONFIG_DATA_UNSPECIFIED];
+                configDataSection.AddRange(memorySections.Where(name => !configDataSection.Contains(name)));
+            }
             foreach (var item in DataBase)
             {
                 // Pre-comment resources follow the naming PRECOMMENT_ plus the array name. A
@@ -278,28 +294,6 @@ namespace Elmerex.Generator.PwmU2x.Common.Generation
                 var qualifier = "CONST";
                 var intermediateData = IntermediateData.GetItemByPath(item.Key);
                 var structGeneration = new StructGenerationItem(string.Empty, string.Empty, null, string.Empty, string.Empty, 0, true, AppendType.VariableAndPostBuild);
-                // The diagnostic tables are appended to the config-data section only when the
-                // diagnostic unit is enabled. This check sits inside the loop, so the seven names
-                // are appended once per DataBase entry; every pass adds them again to the same
-                // shared list.
-                if (IntermediateData.GetStringDataByPath("/" + MapName.PreCompileTime.PwmDiagUnitUsed).Equals("STD_ON"))
-                {
-
-                    var memorySections = new List<string>() {
-                        MapName.PostBuildTime.PwmGaaDiagChConfig,
-                        MapName.PostBuildTime.PwmGaaPrescalerConfig,
-                        MapName.PostBuildTime.PwmGaaPeriodConfig,
-                        MapName.PostBuildTime.PwmGaaDiagNotifyConfig,
-                        MapName.PostBuildTime.PwmGaaDiagNotiGrConfig,
-                        MapName.PostBuildTime.PwmGaaPeriodSelectConfig,
-                        MapName.PostBuildTime.PwmGaaDiagUnitConfig,
-                    };
-                    // This mutates the instance-level MemorySectionMapping, which is later handed
-                    // to each StructGenerationItem. The appended names therefore affect every
-                    // table generated after this point, not just the current one.
-                    MemorySectionMapping[Properties.Resources.CONFIG_DATA_UNSPECIFIED]
-                        .AddRange(memorySections);
-                }
                 // Tables whose intermediate data has no children produce no output at all, not
                 // even a break line. GetItemByPath must return non-null for every DataBase key, or
                 // this line throws.

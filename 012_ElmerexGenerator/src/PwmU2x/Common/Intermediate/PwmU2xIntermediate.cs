@@ -2,7 +2,6 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 {
     #region using directive
 
-    using Elmerex.Generator.MCALConfGen.Common.Intermediate;
     using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
     using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
     using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
@@ -12,7 +11,6 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
     using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
     using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
     using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-    using Elmerex.Generator.MCALConfGen.Data.ModelData;
     using Elmerex.Generator.PwmCommon.Properties;
     using Elmerex.Generator.PwmU2x.Properties;
     using Elmerex.Generator.PwmU2x.Common.Util;

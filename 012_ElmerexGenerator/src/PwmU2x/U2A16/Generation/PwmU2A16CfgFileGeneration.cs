@@ -1,7 +1,4 @@
-using Elmerex.Generator.MCALConfGen.AZO;
-using Elmerex.Generator.MCALConfGen.CrossCutting.GeneralClasses;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Generation;
 using Elmerex.Generator.PwmU2x.Properties;
 using Elmerex.Generator.PwmU2x.Common.Generation;
 

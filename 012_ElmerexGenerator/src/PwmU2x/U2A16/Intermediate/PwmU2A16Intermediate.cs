@@ -1,8 +1,5 @@
-using Elmerex.Generator.MCALConfGen.AZO;
 using Elmerex.Generator.MCALConfGen.CrossCutting;
-using Elmerex.Generator.MCALConfGen.CrossCutting.GeneralClasses;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Intermediate;
 using Elmerex.Generator.PwmU2x.Common.Intermediate;
 using System;
 

@@ -1,8 +1,5 @@
 using System;
-using Elmerex.Generator.MCALConfGen.AZO;
-using Elmerex.Generator.MCALConfGen.CrossCutting.GeneralClasses;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Validation;
 using Elmerex.Generator.PwmU2x.Properties;
 using Elmerex.Generator.MCALConfGen.CrossCutting;
 using Elmerex.Generator.PwmU2x.Common.Validation;

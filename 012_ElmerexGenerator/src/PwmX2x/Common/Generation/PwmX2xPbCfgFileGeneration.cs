@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Linq;
 using Elmerex.Generator.MCALConfGen.Business.Generation;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Exceptions;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;

@@ -10,6 +10,16 @@ namespace Elmerex.Generator.PwmX2x.Common.MapName
         /// </summary>
         public const int maxChannelNumberTAUD3IntSel0 = 9;
         /// <summary>
+        /// Small numbers used as shift counts and code values (trigger timing codes, bit positions
+        /// of the diagnostic register fields, the 15-bit duty fraction).
+        /// </summary>
+        public const int Two = 2;
+        public const int Three = 3;
+        public const int Four = 4;
+        public const int Six = 6;
+        public const int Fifthteen = 15;
+        public const int Sixteen = 16;
+        /// <summary>
         /// Stays null until code in this assembly assigns it, because the setter is internal. Read
         /// it only after that assignment. Its value belongs to the whole process, not to one
         /// generator run.
