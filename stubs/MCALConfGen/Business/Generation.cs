@@ -25,6 +25,12 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             SECTION_11 = Section11, SECTION_12 = Section12, SECTION_13 = Section13, PbCfg = Section13,
             Include, Includes, CodingRule, Private, VersionInformation, VersionCheck, VendorSpecific_Version, Details, ShariableExternalData, GlobalData, Prototype,
             PublishInformation, PreCompileTime, Map, Pragma, PwmGlobalData, GlobalDataDefinition, FunctionPrototype, CodingRuleViolationSpecific,
+            Misra, AutosarSwVersionHeader, PublishedInfo, McalConfig,
+            _6_Input_Comment, _7_QAC_Warning_Comments, _9_Version_Infomation_Common_Confif, _11_Section_Version_check_Optional, _13_Section_of_gvar_and_funcproto,
+            Fls, Fls_Cfg_SaveRestoreOrVersionInfo, Fls_Cfg_CommonPublishedInfo, Fls_Cfg_Constants, Fls_PbCfg_SaveRestoreOrVersionInfo, Fls_Cbk_SaveRestoreOrVersionInfo,
+            Input = Section2, VersionDescription = Section3, CommonPublishedInfo = Section4,
+            QAC = Section7, QaC = Section7, QacComment = Section7, PreCompileDefinition = Section8,
+            VariableDef = Section9, CfgHeader = Section10, GeneralStructure = Section11,
             BEFORE_INCLUDE, DEFINE, COMMON_PARA, PUBLIC_PARA, GLOBAL_DATA_TYPE, GLOBAL_DATA_PROTOTYPE, SECT,
         }
 

@@ -110,6 +110,11 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
     /// <summary>A variable declaration: type, name, and an initial value when given.</summary>
     public class VariableGenerationItem : BaseGenerationItem
     {
+        public VariableGenerationItem(string comment, string postComment, Dictionary<string, string> qacMessage, string typeName, string variableName)
+            : this(comment, string.Empty, qacMessage, typeName, variableName, null, false, true, AppendType.None)
+        {
+        }
+
         public VariableGenerationItem(string comment, string indent, Dictionary<string, string> qacMessage, string typeName, string variableName,
             string value, bool appendNewLine, bool isAppendSemiColon, AppendType appendType)
         {
@@ -172,6 +177,10 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         public string includeMemMap;
         /// <summary>The memory class of the array; CONFIG_DATA when empty.</summary>
         public string memClass;
+        /// <summary>The memory class of the array under its other name (e.g. "VAR_INIT"); wins over memClass.</summary>
+        public string structClass;
+        /// <summary>Array name to the #if line that guards it.</summary>
+        public Dictionary<string, string> preCompileMapping = new Dictionary<string, string>();
 
         public StructGenerationItem()
         {
@@ -202,34 +211,31 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         public string Type { get; set; }
         public List<BaseGenerationItem> Children { get; } = new List<BaseGenerationItem>();
 
-        private string Text { get; set; }
-
         public void AddChild(BaseGenerationItem child)
         {
             Children.Add(child);
         }
 
-        /// <summary>The array given by GenStructure, else "type name = { children };".</summary>
+        /// <summary>A structure built item by item: "type name = { children };", or "{ children }," when nested (no type and name).</summary>
         public override string Render()
         {
-            if (Text != null)
-            {
-                return Text;
-            }
             StringBuilder text = new StringBuilder();
-            text.Append(Comment(PreComment));
-            text.Append(QacComment());
-            text.AppendLine(Type + " " + Name + " =");
+            text.Append(Comment(PreComment)).Append(QacComment());
+            string head = string.Join(" ", new[] { Type, Name }.Where(h => !string.IsNullOrEmpty(h)));
+            if (head.Length > 0)
+            {
+                text.AppendLine(head + " =");
+            }
             text.AppendLine("{");
             foreach (BaseGenerationItem child in Children.Where(c => c != null))
             {
-                string line = child.Render();
-                if (line.Length > 0)
+                string rendered = child.Render();
+                if (rendered.Length > 0)
                 {
-                    text.AppendLine(line);
+                    text.AppendLine("  " + rendered.Replace(Environment.NewLine, Environment.NewLine + "  "));
                 }
             }
-            text.Append("};");
+            text.Append(head.Length > 0 ? "};" : "},");
             return text.ToString();
         }
 
@@ -276,17 +282,21 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         public List<BaseGenerationItem> GenStructure(string name, string qualifier, string comment, string QualifierName = "", bool skipArraySize = false)
         {
             StringBuilder text = new StringBuilder();
+            string guard;
+            preCompileMapping.TryGetValue(name, out guard);
             text.Append(Comment(comment));
             text.Append(Section(name, "START"));
-            if (qacMapping != null && qacMapping.ContainsKey(name))
+            Qac = qacMapping != null && qacMapping.ContainsKey(name) ? qacMapping[name] : null;
+            text.Append(QacComment());
+            if (!string.IsNullOrEmpty(guard))
             {
-                Qac = qacMapping[name];
-                text.Append(QacComment());
+                text.AppendLine(guard);
             }
             string module = basicConfig == null ? string.Empty : basicConfig.ModuleName.ToUpperInvariant() + "_";
             string type = data == null ? "void" : data.Value;
             int count = data == null ? 0 : data.Childs.Count;
-            text.AppendLine(string.Format("{0}({1}, {2}{3}) {4}{5} =", qualifier, type, module, string.IsNullOrEmpty(memClass) ? "CONFIG_DATA" : memClass, name, skipArraySize ? "[]" : "[" + count + "]"));
+            string memoryClass = !string.IsNullOrEmpty(structClass) ? structClass : !string.IsNullOrEmpty(memClass) ? memClass : "CONFIG_DATA";
+            text.AppendLine(string.Format("{0}({1}, {2}{3}) {4}{5} =", qualifier, type, module, memoryClass, name, skipArraySize ? "[]" : "[" + count + "]"));
             text.AppendLine("{");
             if (data != null)
             {
@@ -296,9 +306,13 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
                 }
             }
             text.AppendLine("};");
+            if (!string.IsNullOrEmpty(guard))
+            {
+                text.AppendLine("#endif");
+            }
             text.Append(Section(name, "STOP"));
-            Text = text.ToString().TrimEnd();
-            return new List<BaseGenerationItem> { this };
+            // A new item per call: a caller may reuse this generator for several arrays.
+            return new List<BaseGenerationItem> { new StringGenerationItem(text.ToString().TrimEnd()) };
         }
     }
 }
@@ -318,6 +332,23 @@ namespace Elmerex.Generator.MCALConfGen.CrossCutting.Util
 
     public static class StringUtils
     {
+        /// <summary>The value of a hexadecimal text ("0xFFFC0004UL", "1F"), as a 32-bit integer (values above 0x7FFFFFFF wrap).</summary>
+        public static int ParseHexToInt(string text)
+        {
+            string hex = (text ?? string.Empty).Trim().TrimEnd('u', 'U', 'l', 'L');
+            if (hex.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+            {
+                hex = hex.Substring(2);
+            }
+            return unchecked((int)uint.Parse(hex, System.Globalization.NumberStyles.HexNumber));
+        }
+
+        /// <summary>The number in plain decimal notation, without exponent (100000000.0 gives "100000000").</summary>
+        public static string DoubleToString(double value)
+        {
+            return value.ToString("0.###############", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         /// <summary>The part after the last separator (the whole text when there is none).</summary>
         public static string GetElementLastInArray(this string text, char separator)
         {

@@ -42,7 +42,7 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
         [Flags]
         public enum MessageType
         {
-            None = 0, NONE = None, NoMessage = None, Normal = None, OK = None, Ok = None, PASS = None, Success = None,
+            None = 0, NONE = None, OPTIONAL = None, NoMessage = None, Normal = None, OK = None, Ok = None, PASS = None, Success = None,
             Info = 1, INFO = Info, Information = Info, Notice = Info, Notification = Info,
             Warning = 2, WARNING = Warning, War = Warning,
             Error = 4, ERROR = Error, Err = Error, FAIL = Error,
@@ -97,6 +97,12 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
 
         /// <summary>True: every rule runs, even after a rule whose ContinueIfFailed is false reported an error.</summary>
         public bool ForceAllContinueIfFailed { get; set; }
+
+        /// <summary>The interrupt-consistency check of a module; none unless the module overrides it.</summary>
+        protected virtual ValidationResult CheckE_INT_INCONSISTENT()
+        {
+            return null;
+        }
 
         /// <summary>
         /// For each container definition to check, each of its containers must hold every parameter

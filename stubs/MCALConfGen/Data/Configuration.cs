@@ -6,13 +6,13 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
     {
         Plus,
         INSTANCE_VALUE,
-        None, NONE = None, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
+        None, NONE = None, POST, APPEND, NormalDefine, DoNot, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
         ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend,
     }
 
     public interface IBasicConfiguration
     {
-        string ModuleName { get; }
+        string ModuleName { get; set; }
         int ModuleId { get; }
         string DeviceName { get; }
         /// <summary>The index of the driver instance generated (0 for a single instance).</summary>
@@ -23,6 +23,10 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
         string AppendInstanceToFileName(string fileName);
         /// <summary>The instance text put into names: empty for instance 0, else the index (None) or "_" and the index.</summary>
         string ToInstanceValue(AppendType appendType);
+        /// <summary>The instance text with an underscore: empty for instance 0.</summary>
+        string ToInstanceValue();
+        /// <summary>The suffix of that instance in names: none for instance 0.</summary>
+        string ToInstanceValue(int instance);
     }
 
     public class BasicConfiguration : IBasicConfiguration
@@ -48,6 +52,16 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
                 return string.Empty;
             }
             return appendType == AppendType.None ? InstanceIndex.ToString() : "_" + InstanceIndex;
+        }
+
+        public string ToInstanceValue()
+        {
+            return ToInstanceValue(AppendType.Underscore);
+        }
+
+        public string ToInstanceValue(int instance)
+        {
+            return instance == 0 ? string.Empty : "_" + instance;
         }
 
         public string AppendInstanceToFileName(string fileName)

@@ -39,9 +39,28 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
         public static object Convert(string text, Type type)
         {
             text = (text ?? string.Empty).Trim();
-            if (type == typeof(string) || type == typeof(object))
+            if (type == typeof(object))
+            {
+                long whole;
+                double real;
+                if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out whole))
+                {
+                    return whole;
+                }
+                if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out real))
+                {
+                    return real;
+                }
+                return text;
+            }
+            if (type == typeof(string))
             {
                 return text;
+            }
+            Type underlying = Nullable.GetUnderlyingType(type);
+            if (underlying != null)
+            {
+                return text.Length == 0 ? null : Convert(text, underlying);
             }
             if (type == typeof(bool))
             {
@@ -57,6 +76,14 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
                 return System.Convert.ChangeType(ulong.Parse(text.Substring(2), NumberStyles.HexNumber), target, CultureInfo.InvariantCulture);
             }
             return System.Convert.ChangeType(decimal.Parse(text, NumberStyles.Float, CultureInfo.InvariantCulture), target, CultureInfo.InvariantCulture);
+        }
+    }
+
+    /// <summary>A module's configuration (ECUC-MODULE-CONFIGURATION-VALUES).</summary>
+    public class Configuration : Container
+    {
+        public Configuration(string shortName, string defName, string fileName) : base(shortName, defName, null, fileName)
+        {
         }
     }
 
@@ -85,6 +112,8 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
         public List<Container> Childs { get; } = new List<Container>();
         public List<ItemValue> Parameters { get; } = new List<ItemValue>();
         public List<ItemValue> References { get; } = new List<ItemValue>();
+        public IList<ItemValue> ParameterValues { get { return Parameters; } }
+        public IList<ItemValue> ReferenceValues { get { return References; } }
 
         /// <summary>The definition of the container (its last part is the def name).</summary>
         public string DefinitionRef { get; set; }

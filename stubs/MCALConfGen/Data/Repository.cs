@@ -38,14 +38,6 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         bool IsRegisterExist(string macroName);
     }
 
-    /// <summary>A module's configuration (ECUC-MODULE-CONFIGURATION-VALUES).</summary>
-    public class Configuration : Container
-    {
-        public Configuration(string shortName, string defName, string fileName) : base(shortName, defName, null, fileName)
-        {
-        }
-    }
-
     /// <summary>What the inputs say of one module: its id, vendor and versions.</summary>
     public class ModuleDescription
     {

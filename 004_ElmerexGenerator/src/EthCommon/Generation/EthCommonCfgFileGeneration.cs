@@ -7,11 +7,8 @@ namespace Elmerex.Generator.EthCommon.Generation
     using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
     using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
     using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
-    using Elmerex.Generator.MCALConfGen.Data.Configuration;
     using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
     using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-    using Elmerex.Generator.MCALConfGen.Data.StaticData;
-    using Elmerex.Generator.MCALConfGen.Data.StaticData.Properties;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -40,6 +40,12 @@ namespace Elmerex.Generator.EthCommon.Intermediate
         protected readonly string EthQoSSupport;
 
         /// <summary>
+        /// Literal style of the generated values: true writes AUTOSAR type casts and U/UL
+        /// suffixes, e.g. "(uint32)37500"; false writes the older forms, e.g. "(ULONG)0".
+        /// </summary>
+        protected readonly bool YesSchema11 = true;
+
+        /// <summary>
         /// Map between Eth's resources variable and its corresponding variable in the database.
         /// The index determines the order in which the variables are processed,
         /// the first "KEY" is the ID referencing the name of the database table to fill,

@@ -42,7 +42,7 @@ namespace Elmerex.Generator.EthCommon.Utils
         /// Items are appended to the new root without copying, single-config items first; a null
         /// argument is skipped.
         /// </summary>
-        public static BaseIntermediateItem CreateTableStructure(string name, BaseIntermediateItem singleConfigItems, BaseIntermediateItem multiConfigItems)
+        public static BaseIntermediateItem CreateTableStructure(string name, BaseIntermediateItem singleConfigItems, BaseIntermediateItem multiConfigItems = null)
         {
             BaseIntermediateItem structRoot = new BaseIntermediateItem(name, string.Empty);
             if (singleConfigItems != null)

@@ -6,7 +6,6 @@ using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Messaging;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.FlsCommon.Utils;
 using Elmerex.Generator.FlsCommon.Properties;

@@ -695,14 +695,13 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
 
                 if (null != endNotificationObj && !StringUtils.IsNullPointer(endNotificationObj.Value<string>()))
                 {
-                    // A line break follows only the end notification, so the error entry of one
-                    // set runs straight into the next set's output.
+                    // Each prototype ends with a line break.
                     sbEndErrNotification.Append(FlsResources.FLS_APPL_CODE + endNotificationObj.Value<string>() + FlsResources.VOID + Environment.NewLine);
                 }
 
                 if ((null != errNotificationObj) && (!StringUtils.IsNullPointer(errNotificationObj.Value<string>())))
                 {
-                    sbEndErrNotification.Append(FlsResources.FLS_APPL_CODE + errNotificationObj.Value<string>() + FlsResources.VOID);
+                    sbEndErrNotification.Append(FlsResources.FLS_APPL_CODE + errNotificationObj.Value<string>() + FlsResources.VOID + Environment.NewLine);
                 }
             }
 
@@ -729,14 +728,13 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
 
                 if (null != sedNotification && !StringUtils.IsNullPointer(sedNotification.Value<string>()))
                 {
-                    // This uses the same layout as the job notifications. Only the SED line ends
-                    // with a newline.
+                    // This uses the same layout as the job notifications.
                     sbEccSedDedNotification.Append(FlsResources.FLS_APPL_CODE + sedNotification.Value<string>() + FlsResources.ERR_ADDRESS + Environment.NewLine);
                 }
 
                 if ((null != dedNotification) && (!StringUtils.IsNullPointer(dedNotification.Value<string>())))
                 {
-                    sbEccSedDedNotification.Append(FlsResources.FLS_APPL_CODE + dedNotification.Value<string>() + FlsResources.ERR_ADDRESS);
+                    sbEccSedDedNotification.Append(FlsResources.FLS_APPL_CODE + dedNotification.Value<string>() + FlsResources.ERR_ADDRESS + Environment.NewLine);
                 }
             }
 
@@ -1452,7 +1450,8 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
             if (paramEnableImmClk.Value<bool>())
             {
                 // The immediate value is given in MHz, so it is scaled to Hz: 80 → 80,000,000.
-                mcuClockVal = TIME * immFrequency.Value<long>();
+                // An absent one (reported by CheckERR092043) leaves the clock at 0.
+                mcuClockVal = TIME * (null == immFrequency ? 0 : immFrequency.Value<long>());
             }
             else if (null != mcuFrequency && mcuFrequency.Value<long?>().HasValue)
             {

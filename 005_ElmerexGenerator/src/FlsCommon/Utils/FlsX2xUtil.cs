@@ -2,7 +2,6 @@ using Elmerex.Generator.FlsCommon.MapName;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Data.Version;
 
 namespace Elmerex.Generator.FlsCommon.Utils
 {

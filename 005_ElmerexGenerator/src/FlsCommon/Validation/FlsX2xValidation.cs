@@ -92,7 +92,7 @@ public class FlsX2xValidation:BaseValidation
                                 FlsResources.ERR092007,
                                 notifParam,
                                 item.ShortName,
-                                 Repository.GetCdfFileName(item.ShortName),
+                                 Repository.GetCdfFileName(BasicConfiguration.ModuleName),
                                 item.Path));
                         
                     }
@@ -113,7 +113,7 @@ public class FlsX2xValidation:BaseValidation
                                 FlsResources.ERR092007,
                                 notifParam,
                                 item.ShortName,
-                                  Repository.GetCdfFileName(item.ShortName),
+                                  Repository.GetCdfFileName(BasicConfiguration.ModuleName),
                                 item.Path));
                         
                     }
@@ -335,7 +335,7 @@ public class FlsX2xValidation:BaseValidation
                                     fLSCpuFrequency.Value<string>(),
                                     flsGeneral.ShortName,
                                     Repository.GetCdfFileName(configuration.ShortName),
-                                    flsDataFlash.Path));
+                                    flsGeneral.Path));
                             
                         }
                     }
@@ -446,7 +446,7 @@ public class FlsX2xValidation:BaseValidation
                             !string.IsNullOrEmpty(configuration.ShortName))
                         {
                             vr.Type = ValidationResult.MessageType.Error;
-                            vr.Message.Add(string.Format(FlsResources.ERR092033, configSetContainer.ShortName, Repository.GetCdfFileName(configuration.ShortName), fLSGeneralContainer.Path));
+                            vr.Message.Add(string.Format(FlsResources.ERR092033, configSetContainer.ShortName, Repository.GetCdfFileName(configuration.ShortName), configSetContainer.Path));
                             
                         }
                     }
@@ -586,12 +586,11 @@ public class FlsX2xValidation:BaseValidation
                     }
                 }
                 long fLSCpuFrequencyVal = 0;
-                // Read before the null check on the Mcu value, so this throws if
-                // FlsCpuFrequencyImmediateValue is absent even when no comparison would follow;
-                // CheckERR092043 reports that absence separately.
-                var fLSCpuFrequencyImmediateVal = fLSCpuFrequencyImmediate.Value<long>();
-                if (fLSCpuFrequency != null)
+                // An absent FlsCpuFrequencyImmediateValue is reported by CheckERR092043, so no
+                // comparison is made then.
+                if (fLSCpuFrequency != null && fLSCpuFrequencyImmediate != null)
                 {
+                    var fLSCpuFrequencyImmediateVal = fLSCpuFrequencyImmediate.Value<long>();
                     fLSCpuFrequencyVal = fLSCpuFrequency.Value<long>();
                     // The immediate value is compared in MHz against the Mcu reference in Hz, so
                     // 80 must match 80000000. When no Mcu value was resolved the comparison is

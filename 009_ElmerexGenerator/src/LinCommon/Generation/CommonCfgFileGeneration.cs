@@ -10,7 +10,7 @@ namespace Elmerex.Generator.LinCommon.Generation
 {
     using System;
     using System.Collections.Generic;
-    using global::Elmerex.Generator.LinCommon.MapName.Output;
+    using static global::Elmerex.Generator.LinCommon.MapName.Output;
     using global::Elmerex.Generator.LinCommon.Utils;
     using global::Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Elmerex.Generator.LinCommon.Enums;
 using Elmerex.Generator.LinCommon.MapName;
 using Elmerex.Generator.LinCommon.Properties;
 using Elmerex.Generator.LinCommon.Utils;
@@ -11,7 +10,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Utils;
 using AppendType = Elmerex.Generator.MCALConfGen.Data.BasicConfiguration.AppendType;
 
 namespace Elmerex.Generator.LinCommon.Generation

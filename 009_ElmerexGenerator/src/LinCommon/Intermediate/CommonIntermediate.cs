@@ -7,8 +7,8 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.LinCommon.Utils;
-using Elmerex.Generator.LinCommon.MapName.Input;
-using Elmerex.Generator.LinCommon.MapName.Output;
+using static Elmerex.Generator.LinCommon.MapName.Input;
+using static Elmerex.Generator.LinCommon.MapName.Output;
 
 using System.Linq;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;

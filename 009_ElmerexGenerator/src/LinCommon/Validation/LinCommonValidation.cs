@@ -1,7 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using Elmerex.Generator.LinCommon.MapName.Input;
+using static Elmerex.Generator.LinCommon.MapName.Input;
 using Elmerex.Generator.LinCommon.Properties;
 using Elmerex.Generator.LinCommon.Utils;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
@@ -63,7 +63,7 @@ namespace Elmerex.Generator.LinCommon.Validation
                         LinMap.LinHeaderResponseSpaceSelect,
                         LinMap.LinBreakDelimiterWidth,
                         LinMap.LinTransmitBreakWidth,
-                        LinMap.LinClockRef
+                        LinMap.LinChannelClockRef
                     }
                 },
                 {

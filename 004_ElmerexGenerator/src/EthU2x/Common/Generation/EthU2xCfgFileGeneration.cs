@@ -12,6 +12,7 @@ using Elmerex.Generator.EthCommon.Generation;
 using Elmerex.Generator.EthCommon.Utils;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
 using Elmerex.Generator.EthCommon;
+using MapName = Elmerex.Generator.EthCommon.MapName;
 using Elmerex.Generator.EthU2x.Properties;
 using Elmerex.Generator.EthCommon.Properties;
 

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Elmerex.Generator.EthU2x.Properties;
 using Elmerex.Generator.EthCommon;
+using MapName = Elmerex.Generator.EthCommon.MapName;
 using Elmerex.Generator.EthCommon.Properties;
 using Elmerex.Generator.EthCommon.Utils;
 using System;

@@ -347,10 +347,12 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                             demEventParamRef = DemMap.ETH_DEM_NOT_CONFIGURED;
                         }
 
-                        // A new item is added for each controller and event. The lookup on the
-                        // next line returns the first item with that name, so each controller's
-                        // child is attached to the item created for the first controller.
-                        demEvents.Add(new BaseIntermediateItem(demEvent.Key, EthResources.UINT16));
+                        // One item per event, added for the first controller; each controller's
+                        // child is attached to it.
+                        if (!demEvents.Any(x => x.Name == demEvent.Key))
+                        {
+                            demEvents.Add(new BaseIntermediateItem(demEvent.Key, EthResources.UINT16));
+                        }
                         demEvents.Where(x => x.Name == demEvent.Key).FirstOrDefault().AddChild(new BaseIntermediateItem(string.Format("{0}", ethCtrlIdx), demEventParamRef));
                     }
                 }

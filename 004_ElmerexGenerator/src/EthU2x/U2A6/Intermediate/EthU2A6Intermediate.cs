@@ -5,8 +5,6 @@ using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.EthU2x.Common.Intermediate;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
-using Elmerex.Generator.MCALConfGen.CrossCutting.ExceptionHandling;
-using Elmerex.Generator.MCALConfGen.Resource;
 
 namespace Elmerex.Generator.EthU2x.U2A6.Intermediate
 {

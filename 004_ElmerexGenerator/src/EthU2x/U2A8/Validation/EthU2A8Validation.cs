@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Elmerex.Generator.EthCommon.CrossCutting.CommonParser;
-using Elmerex.Generator.EthCommon.CrossCutting.CommonAuto;
 using Elmerex.Generator.EthU2x.Common.Intermediate;
 using Elmerex.Generator.EthU2x.U2A8.Intermediate;
 using Elmerex.Generator.EthU2x.Common.Generation;

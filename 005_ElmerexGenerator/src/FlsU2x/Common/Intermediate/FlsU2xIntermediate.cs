@@ -136,7 +136,7 @@ namespace Elmerex.Generator.FlsU2x.Common.Intermediate
                 // entry is still passed on.
                 if (imr_data[0] != null)
                 {
-                    arrayToReturn[0] = string.Format(Properties.FlsResources.P2VAR_ICFLENDNM_IMR, imr_data[0]);
+                    arrayToReturn[0] = string.Format(FlsCommon.Properties.FlsResources.P2VAR_ICFLENDNM_IMR, imr_data[0]);
                 }
                 else
                 { 
@@ -182,8 +182,8 @@ namespace Elmerex.Generator.FlsU2x.Common.Intermediate
                     int[] shift = new int[2];
                     shift[0] = notMask0 % 32;
                     shift[1] = notMask1 % 32;
-                    // Both shifts adjust the same address, so if both numbers sit in the upper
-                    // half the address grows by 4 rather than 2.
+                    // The address is derived from interrupt 0, so only its shift moves the
+                    // address; both masks are written to that one address.
                     for (uint i = 0; i < 2; i++)
                     {
                         // Bits 16 to 31 live in the upper halfword: for interrupt 50, 50 % 32 =
@@ -192,8 +192,11 @@ namespace Elmerex.Generator.FlsU2x.Common.Intermediate
                         {
                             shift[i] -= 16;
                             // then increment by 2 bytes since 16-bit shift is in upper half of 32-bit IMR
-                            int newOffset = (StringUtils.ParseHexToInt(address) + 0x2);
-                            address = (string.Format("0x{0:X}UL", newOffset));
+                            if (0 == i)
+                            {
+                                int newOffset = (StringUtils.ParseHexToInt(address) + 0x2);
+                                address = (string.Format("0x{0:X}UL", newOffset));
+                            }
                         }
                         else
                         {

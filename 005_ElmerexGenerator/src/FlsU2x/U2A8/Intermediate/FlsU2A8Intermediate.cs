@@ -1,4 +1,3 @@
-using Elmerex.Generator.FlsCommon.Intermediate.Items;
 using Elmerex.Generator.FlsU2x.Common.Intermediate;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
