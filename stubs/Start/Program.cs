@@ -92,7 +92,9 @@ namespace Elmerex.Generator.Start
                 log.WriteLine("The configuration holds no module {0}.", module);
                 return 2;
             }
-            BasicConfiguration basic = new BasicConfiguration { ModuleName = module, ModuleId = repository.Describe(module).ModuleId, DeviceName = device };
+            ModuleDescription description = repository.Describe(module);
+            BasicConfiguration basic = new BasicConfiguration { ModuleName = module, ModuleId = description.ModuleId, DeviceName = device,
+                VendorId = description.VendorId, VendorApiInfix = description.VendorApiInfix };
             RuntimeConfiguration runtime = new RuntimeConfiguration
             {
                 IncOutputDirectory = Path.Combine(output, "include"),
@@ -172,7 +174,7 @@ namespace Elmerex.Generator.Start
             {
                 return 1;
             }
-            foreach (FileGeneration generation in parts.OfType<FileGeneration>())
+            FileGeneration.ItemsOf = generation =>
             {
                 List<BaseGenerationItem> items = new List<BaseGenerationItem>();
                 foreach (var method in Methods<ItemGenerationAttribute>(generation)
@@ -185,7 +187,15 @@ namespace Elmerex.Generator.Start
                         items.Add(new BreakLineGenerationItem(newLine.Breakline));
                     }
                 }
-                log.WriteLine("Generated {0}", generation.Write(items));
+                return items;
+            };
+            foreach (FileGeneration generation in parts.OfType<FileGeneration>())
+            {
+                generation.GenerateFile();
+                if (generation.WrittenPath != null)
+                {
+                    log.WriteLine("Generated {0}", generation.WrittenPath);
+                }
             }
             return 0;
         }

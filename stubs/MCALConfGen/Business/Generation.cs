@@ -31,6 +31,8 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             Input = Section2, VersionDescription = Section3, CommonPublishedInfo = Section4,
             QAC = Section7, QaC = Section7, QacComment = Section7, PreCompileDefinition = Section8,
             VariableDef = Section9, CfgHeader = Section10, GeneralStructure = Section11,
+            VERSION_INFORMATION_CFG, COMMON_PUBLISHED_INFORMATION_CFG, GENERAL_CONFIGURATION, Config,
+            FILE_INCLUDES, FILE_VERSION_INFORMATION, VERSION_INFORMATION_CHECK, MEM_MAP_DEFINE, FILE_WARNING_RENDER,
             BEFORE_INCLUDE, DEFINE, COMMON_PARA, PUBLIC_PARA, GLOBAL_DATA_TYPE, GLOBAL_DATA_PROTOTYPE, SECT,
         }
 
@@ -99,6 +101,18 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
         protected virtual string End()
         {
             return string.Empty;
+        }
+
+        /// <summary>How the start builds a file's items from its [ItemGeneration] methods, in section order.</summary>
+        public static Func<FileGeneration, IEnumerable<BaseGenerationItem>> ItemsOf { get; set; }
+
+        /// <summary>The file written by GenerateFile; null while none is written.</summary>
+        public string WrittenPath { get; private set; }
+
+        /// <summary>Builds the file's items and writes the file; a plug-in may override it (and call the base or not).</summary>
+        public virtual void GenerateFile()
+        {
+            WrittenPath = Write(ItemsOf(this));
         }
 
         /// <summary>Writes the file from the items, given in section order.</summary>

@@ -70,6 +70,12 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         }
 
         public DefineGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string value,
+            AppendType append, bool hasNameInstanceSetting, bool hasEndComment = false)
+            : this(preComment, postComment, qac, name, value)
+        {
+        }
+
+        public DefineGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string value,
             int instance = 0, bool multiInstance = true)
         {
             PreComment = preComment;
@@ -142,25 +148,24 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
     /// <summary>One member (element) of a structure or array: its value, with its name as a comment.</summary>
     public class StructMemberGenerationItem : BaseGenerationItem
     {
-        public StructMemberGenerationItem(string name, string indent, Dictionary<string, string> qac, string value,
-            bool isAppendComma = true, AppendType appendType = AppendType.Instance)
+        public StructMemberGenerationItem(string name = "", string indent = "", Dictionary<string, string> qac = null, string value = "",
+            bool hasInstanceSetting = false, AppendType indentLevel = AppendType.Instance)
         {
             Name = name;
             Indent = indent ?? string.Empty;
             Qac = qac;
             Value = value;
-            IsAppendComma = isAppendComma;
         }
 
         public string Name { get; set; }
         public string Indent { get; set; }
         public string Value { get; set; }
-        public bool IsAppendComma { get; set; }
 
+        /// <summary>"/* name */ value," (a trailing comma after the last member is valid C).</summary>
         public override string Render()
         {
             string name = string.IsNullOrEmpty(Name) ? string.Empty : "/* " + Name + " */ ";
-            return QacComment() + Indent + "  " + name + Value + (IsAppendComma ? "," : string.Empty);
+            return QacComment() + Indent + "  " + name + Value + ",";
         }
     }
 

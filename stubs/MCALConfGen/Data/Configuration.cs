@@ -6,8 +6,8 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
     {
         Plus,
         INSTANCE_VALUE,
-        None, NONE = None, POST, APPEND, NormalDefine, DoNot, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
-        ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend,
+        None, NONE = None, NoSpace, HeaderExtension, File, POST, APPEND, NormalDefine, DoNot, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
+        ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend, NotAppend = DoNotAppend,
     }
 
     public interface IBasicConfiguration
@@ -15,6 +15,9 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
         string ModuleName { get; set; }
         int ModuleId { get; }
         string DeviceName { get; }
+        /// <summary>The vendor id and the vendor API infix of the module's implementation.</summary>
+        int VendorId { get; }
+        string VendorApiInfix { get; }
         /// <summary>The index of the driver instance generated (0 for a single instance).</summary>
         int InstanceIndex { get; }
         /// <summary>The macro (or type) name for the instance: the name itself for instance 0.</summary>
@@ -34,6 +37,8 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
         public string ModuleName { get; set; }
         public int ModuleId { get; set; }
         public string DeviceName { get; set; }
+        public int VendorId { get; set; }
+        public string VendorApiInfix { get; set; } = string.Empty;
         public int InstanceIndex { get; set; }
 
         public string AppendInstanceToMacro(string name, AppendType appendType = AppendType.Instance)

@@ -7,10 +7,8 @@ using Elmerex.Generator.MCALConfGen.Business.Generation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Business.Generation.Utils;
 using Elmerex.Generator.WdgCommon.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
-using Elmerex.Generator.WdgCommon.Common.ArPath;
 using Elmerex.Generator.WdgCommon.Common.Utils;
 
 namespace Elmerex.Generator.WdgCommon.Common.Generation

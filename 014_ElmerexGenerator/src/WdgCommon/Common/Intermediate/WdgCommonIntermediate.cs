@@ -5,15 +5,12 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Common.Util;
 using Elmerex.Generator.MCALConfGen.Data;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Business.Intermediate;
 using Elmerex.Generator.WdgCommon.Common.Utils;
-using Elmerex.Generator.WdgCommon.Common.Exceptions;
 using Elmerex.Generator.WdgCommon.Properties;
-using Elmerex.Generator.MCALConfGen.Business.Verifier;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 
 

@@ -1,6 +1,5 @@
 using System;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
-using Elmerex.Generator.MCALConfGen.SerializeContainerModel;
 
 namespace Elmerex.Generator.WdgCommon.Common.Utils
 {

@@ -1,10 +1,8 @@
 using Elmerex.Generator.MCALConfGen.Business.Generation;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.MCALConfGen.Resource;
 using Elmerex.Generator.WdgCommon.Common.Generation;
 
 namespace Elmerex.Generator.WdgU2x.Common.Generation

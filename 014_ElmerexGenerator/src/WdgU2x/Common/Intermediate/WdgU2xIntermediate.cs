@@ -1,13 +1,10 @@
 using System;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.ConfigData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items.BaseItems;
 using Elmerex.Generator.WdgCommon.Common.Intermediate;
 
 namespace Elmerex.Generator.WdgU2x.Common.Intermediate

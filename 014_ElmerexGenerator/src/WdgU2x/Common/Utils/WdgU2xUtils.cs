@@ -1,10 +1,6 @@
-using Elmerex.Generator.MCALConfGen.CrossCutting.Client;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.ConfigData.Items;
-using Elmerex.Generator.MCALConfGen.Data.ConfigData.Items.Parameters;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.WdgCommon.Common.Utils;
 

@@ -1,4 +1,3 @@
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.WdgU2x.Common.Utils;
