@@ -232,7 +232,7 @@ namespace Elmerex.Generator.Start
                         if (result.IsError)
                         {
                             failed = true;
-                            if (!rule.Attribute.ContinueIfFailed)
+                            if (!rule.Attribute.ContinueIfFailed && !validation.ForceAllContinueIfFailed)
                             {
                                 return true;
                             }

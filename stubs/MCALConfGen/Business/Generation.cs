@@ -34,6 +34,9 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             VERSION_INFORMATION_CFG, COMMON_PUBLISHED_INFORMATION_CFG, GENERAL_CONFIGURATION, Config,
             FILE_INCLUDES, FILE_VERSION_INFORMATION, VERSION_INFORMATION_CHECK, MEM_MAP_DEFINE, FILE_WARNING_RENDER,
             BEFORE_INCLUDE, DEFINE, COMMON_PARA, PUBLIC_PARA, GLOBAL_DATA_TYPE, GLOBAL_DATA_PROTOTYPE, SECT,
+            FILE_OTHERS, FILE_MISRAC_RULE_VIOLATIONS, FILE_VERSION_INFO_ITEMS, FILE_GLOBAL_SYMBOL_ITEMS, FILE_CONDITIONALS, IncludeMemMapCode,
+            QACFalseWarning, VersionInfo, Implementation,
+            StartOfFile, Misc, Published_Information, Compatibilities, IncludeSection = Include,
         }
 
         public SectionName Section { get; set; }

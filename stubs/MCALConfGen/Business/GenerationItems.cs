@@ -191,6 +191,17 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         {
         }
 
+        /// <summary>A generator of arrays from intermediate items (GenStructure).</summary>
+        public StructGenerationItem(AppendType indentLevel)
+        {
+        }
+
+        /// <summary>A structure built item by item, written as "type name = { ... };".</summary>
+        public StructGenerationItem(string preComment, string postComment, Dictionary<string, string> qacData, string name, string type, AppendType indentLevel)
+            : this(preComment, postComment, qacData, name, type, 0, false, indentLevel)
+        {
+        }
+
         public StructGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string type,
             int size, bool isPointer)
             : this(preComment, postComment, qac, name, type, size, isPointer, AppendType.None)

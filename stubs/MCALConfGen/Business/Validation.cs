@@ -97,6 +97,8 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
 
         /// <summary>True: every rule runs, even after a rule whose ContinueIfFailed is false reported an error.</summary>
         public bool ForceAllContinueIfFailed { get; set; }
+        /// <summary>True: the rules of both phases run (the start always runs both: pre-intermediation, then the others).</summary>
+        public bool ForceBothPreAndPostValidation { get; set; }
 
         /// <summary>The interrupt-consistency check of a module; none unless the module overrides it.</summary>
         protected virtual ValidationResult CheckE_INT_INCONSISTENT()

@@ -8,6 +8,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
         INSTANCE_VALUE,
         None, NONE = None, NoSpace, HeaderExtension, File, POST, APPEND, NormalDefine, DoNot, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
         ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend, NotAppend = DoNotAppend,
+        RELATIVE, NO_APPEND, ADD, PRE, L_CFG, SPI, NameWithoutIndexAndImpl, Iterator, BracketValue, Suffix,
     }
 
     public interface IBasicConfiguration

@@ -155,6 +155,12 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
             return Parameters.Concat(References).Where(p => p.DefName == defName).ToList();
         }
 
+        /// <summary>Every reference of that definition name, in file order.</summary>
+        public IList<ItemValue> GetReferenceValues(string defName)
+        {
+            return References.Where(r => r.DefName == defName).ToList();
+        }
+
         /// <summary>The containers of that definition name below this one, at any depth.</summary>
         public IList<Container> GetChildsByDefName(string defName, int depth = 0)
         {
@@ -180,10 +186,10 @@ namespace Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items
     /// <summary>A named value of the intermediate data, with its children.</summary>
     public class BaseIntermediateItem
     {
-        public BaseIntermediateItem(string name, string value)
+        public BaseIntermediateItem(string absolutePath, string containValue)
         {
-            Name = name;
-            Value = value;
+            Name = absolutePath;
+            Value = containValue;
         }
 
         public BaseIntermediateItem(string name) : this(name, string.Empty)

@@ -18,7 +18,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         Configuration GetConfiguration(string moduleName);
         ItemValue GetParameterValue(string moduleName, string parameterName);
         T? GetParamValue<T>(string parameterName) where T : struct;
-        Container GetContainerByShortNamePath(string moduleName, string path);
+        Container GetContainerByShortNamePath(string configuration_name, string shortNamePath);
         Dictionary<string, IList<Container>> GetAllInstancesContainersByDefName(string moduleName, string defName, int depth = 0);
         BaseIntermediateItem ComputeDemEventParams(Dictionary<string, string> demEventParams);
         string GetStartOfDbToc();
@@ -91,7 +91,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         public void LoadConfiguration(string fileName)
         {
             XDocument document = XDocument.Load(fileName);
-            string file = Path.GetFileName(fileName);
+            string file = Path.GetFullPath(fileName);
             foreach (XElement element in document.Descendants().Where(e => e.Name.LocalName == "BSW-MODULE-DESCRIPTION"))
             {
                 string moduleId = Local(element, "MODULE-ID");
@@ -196,10 +196,10 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         }
 
         /// <summary>The container of that short-name path, looked for in the configuration of that module.</summary>
-        public Container GetContainerByShortNamePath(string moduleName, string path)
+        public Container GetContainerByShortNamePath(string configuration_name, string shortNamePath)
         {
-            Container module = GetConfiguration(moduleName);
-            string wanted = "/" + (path ?? string.Empty).Trim('/');
+            Container module = GetConfiguration(configuration_name);
+            string wanted = "/" + (shortNamePath ?? string.Empty).Trim('/');
             return module == null ? null : new[] { module }.Concat(module.Descendants()).FirstOrDefault(c => c.Path == wanted);
         }
 

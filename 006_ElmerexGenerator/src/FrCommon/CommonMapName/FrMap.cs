@@ -24,6 +24,9 @@ namespace Elmerex.Generator.FrCommon.CommonMapName
             /// Module name passed as the first argument to GetContainersByDefName.
             /// </summary>
             public const string FrIf = "FrIf";
+            public const string ModuleName = FrIf;
+            /// <summary>Controller index, read on the Fr controller.</summary>
+            public const string FrCtrlIdx = "FrCtrlIdx";
             public const string FrIfGdCasRxLowMax = "FrIfGdCasRxLowMax";
             /// <summary>
             /// Definition name of the children counted when reading buffer flags and slot ids for a
@@ -154,6 +157,7 @@ namespace Elmerex.Generator.FrCommon.CommonMapName
             /// flags.
             /// </summary>
             public const string FrCtrlIdx = "FrCtrlIdx";
+            public const string PREPARE_LPDU = Output.PreCompileTime.PREPARE_LPDU;
             public const string FrEnableMessageBufferInterrupt = "FrEnableMessageBufferInterrupt";
             public const string FrMaxWaitTime = "FrMaxWaitTime";
             public const string FrPAllowHaltDueToClock = "FrPAllowHaltDueToClock";

@@ -9,6 +9,18 @@ namespace Elmerex.Generator.FrCommon.CommonMapName
     /// </summary>
     public class Output
     {
+        /// <summary>Paths under which intermediate items are stored.</summary>
+        public class DBPath
+        {
+            public const String FR_E_LPDU_SLOTSTATUS = Intermediate.FR_E_LPDU_SLOTSTATUSDB;
+            public const String RECEIVED_FIFO = Intermediate.ReceivedFIFODB;
+        }
+
+        public class Dem
+        {
+            public const String ModuleName = Input.DemMap.Dem;
+        }
+
         /// <summary>
         /// Macro names, their description strings and DEM event name parts used when writing the
         /// pre-compile configuration header.

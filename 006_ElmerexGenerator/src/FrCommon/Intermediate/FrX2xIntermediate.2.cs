@@ -9,9 +9,7 @@ using Elmerex.Generator.MCALConfGen.Data;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.MCALConfGen.Data.Newshell;
-using Elmerex.Generator.MCALConfGen.Data.Preprocessor;
-using Elmerex.Generator.MCALConfGen.Generation;
+using AppendType = Elmerex.Generator.MCALConfGen.Data.BasicConfiguration.AppendType;
 
 namespace Elmerex.Generator.FrCommon.Intermediate
 {
@@ -275,7 +273,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     var ctrlIdx = controller.GetParameterValue("FrCtrlIdx").Value<long>();
                     builder.AppendLine(string.Empty);
                     builder.AppendLine(string.Format("{0} ({1}, {2}) ", "VAR", "uint16", "FR_VAR_NO_INIT")
-                                + "Fr_59_Elmerex_GaaCtrl_" + string.Format("{0:D2}{1}", ctrlIdx, BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator))
+                                + "Fr_59_Elmerex_GaaCtrl_" + string.Format("{0:D2}{1}", ctrlIdx, BasicConfiguration.ToInstanceValue(AppendType.Iterator))
                                 + "_BufReconfigStatus                                                 /* PRQA S 1504 # JV-01 */");
                     // The array size uses the per-controller count macro without an underscore
                     // before the index. It has to match the name built in
@@ -303,7 +301,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 // list. The second set gives "(&Fr_59_Elmerex_GaaConfiguration<iterator>[1])".
                 result.AddChild(new BaseIntermediateItem("Fr_Config",
                     string.Format("(&{0}", "Fr_59_Elmerex_GaaConfiguration")
-                    + string.Format("{0}", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator))
+                    + string.Format("{0}", BasicConfiguration.ToInstanceValue(AppendType.Iterator))
                     + string.Format("[{0}])", listFrMultiContainers.IndexOf(frMultiContainer))));
             }
 
@@ -331,7 +329,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 // This entry points into the controller config array by configuration-set index,
                 // not by controller index.
                 configContainer.AddChild(new BaseIntermediateItem("pControllerConfig", string.Format("&{0}", "Fr_59_Elmerex_GaaControllerConfig")
-                                                                                        + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), i)));
+                                                                                        + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), i)));
                 result.AddChild(configContainer);
             }
             
@@ -400,15 +398,15 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 // int.Parse also throws if the long is outside the int range.
                 var ctrlIdx = int.Parse(controller.GetParameterValue("FrCtrlIdx").Value<long>().ToString());
                 result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pCtrlTable", string.Format("&{0}", "Fr_59_Elmerex_GaaCtrlTableConfig")
-                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), ctrlIdx)));
+                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), ctrlIdx)));
                 result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pLowLevelConfig", string.Format("&{0}", "Fr_59_Elmerex_GaaLowLevelConfig")
-                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), ctrlIdx)));
+                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), ctrlIdx)));
                 // [0] takes the address of the first element of the per-controller array, which is
                 // named with a two-digit index, for example
                 // Fr_59_Elmerex_GaaCtrl_01_FrameHeaderConfig.
                 result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pFrameConfig", string.Format("&{0}{1}{2:D2}{3}", "Fr_59_Elmerex_GaaCtrl", "_", ctrlIdx, "_")
                                                                   + string.Format("{0}", "FrameHeaderConfig")
-                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), "0")
+                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), "0")
                                                                   ));
 
               // This field is added only when the buffer reconfig status arrays are generated,
@@ -417,19 +415,19 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 {
                     result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pBufferReConfigStatus",
                                                                               string.Format("&{0}{1}{2:D2}{3}", "Fr_59_Elmerex_GaaCtrl", "_", ctrlIdx, "_") + "BufReconfigStatus"
-                                                                              + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), "0")
+                                                                              + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), "0")
                                                                               ));
                 }
 
                 result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pCtrlRegSet", string.Format("&{0}", "Fr_59_Elmerex_GaaCtrlRegSet")
-                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), ctrlIdx)));
+                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), ctrlIdx)));
                 result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pDemEventId", string.Format("&{0}", "Fr_59_Elmerex_GaaDemEventId")
-                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), ctrlIdx)));
+                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), ctrlIdx)));
                 // This uses the same two-digit per-controller array naming as the frame header
                 // config and points at element 0.
                 result.Childs[ctrlIdx].AddChild(new BaseIntermediateItem("pAbsTimerConfig", string.Format("&{0}{1}{2:D2}{3}", "Fr_59_Elmerex_GaaCtrl", "_", ctrlIdx, "_")
                                                                   + string.Format("{0}", "AbsTimerConfig")
-                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Iterator), "0")
+                                                                  + string.Format("{0}[{1}]", BasicConfiguration.ToInstanceValue(AppendType.Iterator), "0")
                                                                   ));
             }
             

@@ -7,6 +7,7 @@ using Elmerex.Generator.MCALConfGen.Data;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
+using AppendType = Elmerex.Generator.MCALConfGen.Data.BasicConfiguration.AppendType;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -291,8 +292,8 @@ namespace Elmerex.Generator.FrCommon.Intermediate
 
                 // The instance suffix from ToInstanceValue(BracketValue) is appended to the event
                 // symbol or marker. The member name comes from the "PRE_" resource entry.
-                DemEventId.Childs[index].AddChild(new BaseIntermediateItem(FrResources.ResourceManager.GetString(string.Format("PRE_{0}", "FR_59_ELMEREX_E_CTRL_TESTRESULT")), string.Format("{0}{1}", ctrlTestResult, BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.BracketValue))));
-                DemEventId.Childs[index].AddChild(new BaseIntermediateItem(FrResources.ResourceManager.GetString(string.Format("PRE_{0}", "FR_59_ELMEREX_E_READ_TIMEOUT_FAILURE")), string.Format("{0}{1}", readTimeoutFail, BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.BracketValue))));
+                DemEventId.Childs[index].AddChild(new BaseIntermediateItem(FrResources.ResourceManager.GetString(string.Format("PRE_{0}", "FR_59_ELMEREX_E_CTRL_TESTRESULT")), string.Format("{0}{1}", ctrlTestResult, BasicConfiguration.ToInstanceValue(AppendType.BracketValue))));
+                DemEventId.Childs[index].AddChild(new BaseIntermediateItem(FrResources.ResourceManager.GetString(string.Format("PRE_{0}", "FR_59_ELMEREX_E_READ_TIMEOUT_FAILURE")), string.Format("{0}{1}", readTimeoutFail, BasicConfiguration.ToInstanceValue(AppendType.BracketValue))));
 
             }
 
@@ -341,11 +342,11 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     // The cast to int is safe only for FrAbsTimerIdx values within the int range.
                     absTimerConfigs.Childs[(int)absTimerIndex].AddChild(
                         new BaseIntermediateItem("enTimerSelection", "FR_59_ELMEREX_" + timerSelection
-                                                     + string.Format("{0}", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.BracketValue))));
+                                                     + string.Format("{0}", BasicConfiguration.ToInstanceValue(AppendType.BracketValue))));
 
                     absTimerConfigs.Childs[(int)absTimerIndex].AddChild(
                         new BaseIntermediateItem("enTimerModeSelect", "FR_59_ELMEREX_" + timerModeSelect
-                                                     + string.Format("{0}", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.BracketValue))));
+                                                     + string.Format("{0}", BasicConfiguration.ToInstanceValue(AppendType.BracketValue))));
                 }
                 // A controller without FrAbsoluteTimer containers still contributes an item with
                 // no children.

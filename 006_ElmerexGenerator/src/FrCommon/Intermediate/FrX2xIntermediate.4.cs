@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Elmerex.Generator.MCALConfGen.Business.Intermediate;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Repository;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.MCALConfGen.Business;
 using System.Text.RegularExpressions;

@@ -2,14 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.DBData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.MCALConfGen.Data.PackageData.Items;
-using Elmerex.Generator.MCALConfGen.Utility;
 using Elmerex.Generator.FrCommon.Utils;
-using Elmerex.Generator.FrCommon.CommonMapName.Output;
-using Elmerex.Generator.FrCommon.CommonMapName.Input;
+using static Elmerex.Generator.FrCommon.CommonMapName.Output;
+using static Elmerex.Generator.FrCommon.CommonMapName.Input;
 
 namespace Elmerex.Generator.FrCommon.Intermediate
 {

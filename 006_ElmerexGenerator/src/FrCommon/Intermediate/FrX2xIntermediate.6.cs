@@ -4,14 +4,11 @@ using System.Linq;
 using Elmerex.Generator.MCALConfGen;
 using Elmerex.Generator.MCALConfGen.Business;
 using Elmerex.Generator.MCALConfGen.Business.Intermediate;
-using Elmerex.Generator.MCALConfGen.Common;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.FrCommon.Utils;
-using Elmerex.Generator.MCALConfGen.Windows;
-using Elmerex.Generator.MCALConfGen.Windows.Interface;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 
 namespace Elmerex.Generator.FrCommon.Intermediate

@@ -6,13 +6,15 @@ using Elmerex.Generator.MCALConfGen.Business.Intermediate;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
-using Elmerex.Generator.MCALConfGen.Utility;
 using Elmerex.Generator.FrCommon.Utils;
 
 namespace Elmerex.Generator.FrCommon.Intermediate
 {
     public partial class FrX2xIntermediate: BaseIntermediate
     {
+        private const string STR_P2VAR = CommonMapName.DataType.P2VAR;
+        private const string STR_VOLATILE = CommonMapName.DataType.volatiletype;
+
         /// <summary>
         /// Builds a C cast of the register's address macro to a volatile pointer of the given type.
         /// For example, controller 0 and name "X" read the macro for "ELMEREX_FLXA0X".

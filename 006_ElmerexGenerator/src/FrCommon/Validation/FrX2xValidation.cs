@@ -1814,9 +1814,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                 {
                     long frCtrlIdx = frCtrlCon.GetParameterValue("FrCtrlIdx").Value<long>();
                     receivedFifo = long.Parse(IntermediateData.GetStringDataByPath("/ReceivedFIFO" + frCtrlIdx));
-                    // The path in the message comes from the module's first FrFifo container, not
-                    // necessarily the one under this controller.
-                    frFifoCon = this.Repository.GetContainerByDefName(this.BasicConfiguration.ModuleName, "FrFifo");
+                    frFifoCon = frCtrlCon.GetChildByDefName("FrFifo");
                     frFifoDepth = frCtrlCon.GetChildByDefName("FrFifo").GetParameterValue("FrFifoDepth").Value<long>();
                     // Ordering matters here: zero received FIFO frames gives a warning, a depth
                     // below the count gives an error, and a depth above the count gives
@@ -2402,9 +2400,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                     // A depth of exactly 128 is rejected only when the key slot is used for sync.
                     if ((val == 128) && frPKeySlotUsedForSync)
                     {
-                        // As in the FIFO depth check, the path reported is that of the module's
-                        // first FrFifo container.
-                        Container frFifoContainer = this.Repository.GetContainerByDefName(this.BasicConfiguration.ModuleName, "FrFifo");
+                        Container frFifoContainer = frController.GetChildByDefName("FrFifo");
                         result.Code = 61;
                         result.Type = ValidationResult.MessageType.Error;
                         result.Message.Add(string.Format(FrResources.ERR081061_MSG, frFifoContainer.Path));

@@ -6,7 +6,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Resources;
 using Elmerex.Generator.SpiCommon.Properties;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using System;

@@ -13,8 +13,8 @@ namespace Elmerex.Generator.SpiCommon.Utils
     /// </summary>
     public interface ISpiX2xUtils
     {
-        T GetValueOfParam<T>(Container con, string paramName);
-        string GetValueOfReference(Container con, string refName);
+        T GetValueOfParam<T>(Container container, string paramName);
+        string GetValueOfReference(Container container, string paramName);
         int AlignNumber(int num, int alignMode);
         T ParseParameterValue<T>(string paramName);
         string GetSpiHwSynchronousValue(Container con);

@@ -1,6 +1,4 @@
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Spec4.Model.Mcal.Mcu;
-using Elmerex.Generator.MCALConfGen.Spec4.Model.Ecu;
 using Elmerex.Generator.SpiU2x.Common.Generation;
 
 namespace Elmerex.Generator.SpiU2x.U2A6.Generation

@@ -1,10 +1,5 @@
-using Elmerex.Generator.MCALConfGen.CrossCutting.Contract;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Typing;
-using Elmerex.Generator.MCALConfGen.Spec4.Model.Mcal.Mcu;
-using Elmerex.Generator.MCALConfGen.Spec4.Model.Ecu;
 using Elmerex.Generator.SpiU2x.Common.Intermediate;
-using Elmerex.Generator.SpiU2x.Common.Utils;
 
 namespace Elmerex.Generator.SpiU2x.U2A6.Intermediate
 {

@@ -1,10 +1,7 @@
 using System;
-using Elmerex.Generator.MCALConfGen.CrossCutting.APIs.Hook;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Configuration;
-using Elmerex.Generator.MCALConfGen.Data.XMLData;
 using Elmerex.Generator.SpiU2x;
 using Elmerex.Generator.SpiU2x.Common.Generation;
 

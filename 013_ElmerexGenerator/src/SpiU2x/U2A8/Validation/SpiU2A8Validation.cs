@@ -4,8 +4,6 @@ using Elmerex.Generator.SpiU2x.Common.Validation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Configuration;
-using Elmerex.Generator.MCALConfGen.CrossCutting.APIs.Hook;
 using Elmerex.Generator.SpiU2x;
 
 namespace Elmerex.Generator.SpiU2x.U2A8.Validation
