@@ -173,7 +173,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
             return module == null ? null : module.Descendants().Select(c => c.GetParameterValue(parameterName)).FirstOrDefault(v => v != null);
         }
 
-        /// <summary>The value of that parameter in the module being generated, else null.</summary>
+        /// <summary>Every value of that parameter in the module's containers, in file order.</summary>
         public IList<ItemValue> GetParameterValues(string moduleName, string parameterName)
         {
             Container module = GetConfiguration(moduleName);
@@ -189,6 +189,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
                 : module.Descendants().SelectMany(c => c.References.Where(r => r.DefName == referenceName)).FirstOrDefault();
         }
 
+        /// <summary>The value of that parameter in the module being generated, else null.</summary>
         public T? GetParamValue<T>(string parameterName) where T : struct
         {
             ItemValue value = GetParameterValue(ModuleName, parameterName);

@@ -1821,11 +1821,13 @@ namespace Elmerex.Generator.FrCommon.Validation
                     // information with the spare depth. An equal depth adds nothing.
                     if (receivedFifo == 0)
                     {
-                        // One result carries all controllers, so Code and Type take the value of
-                        // the last branch hit, while messages from earlier controllers stay in the
-                        // list.
-                        result.Code = 1;
-                        result.Type = ValidationResult.MessageType.Warning;
+                        // One result carries all controllers: the most severe kind met sets Code
+                        // and Type, so an error of an earlier controller stays an error.
+                        if (result.Type != ValidationResult.MessageType.Error)
+                        {
+                            result.Code = 1;
+                            result.Type = ValidationResult.MessageType.Warning;
+                        }
                         result.Message.Add(string.Format(FrResources.WRN081001_MSG, frCtrlCon.Path));
                     }
                     else if (frFifoDepth < receivedFifo)
@@ -1839,8 +1841,11 @@ namespace Elmerex.Generator.FrCommon.Validation
                         // Example: a depth of 8 with 5 received FIFO frames reports 3 unused
                         // entries.
                         result1 = frFifoDepth - receivedFifo;
-                        result.Code = 5;
-                        result.Type = ValidationResult.MessageType.Information;
+                        if (result.Type != ValidationResult.MessageType.Error && result.Type != ValidationResult.MessageType.Warning)
+                        {
+                            result.Code = 5;
+                            result.Type = ValidationResult.MessageType.Information;
+                        }
                         result.Message.Add(string.Format(FrResources.INF081005_MSG, result1, frFifoCon.Path));
                     }
                     else
@@ -2445,7 +2450,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                     if (frInputPtrTableAddress % 0x04 != 0)
                     {
                         result.Type = ValidationResult.MessageType.Error;
-                        result.Message.Add(string.Format(FrResources.ERR081065_MSG, this.cdfFileFr, frCtrl.Path, "FrInputTransferHandler", string.Format("{0}x{1:X8}", "0", frInputPtrTableAddress) + string.Format("{0}", "UL")));
+                        result.Message.Add(string.Format(FrResources.ERR081065_MSG, this.cdfFileFr, frCtrl.Path, "FrInputPtrTableAddress", string.Format("{0}x{1:X8}", "0", frInputPtrTableAddress) + string.Format("{0}", "UL")));
                     }
                     else
                     {
