@@ -345,6 +345,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             {
                 var dic = new Dictionary<string, string>();
                 listChannelId = new List<long>();
+                hasError = false;
 
                 listSpiChannelContainers = spiDriverContainer.GetChildsByDefName("SpiChannel");
 
@@ -382,10 +383,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
                         {
                             paramPath = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
-                            // carVal holds the short name of the last channel iterated, while the
-                            // path comes from the dictionary entry of the ID that broke the
-                            // sequence.
-                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083005, "SpiChannelId", "SpiChannel", carVal, paramPath, dic[tempChannelID.ToString()]);
+                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083005, "SpiChannelId", "SpiChannel", StringUtils.GetElementLastInArray(dic[tempChannelID.ToString()], '/'), paramPath, dic[tempChannelID.ToString()]);
                             checkResult.Message.Add(message);
                             break;
                         }
@@ -426,6 +424,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             {
                 var jobDic = new Dictionary<string, string>();
                 listTempJobId = new List<long>();
+                hasError = false;
                 listSpiJob = new List<Container>();
                 listSpiJob = containerSet.GetChildsByDefName("SpiJob");
                 foreach (var job in listSpiJob)
@@ -459,7 +458,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
                         {
                             paramPath = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
-                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083006, "SpiJobId", "SpiJob", carVal, paramPath, jobDic[tempJobID.ToString()]);
+                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083006, "SpiJobId", "SpiJob", StringUtils.GetElementLastInArray(jobDic[tempJobID.ToString()], '/'), paramPath, jobDic[tempJobID.ToString()]);
                             checkResult.Message.Add(message);
                             break;
                         }
@@ -500,6 +499,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             {
                 var seqDic = new Dictionary<string, string>();
                 listTempSeqId = new List<long>();
+                hasError = false;
                 listSpiSeq = new List<Container>();
                 listSpiSeq = containerSet.GetChildsByDefName("SpiSequence");
                 foreach (var seq in listSpiSeq)
@@ -533,7 +533,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
                         {
                             paramPath = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
-                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083007, "SpiSequenceId", "SpiSequence", carVal, paramPath, seqDic[tempseqID.ToString()]);
+                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083007, "SpiSequenceId", "SpiSequence", StringUtils.GetElementLastInArray(seqDic[tempseqID.ToString()], '/'), paramPath, seqDic[tempseqID.ToString()]);
                             checkResult.Message.Add(message);
                             break;
                         }
@@ -579,6 +579,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             {
                 listChannelList = jobContainer.Childs;
                 listChannelIndex = new List<long>();
+                hasError = false;
                 dic = new Dictionary<string, string>();
 
                 foreach (var spiChannelList in listChannelList)
@@ -612,7 +613,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
                         {
                             paramPath = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
-                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083008, "SpiChannelIndex", "SpiChannelList", short_name, paramPath, dic[tempIndex.ToString()]);
+                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083008, "SpiChannelIndex", "SpiChannelList", StringUtils.GetElementLastInArray(dic[tempIndex.ToString()], '/'), paramPath, dic[tempIndex.ToString()]);
                             checkResult.Message.Add(message);
                             break;
                         }
@@ -2275,7 +2276,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
                 else
                 {
                     clockFrequencyRef = Utils.GetValueOfReference(container, "SpiClockFrequencyRef");
-                    mcuContainer = Repository.GetContainerByShortNamePath("Spi", clockFrequencyRef);
+                    mcuContainer = Repository.GetContainerByShortNamePath("Mcu", clockFrequencyRef);
                     // The parameter name for the MCU frequency comes from the macro label instead
                     // of a fixed string.
                     freqRefValue = Utils.GetValueOfParam<double>(mcuContainer, Repository.GetMacroLabelValue("ELMEREX_MCUREF"));
