@@ -101,6 +101,8 @@ namespace Elmerex.Generator.Start
                 SrcOutputDirectory = Path.Combine(output, "src"),
             };
             IntermediateDataStore data = new IntermediateDataStore();
+            // The host's version data that the modules read at <MODULE>_AR_VERSION: the AUTOSAR release as digits.
+            data.Store(new BaseIntermediateItem(module.ToUpperInvariant() + "_AR_VERSION", description.ArVersion.Replace(".", string.Empty) + "U"), null);
 
             string plugInPath = Path.Combine(AppContext.BaseDirectory, string.Format("Elmerex.Generator.{0}U2x.dll", module));
             if (!File.Exists(plugInPath))
