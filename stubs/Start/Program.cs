@@ -156,6 +156,7 @@ namespace Elmerex.Generator.Start
             }
             foreach (BaseIntermediate intermediate in parts.OfType<BaseIntermediate>())
             {
+                intermediate.Initialize();
                 foreach (var step in Methods<IntermediateItemAttribute>(intermediate).OrderBy(s => s.Attribute.ProcedureStep))
                 {
                     object result = step.Method.Invoke(intermediate, null);

@@ -36,11 +36,15 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             BEFORE_INCLUDE, DEFINE, COMMON_PARA, PUBLIC_PARA, GLOBAL_DATA_TYPE, GLOBAL_DATA_PROTOTYPE, SECT,
             FILE_OTHERS, FILE_MISRAC_RULE_VIOLATIONS, FILE_VERSION_INFO_ITEMS, FILE_GLOBAL_SYMBOL_ITEMS, FILE_CONDITIONALS, IncludeMemMapCode,
             QACFalseWarning, VersionInfo, Implementation,
-            StartOfFile, Misc, Published_Information, Compatibilities, IncludeSection = Include,
+            StartOfFile, Misc, Published_Information, Compatibilities,
+            IncludeSection = Section1, SecMisraC = Section2, VersionCfg = Section3, VersionCommon = Section4, PreCompile = Section5, CommonPreCompile = Section6,
+            INCLUDE = Section1, MISRA_COMMENTS = Section2, VERSION_INFO = Section3, VERSION_CHECK = Section4, LT_STRUCTURE = Section5,
         }
 
         public SectionName Section { get; set; }
         public float SectionOrder { get; set; }
+        /// <summary>The kind of section the item belongs to (e.g. typeof(FunctionSectionType)); it does not change the order.</summary>
+        public Type FileSectionType { get; set; }
     }
 
     /// <summary>Blank lines written after the item's text.</summary>
@@ -53,6 +57,11 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
         }
 
         public int Breakline { get; private set; }
+    }
+
+    /// <summary>Marks an item of a file's function-prototype section.</summary>
+    public class FunctionSectionType
+    {
     }
 
     /// <summary>A generated file: its name, folder and the items its [ItemGeneration] methods give.</summary>

@@ -23,6 +23,17 @@ namespace Elmerex.Generator.MCALConfGen.Business.Intermediate
             BasicConfiguration = basicConfiguration;
         }
 
+        /// <summary>Prepares what the items read; the start calls it once, before the first item.</summary>
+        protected virtual void Init()
+        {
+        }
+
+        /// <summary>Calls Init; for the start.</summary>
+        public void Initialize()
+        {
+            Init();
+        }
+
         public ILogger Logger { get; set; }
         public IRepository Repo { get; set; }
         public IIntermediateData IntermediateData { get; set; }

@@ -161,6 +161,12 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
             return References.Where(r => r.DefName == defName).ToList();
         }
 
+        /// <summary>The containers of that definition name: at any depth below this one when recursive, else the direct sub-containers.</summary>
+        public IList<Container> GetChildsByDefName(string defName, bool recursive)
+        {
+            return (recursive ? Descendants() : Childs).Where(c => c.DefName == defName).ToList();
+        }
+
         /// <summary>The containers of that definition name below this one, at any depth.</summary>
         public IList<Container> GetChildsByDefName(string defName, int depth = 0)
         {

@@ -2383,7 +2383,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         /// <param name="usBufferIndex">usBufferIndex value</param>
         /// <param name="linkedIndex">Linked buffer index</param>
         /// <returns>Can_GaaHohConfig element</returns>
-        protected BaseIntermediateItem ComputeCan_GaaHohConfigElements(Container hohCon, string comment, int usBufferIndex, int linkedIndex)
+        protected BaseIntermediateItem ComputeCan_GaaHohConfigElements(Container hohCon, string comment, int usBufferIndex, int linkedIndex = 0)
         {
             BaseIntermediateItem rCanGaaHohConfig = new BaseIntermediateItem(string.Empty, string.Empty);
             bool enableTriggerTx = ParseUtils.ParseParamToBool(hohCon, "CanTriggerTransmitEnable");

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Elmerex.Generator.CanCommon.Common.Util;
-using Elmerex.Generator.CanCommon.Common.Warning;
 using Elmerex.Generator.CanCommon.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;

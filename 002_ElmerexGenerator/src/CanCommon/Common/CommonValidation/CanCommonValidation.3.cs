@@ -3,6 +3,8 @@ using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Container = Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Container;
+using DefinitionContainer = Elmerex.Generator.CanCommon.Common.MapName.Input.CanMap;
+using ParamValueIdName = Elmerex.Generator.CanCommon.Common.MapName.Input.CanMap;
 
 namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 {

@@ -3,7 +3,6 @@ using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.CanCommon.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Definition;
 using System.Collections.Generic;
 using System.Linq;
 

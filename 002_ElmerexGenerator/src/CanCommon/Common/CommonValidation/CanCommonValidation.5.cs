@@ -2,7 +2,6 @@ using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.CanCommon.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.Parameters;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,12 +13,8 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
     /// ValidationResult whose Code equals the numeric suffix of its ERR0801xx resource. Type
     /// becomes Error only when at least one message was added.
     /// </summary>
-    public class CanCommonValidation : BaseValidation
+    public partial class CanCommonValidation : BaseValidation
     {
-        /// <summary>
-        /// File name inserted into every message so the user can locate the faulty container.
-        /// </summary>
-        protected string cdfFile;
         // ERR080112
         [ValidationRule(0, PreIntermediationValidation = true)]
         protected virtual ValidationResult CheckERR080112()

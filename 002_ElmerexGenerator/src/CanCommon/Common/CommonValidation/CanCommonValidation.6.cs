@@ -1,12 +1,12 @@
 using System;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Properties;
-using Elmerex.Generator.MCALConfGen.Business.Interface;
 using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
 using Elmerex.Generator.CanCommon.Properties;
 using System.Linq;
+using ContainerName = Elmerex.Generator.CanCommon.Common.MapName.Input.CanMap;
+using ContainerParameterName = Elmerex.Generator.CanCommon.Common.MapName.Input.CanMap;
 
 namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 {
@@ -25,17 +25,17 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             var canHardwareObject = Repository.GetContainersByDefName(BasicConfiguration.ModuleName, ContainerName.CanHardwareObject, 1);
             foreach (var item in canHardwareObject)
             {
-                string canObjectType = ParseUtils.ParseParamToString(item, Container.ContainerParameterName.CanObjectType);
+                string canObjectType = ParseUtils.ParseParamToString(item, ContainerParameterName.CanObjectType);
                 if (canObjectType.Equals("RECEIVE"))
                 {
-                    string canHandleType = ParseUtils.ParseParamToString(item, Container.ContainerParameterName.CanHandleType);
+                    string canHandleType = ParseUtils.ParseParamToString(item, ContainerParameterName.CanHandleType);
                     // Contains on the definition path matches every child whose definition
                     // reference includes the filter name, not only an exact match.
                     var canHwFilterItem = item.Childs.ToList().FindAll(x => x.DefinitionRef.Contains(ContainerName.CanHwFilter));
                     foreach (var itemFilter in canHwFilterItem)
                     {
-                        long canHwFilterMask = ParseUtils.ParseParamToNumber(itemFilter, Container.ContainerParameterName.CanHwFilterMask);
-                        string receiveIdType = ParseUtils.ParseParamToString(itemFilter, Container.ContainerParameterName.CanHwFilterReceiveIdType);
+                        long canHwFilterMask = ParseUtils.ParseParamToNumber(itemFilter, ContainerParameterName.CanHwFilterMask);
+                        string receiveIdType = ParseUtils.ParseParamToString(itemFilter, ContainerParameterName.CanHwFilterReceiveIdType);
                         // Only FULL handles are checked; the mask must be all ones for the chosen
                         // id width, 29 bits (536870911) for extended and 11 bits (2047) for
                         // standard ids. Any other id type is never reported.
@@ -45,10 +45,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                         {
                             objResult.Type = ValidationResult.MessageType.Warning;
                             objResult.Message.Add(string.Format(CanResources.WRN080001,
-                                canHwFilterMask, Container.ContainerParameterName.CanHwFilterMask,
+                                canHwFilterMask, ContainerParameterName.CanHwFilterMask,
                                 ContainerName.CanHwFilter, itemFilter.ShortName,
-                                Container.ContainerParameterName.CanHwFilterReceiveIdType, receiveIdType,
-                                Container.ContainerParameterName.CanHandleType, ContainerName.CanHardwareObject, cdfFile, itemFilter.Path).Replace("\\n", "\n"));
+                                ContainerParameterName.CanHwFilterReceiveIdType, receiveIdType,
+                                ContainerParameterName.CanHandleType, ContainerName.CanHardwareObject, cdfFile, itemFilter.Path).Replace("\\n", "\n"));
                         }
                     }
                 }
@@ -68,7 +68,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             var canHardwareObject = Repository.GetContainersByDefName(BasicConfiguration.ModuleName, ContainerName.CanHardwareObject, 1);
             foreach (var itemObject in canHardwareObject)
             {
-                string canObjectType = ParseUtils.ParseParamToString(itemObject, Container.ContainerParameterName.CanObjectType);
+                string canObjectType = ParseUtils.ParseParamToString(itemObject, ContainerParameterName.CanObjectType);
                 if (canObjectType.Equals("RECEIVE"))
                 {
                     Container globalConfigContainer = GetGlobalConfig(itemObject);
@@ -76,10 +76,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                     // check switch is read from it.
                     if (globalConfigContainer != null)
                     {
-                        bool canEnableDLCCheck = ParseUtils.ParseParamToBool(globalConfigContainer, Container.ContainerParameterName.CanEnableDLCCheck);
+                        bool canEnableDLCCheck = ParseUtils.ParseParamToBool(globalConfigContainer, ContainerParameterName.CanEnableDLCCheck);
                         if (canEnableDLCCheck)
                         {
-                            string canControllerRef = ParseUtils.ParseReferenceToString(itemObject, Container.ContainerParameterName.CanControllerRef);
+                            string canControllerRef = ParseUtils.ParseReferenceToString(itemObject, ContainerParameterName.CanControllerRef);
                             var canHwFilterItem = itemObject.Childs.ToList().FindAll(x => x.DefinitionRef.Contains(ContainerName.CanHwFilter));
                             var canConRef = Repository.GetContainerByShortNamePath(BasicConfiguration.ModuleName, canControllerRef);
                             // Stays 0 when the controller reference cannot be resolved, so every
@@ -91,7 +91,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                             }
                             foreach (var itemFilter in canHwFilterItem)
                             {
-                                long dlCValue = ParseUtils.ParseParamToNumber(itemFilter, Container.ContainerParameterName.CanHwFilterDLCCheckValue);
+                                long dlCValue = ParseUtils.ParseParamToNumber(itemFilter, ContainerParameterName.CanHwFilterDLCCheckValue);
                                 // Warns when the filter expects more data bytes than the buffer
                                 // payload can hold, for example a DLC check value of 12 with a
                                 // payload of 8.
@@ -99,8 +99,8 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                                 {
                                     objResult.Type = ValidationResult.MessageType.Warning;
                                     objResult.Message.Add(string.Format(CanResources.WRN080007,
-                                        Container.ContainerParameterName.CanEnableDLCCheck, ContainerName.CanGlobalConfiguration,
-                                        globalConfigContainer.ShortName, Container.ContainerParameterName.CanHwFilterDLCCheckValue,
+                                        ContainerParameterName.CanEnableDLCCheck, ContainerName.CanGlobalConfiguration,
+                                        globalConfigContainer.ShortName, ContainerParameterName.CanHwFilterDLCCheckValue,
                                         ContainerName.CanHwFilter, itemFilter.ShortName, cdfFile, globalConfigContainer.Path, itemFilter.Path).Replace("\\n", "\n"));
                                 }
                             }
@@ -121,7 +121,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             ValidationResult objResult = new ValidationResult { ModuleId = BasicConfiguration.ModuleId, Code = 9 };
             var containerGen = Repository.GetContainerByDefName(BasicConfiguration.ModuleName, ContainerName.CanGeneral);
             var globalConfigContainers = Repository.GetContainersByDefName(BasicConfiguration.ModuleName, ContainerName.CanGlobalConfiguration, 1);
-            var canEnableClkImmediateValue = ParseUtils.ParseParamToBool(containerGen, Container.ContainerParameterName.CanEnableClkImmediateValue);
+            var canEnableClkImmediateValue = ParseUtils.ParseParamToBool(containerGen, ContainerParameterName.CanEnableClkImmediateValue);
             // Clock values are checked only when immediate clock values are enabled in the general
             // container.
             if (canEnableClkImmediateValue)
@@ -131,44 +131,44 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 foreach (var item in configSet)
                 {
                     // An unset clock reference is skipped rather than reported.
-                    if (CheckClockConfigured(item, Container.ContainerParameterName.CanControllerPclkClock))
+                    if (CheckClockConfigured(item, ContainerParameterName.CanControllerPclkClock))
                     {
                         // if clock is not configured with right value, CANEnableCLKImmediateValue set to true results in build error
-                        if(!CheckClockCorrect(item, Container.ContainerParameterName.CanControllerPclkClock, "ELMEREX_CANMCUPCLKCLOCK"))
+                        if(!CheckClockCorrect(item, ContainerParameterName.CanControllerPclkClock, "ELMEREX_CANMCUPCLKCLOCK"))
                         {
                             objResult.Type = ValidationResult.MessageType.Warning;
                             objResult.Message.Add(string.Format(CanResources.WRN080009,
-                                Container.ContainerParameterName.CanControllerPclkClockImmediateValue, Container.ContainerParameterName.CanEnableClkImmediateValue,
-                                Container.ContainerParameterName.CanControllerPclkClock, cdfFile, item.Path).Replace("\\n", "\n"));
+                                ContainerParameterName.CanControllerPclkClockImmediateValue, ContainerParameterName.CanEnableClkImmediateValue,
+                                ContainerParameterName.CanControllerPclkClock, cdfFile, item.Path).Replace("\\n", "\n"));
                         }
                     }
                     //check for CanClockSourceSelect parameter to determine the expected Pll clock
                     foreach (var itemConfig in globalConfigContainers)
                     {
-                        var canClockSource = ParseUtils.ParseParamToString(itemConfig, Container.ContainerParameterName.CanClockSourceSelect);
+                        var canClockSource = ParseUtils.ParseParamToString(itemConfig, ContainerParameterName.CanClockSourceSelect);
                         // The clock source decides which Mcu clock must carry a value: CLKC uses
                         // the PLL clock and CLK_XINCAN uses the main clock. Any other source is
                         // not checked.
                         if (canClockSource.Equals("CLKC")) //CLKC is used
                         {
                             // if clock is not configured with right value, CANEnableCLKImmediateValue set to true results in build error
-                            if (CheckClockConfigured(item, Container.ContainerParameterName.CanControllerPplClock) && !CheckClockCorrect(item, Container.ContainerParameterName.CanControllerPplClock, "ELMEREX_CANMCUPPLCLOCK"))
+                            if (CheckClockConfigured(item, ContainerParameterName.CanControllerPplClock) && !CheckClockCorrect(item, ContainerParameterName.CanControllerPplClock, "ELMEREX_CANMCUPPLCLOCK"))
                             {
                                 objResult.Type = ValidationResult.MessageType.Warning;
                                 objResult.Message.Add(string.Format(CanResources.WRN080009,
-                                    Container.ContainerParameterName.CanControllerPplClockImmediateValue, Container.ContainerParameterName.CanEnableClkImmediateValue,
-                                    Container.ContainerParameterName.CanControllerPplClock, cdfFile, item.Path).Replace("\\n", "\n"));
+                                    ContainerParameterName.CanControllerPplClockImmediateValue, ContainerParameterName.CanEnableClkImmediateValue,
+                                    ContainerParameterName.CanControllerPplClock, cdfFile, item.Path).Replace("\\n", "\n"));
                             }
                         }
                         else if (canClockSource.Equals("CLK_XINCAN")) //CLK_XINCAN is used
                         {
                             // if clock is not configured with right value, CANEnableCLKImmediateValue set to true results in build error
-                            if (CheckClockConfigured(item, Container.ContainerParameterName.CanControllerMainClock) && !CheckClockCorrect(item, Container.ContainerParameterName.CanControllerMainClock, "ELMEREX_CANMCURCANCLOCK"))
+                            if (CheckClockConfigured(item, ContainerParameterName.CanControllerMainClock) && !CheckClockCorrect(item, ContainerParameterName.CanControllerMainClock, "ELMEREX_CANMCURCANCLOCK"))
                             {
                                 objResult.Type = ValidationResult.MessageType.Warning;
                                 objResult.Message.Add(string.Format(CanResources.WRN080009,
-                                    Container.ContainerParameterName.CanControllerMainClockImmediateValue, Container.ContainerParameterName.CanEnableClkImmediateValue,
-                                    Container.ContainerParameterName.CanControllerMainClock, cdfFile, item.Path).Replace("\\n", "\n"));
+                                    ContainerParameterName.CanControllerMainClockImmediateValue, ContainerParameterName.CanEnableClkImmediateValue,
+                                    ContainerParameterName.CanControllerMainClock, cdfFile, item.Path).Replace("\\n", "\n"));
                             }
                         }
                     }
@@ -192,7 +192,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 foreach (var itemObject in canHardwareObject)
                 {
 
-                    string canObjectType = ParseUtils.ParseParamToString(itemObject, Container.ContainerParameterName.CanObjectType);
+                    string canObjectType = ParseUtils.ParseParamToString(itemObject, ContainerParameterName.CanObjectType);
                     if (canObjectType.Equals("GATEWAY"))
                     {
                         // Gateway objects copy received frames; each filter lists the objects the
@@ -205,7 +205,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                             var canGatewayRefItem = filterItem.GetChildsByDefName(ContainerName.CanGatewayRef, 0);
                             foreach (var gatewayRefItem in canGatewayRefItem)
                             {
-                                string canHardObjRef = ParseUtils.ParseReferenceToString(gatewayRefItem, Container.ContainerParameterName.CanGatewayCopyObjectRef);
+                                string canHardObjRef = ParseUtils.ParseReferenceToString(gatewayRefItem, ContainerParameterName.CanGatewayCopyObjectRef);
                                 if (!string.IsNullOrEmpty(canHardObjRef))
                                 {
                                     //Show Warning
@@ -219,7 +219,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                                         // the gateway object or its filter.
                                         objResult.Type = ValidationResult.MessageType.Warning;
                                         objResult.Message.Add(string.Format(CanResources.WRN080013,
-                                            Container.ContainerParameterName.CanGatewayCopyObjectRef, ContainerName.CanGatewayRef,
+                                            ContainerParameterName.CanGatewayCopyObjectRef, ContainerName.CanGatewayRef,
                                             ContainerName.CanHardwareObject, itemObject.ShortName, cdfFile, item.Path).Replace("\\n", "\n"));
                                     }
                                 }
@@ -244,20 +244,20 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             // payload length of 8.
             string payload = "8";
             int checkPayLoad = 0;
-            string memoryMode = ParseUtils.ParseParamToString(hwObjCon, Container.ContainerParameterName.CanMemoryMode);
-            string conSelect = ParseUtils.ParseParamToString(conRef, Container.ContainerParameterName.CanControllerSelection);
+            string memoryMode = ParseUtils.ParseParamToString(hwObjCon, ContainerParameterName.CanMemoryMode);
+            string conSelect = ParseUtils.ParseParamToString(conRef, ContainerParameterName.CanControllerSelection);
             var cgcContainer = Repository.GetContainersByDefName(BasicConfiguration.ModuleName, ContainerName.CanGlobalConfiguration, 1);
             if (memoryMode.Equals("BUFFER_MODE"))
             {
                 foreach (var itemGConfig in cgcContainer)
                 {
-                    string hwUnitSelect = ParseUtils.ParseParamToString(itemGConfig, Container.ContainerParameterName.CanHardwareUnitSelect);
+                    string hwUnitSelect = ParseUtils.ParseParamToString(itemGConfig, ContainerParameterName.CanHardwareUnitSelect);
                     // Drops the last character of the controller selection before comparing it
                     // with the hardware unit name, so the selection must be at least one character
                     // long or Substring throws.
                     if (hwUnitSelect.Equals(conSelect.Substring(0, (conSelect.Length - 1))))
                     {
-                        payload = ParseUtils.ParseParamToString(itemGConfig, Container.ContainerParameterName.CanRxBufferPayloadLength);
+                        payload = ParseUtils.ParseParamToString(itemGConfig, ContainerParameterName.CanRxBufferPayloadLength);
                         // Keeps only the text after the last underscore, so an enum-style value
                         // ending in "_<number>" leaves just the number; a value with no underscore
                         // is kept whole.
@@ -271,13 +271,13 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 // Find returns null when the object has no receive FIFO configuration child, and
                 // the null container is passed straight on to the parser.
                 var receiveFifoConfig = hwObjCon.Childs.Find(x => x.DefinitionRef.Contains(ContainerName.CanReceiveFIFOConfiguration));
-                payload = ParseUtils.ParseParamToString(receiveFifoConfig, Container.ContainerParameterName.CanReceiveFIFOPayloadLength);
+                payload = ParseUtils.ParseParamToString(receiveFifoConfig, ContainerParameterName.CanReceiveFIFOPayloadLength);
                 payload = payload.Split(Util.Constants.UnderScore).Last();
             }
             else if (memoryMode.Equals("TRANSMIT_RECEIVE_FIFO_MODE"))
             {
                 var txrxFifoConfig = hwObjCon.Childs.Find(x => x.DefinitionRef.Contains(ContainerName.CanTxRxFIFOConfiguration));
-                payload = ParseUtils.ParseParamToString(txrxFifoConfig, Container.ContainerParameterName.CanTxRxFIFOPayloadLength);
+                payload = ParseUtils.ParseParamToString(txrxFifoConfig, ContainerParameterName.CanTxRxFIFOPayloadLength);
                 payload = payload.Split(Util.Constants.UnderScore).Last();
             }
 
@@ -341,7 +341,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             double quotient = 0;
             var canGeneralContainer = Repository.GetContainerByDefName(BasicConfiguration.ModuleName, ContainerName.CanGeneral);
             
-            string osCounterRef = ParseUtils.ParseReferenceToString(canGeneralContainer,Container.ContainerParameterName.CanOsCounterRef);
+            string osCounterRef = ParseUtils.ParseReferenceToString(canGeneralContainer,ContainerParameterName.CanOsCounterRef);
             var osContainer = Repository.GetContainerByShortNamePath(Util.Constants.Os, osCounterRef);
             if (osContainer != null)
             {
@@ -355,7 +355,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 }
                 // Unlike the tick value, the timeout parameter is read without a null check, so it
                 // must be present once an OS counter is found.
-                canTimoutDuration = canGeneralContainer.GetParameterValue(Container.ContainerParameterName.CanTimeoutDuration).Value<double>();
+                canTimoutDuration = canGeneralContainer.GetParameterValue(ContainerParameterName.CanTimeoutDuration).Value<double>();
                 if (!osTimer.Equals(0))
                 {
                     // Rounding to 10 decimals absorbs floating point error from the division, so a
@@ -370,7 +370,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 objResult.Type = ValidationResult.MessageType.Info;
                 // Adding 0.5 before truncating rounds a positive quotient to the nearest whole
                 // number of ticks, so 10.6 is shown as 11.
-                objResult.Message.Add(string.Format(CanResources.INF080001, Container.ContainerParameterName.CanTimeoutDuration, (int)(quotient + 0.5), cdfFile, canGeneralContainer.Path).Replace("\\n", "\n"));
+                objResult.Message.Add(string.Format(CanResources.INF080001, ContainerParameterName.CanTimeoutDuration, (int)(quotient + 0.5), cdfFile, canGeneralContainer.Path).Replace("\\n", "\n"));
             }
             return objResult;
         }
@@ -389,8 +389,8 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 
             foreach (var item in canControllerContainers)
             {                
-                var canWakeUpSupport = item.GetParameterValue(Container.ContainerParameterName.CanWakeupSupport);
-                string canWakeupSourceRef = ParseUtils.ParseReferenceToString(item, Container.ContainerParameterName.CanWakeupSourceRef);
+                var canWakeUpSupport = item.GetParameterValue(ContainerParameterName.CanWakeupSupport);
+                string canWakeupSourceRef = ParseUtils.ParseReferenceToString(item, ContainerParameterName.CanWakeupSourceRef);
 
                 // Value<bool>() is called on the result without a null check, so every controller
                 // must carry the wakeup support parameter.
@@ -398,8 +398,8 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 {
                     objResult.Type = ValidationResult.MessageType.Info;
                     objResult.Message.Add(string.Format(CanResources.INF080002,
-                        Container.ContainerParameterName.CanWakeupSourceRef,ContainerName.CanController, item.ShortName, 
-                        Container.ContainerParameterName.CanWakeupSupport, ContainerName.CanController, canWakeUpSupport.Value<bool>().ToString(),
+                        ContainerParameterName.CanWakeupSourceRef,ContainerName.CanController, item.ShortName, 
+                        ContainerParameterName.CanWakeupSupport, ContainerName.CanController, canWakeUpSupport.Value<bool>().ToString(),
                         cdfFile,item.Path));
                 }
             }
@@ -426,14 +426,14 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             {
                 var baudrateContainer = item.Childs.ToList().FindAll(x => x.DefinitionRef.Contains(ContainerName.CanControllerBaudrateConfig));
 
-                long controllerID = ParseUtils.ParseParamToNumber(item, Container.ContainerParameterName.CanControllerId);
+                long controllerID = ParseUtils.ParseParamToNumber(item, ContainerParameterName.CanControllerId);
 
                 foreach (var baudrateitem in baudrateContainer)
                 {
                     //Baudrate for classical can
                     brp = CanCommonIntermediate.BaudrateVal[baudrateitem.Path]["brp"];
                     newBaudrate = CanCommonIntermediate.BaudrateVal[baudrateitem.Path]["newBaudrate"];
-                    controllerBaudrate = ParseUtils.ParseParamToNumber(baudrateitem, Container.ContainerParameterName.CanControllerBaudRate);
+                    controllerBaudrate = ParseUtils.ParseParamToNumber(baudrateitem, ContainerParameterName.CanControllerBaudRate);
 
                     var fdBaudrateContainer = baudrateitem.Childs.ToList().FindAll(x => x.DefinitionRef.Contains(ContainerName.CanControllerFdBaudrateConfig));
                     //Baudrate for classical can
@@ -450,7 +450,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                         //Baudrate for FD-can
                         dbrp = CanCommonIntermediate.FBaudrateVal[fBaudrateItem.Path]["dbrp"];
                         newFBaudrate = CanCommonIntermediate.FBaudrateVal[fBaudrateItem.Path]["newBaudrate"];
-                        fControllerBaudrate = ParseUtils.ParseParamToNumber(fBaudrateItem, Container.ContainerParameterName.CanControllerFdBaudRate);
+                        fControllerBaudrate = ParseUtils.ParseParamToNumber(fBaudrateItem, ContainerParameterName.CanControllerFdBaudRate);
 
                         // Same rule as for classic CAN, applied to the data-phase prescaler of
                         // each FD baudrate child.
@@ -478,7 +478,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 
             foreach (var item in hwObjectContainers)
             {
-                string canObjectType = ParseUtils.ParseParamToString(item, Container.ContainerParameterName.CanObjectType);
+                string canObjectType = ParseUtils.ParseParamToString(item, ContainerParameterName.CanObjectType);
                 var canHwFilterItem = item.Childs.ToList().FindAll(x => x.DefinitionRef.Contains(ContainerName.CanHwFilter));
 
                 foreach (var hwFilter in canHwFilterItem)
@@ -510,13 +510,13 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             foreach (var itemObj in hwObjectContainers)
             {
 
-                string canObjectType = ParseUtils.ParseParamToString(itemObj, Container.ContainerParameterName.CanObjectType);
+                string canObjectType = ParseUtils.ParseParamToString(itemObj, ContainerParameterName.CanObjectType);
                 if (canObjectType.Equals("RECEIVE"))
                 {
                     Container globalConfigContainer = GetGlobalConfig(itemObj);
                     if (globalConfigContainer != null)
                     {
-                        bool canMirrorFunction = ParseUtils.ParseParamToBool(globalConfigContainer, Container.ContainerParameterName.CanMirrorFunctionSupport);
+                        bool canMirrorFunction = ParseUtils.ParseParamToBool(globalConfigContainer, ContainerParameterName.CanMirrorFunctionSupport);
 
                         // Own-node frames are reported only while the mirror function is off in
                         // the controlling global configuration.
@@ -526,14 +526,14 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                             var canHwFilterItem = itemObj.Childs.ToList().FindAll(x => x.DefinitionRef.Contains(ContainerName.CanHwFilter));
                             foreach (var filterItem in canHwFilterItem)
                             {
-                                string canNodeMirrorStatus = ParseUtils.ParseParamToString(filterItem, Container.ContainerParameterName.CanHwFilterSourceNode);
+                                string canNodeMirrorStatus = ParseUtils.ParseParamToString(filterItem, ContainerParameterName.CanHwFilterSourceNode);
                                 if (canNodeMirrorStatus.Equals("FROM_OWN_NODE"))
                                 {
                                     objResult.Type = ValidationResult.MessageType.Info;
                                     objResult.Message.Add(string.Format(CanResources.INF080010,
-                                        Container.ContainerParameterName.CanHwFilterSourceNode, ContainerName.CanHwFilter, filterItem.ShortName,
-                                        Container.ContainerParameterName.CanMirrorFunctionSupport, ContainerName.CanGlobalConfiguration, globalConfigContainer.ShortName,
-                                        Container.ContainerParameterName.CanHwFilterSourceNode, Container.ContainerParameterName.CanMirrorFunctionSupport, cdfFile, filterItem.Path).Replace("\\n", "\n"));
+                                        ContainerParameterName.CanHwFilterSourceNode, ContainerName.CanHwFilter, filterItem.ShortName,
+                                        ContainerParameterName.CanMirrorFunctionSupport, ContainerName.CanGlobalConfiguration, globalConfigContainer.ShortName,
+                                        ContainerParameterName.CanHwFilterSourceNode, ContainerParameterName.CanMirrorFunctionSupport, cdfFile, filterItem.Path).Replace("\\n", "\n"));
                                 }
                             }
                         }

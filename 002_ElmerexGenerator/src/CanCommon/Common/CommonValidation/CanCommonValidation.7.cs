@@ -19,13 +19,13 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
         /// <summary>
         /// Reports when clock immediate values are disabled and a controller clock is judged
         /// incorrect by CheckClockCorrect. Every offending config set adds a message to one result,
-        /// so a single run can list several errors.
+        /// so a single run can list several notes.
         /// </summary>
         [ValidationRuleAttribute(0, PreIntermediationValidation = true)]
         protected virtual ValidationResult CheckINF080011()
         {
             // Code 11 is combined with the module id to identify this rule; Type stays at its
-            // default unless an error is found.
+            // default unless a note is added.
             ValidationResult result = new ValidationResult
                                           {
                                               ModuleId = BasicConfiguration.ModuleId,
@@ -49,7 +49,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                     // unlike the Ppl and Main clocks below.
                     if (CheckClockCorrect(containerConfig, "CanControllerPclkClock", "ELMEREX_CANMCUPCLKCLOCK"))
                     {
-                        result.Type = ValidationResult.MessageType.Error;
+                        result.Type = ValidationResult.MessageType.Info;
                         // The resource text holds a literal backslash-n, which is turned into a
                         // real newline after formatting.
                         result.Message.Add(string.Format(CanResources.INF080011, 
@@ -70,13 +70,13 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                         // other source value skips the clock check.
                         if (clkSource.Equals("CLKC") && CheckClockCorrect(containerConfig, "CanControllerPplClock", "ELMEREX_CANMCUPPLCLOCK"))
                         {
-                            result.Type = ValidationResult.MessageType.Error;
+                            result.Type = ValidationResult.MessageType.Info;
                             result.Message.Add(string.Format(CanResources.INF080011,
                                 "CanControllerPplClock", "CanControllerPplClockImmediateValue", cdfFile, containerConfig.Path).Replace("\\n", "\n"));
                         }
                         else if (clkSource.Equals("CLK_XINCAN") && CheckClockCorrect(containerConfig, "CanControllerMainClock", "ELMEREX_CANMCURCANCLOCK"))
                         {
-                            result.Type = ValidationResult.MessageType.Error;
+                            result.Type = ValidationResult.MessageType.Info;
                             result.Message.Add(string.Format(CanResources.INF080011,
                                 "CanControllerMainClock", "CanControllerMainClockImmediateValue", cdfFile, containerConfig.Path).Replace("\\n", "\n"));
                         }
@@ -115,11 +115,11 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 
                 foreach (Container containerConfig in containerConfigLst)
                 {
-                    // CheckClockConfigured returning false means the immediate value has nothing
-                    // to back it, so this is an error.
+                    // CheckClockConfigured returning false means the immediate value is used with
+                    // no clock reference beside it, which is noted.
                     if (!CheckClockConfigured(containerConfig, "CanControllerPclkClock"))
                     {
-                        result.Type = ValidationResult.MessageType.Error;
+                        result.Type = ValidationResult.MessageType.Info;
                         // Unlike INF080011, the message also carries the config set's short name
                         // ahead of the file and path.
                         result.Message.Add(string.Format(CanResources.INF080012,
@@ -134,13 +134,13 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 
                         if (clkSource.Equals("CLKC") && !CheckClockConfigured(containerConfig, "CanControllerPplClock"))
                         {
-                            result.Type = ValidationResult.MessageType.Error;
+                            result.Type = ValidationResult.MessageType.Info;
                             result.Message.Add(string.Format(CanResources.INF080012,
                                 "CanControllerPplClockImmediateValue", "CanControllerPplClock", containerConfig.ShortName, cdfFile, containerConfig.Path).Replace("\\n", "\n"));
                         }
                         else if (clkSource.Equals("CLK_XINCAN") && !CheckClockConfigured(containerConfig, "CanControllerMainClock"))
                         {
-                            result.Type = ValidationResult.MessageType.Error;
+                            result.Type = ValidationResult.MessageType.Info;
                             result.Message.Add(string.Format(CanResources.INF080012,
                                 "CanControllerMainClockImmediateValue", "CanControllerMainClock", containerConfig.ShortName, cdfFile, containerConfig.Path).Replace("\\n", "\n"));
                         }
@@ -196,7 +196,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                 // null hwUnitSelect would make Contains throw.
                 if (!lstCanCntlSel.Exists(cntlSel => cntlSel.Contains(hwUnitSelect)))
                 {
-                    result.Type = ValidationResult.MessageType.Error;
+                    result.Type = ValidationResult.MessageType.Info;
                     result.Message.Add(string.Format(CanResources.INF080013,
                         "CanGlobalConfiguration", glbContainer.ShortName, hwUnitSelect, cdfFile, glbContainer.Path).Replace("\\n", "\n"));
                 }

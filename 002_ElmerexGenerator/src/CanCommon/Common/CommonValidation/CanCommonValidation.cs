@@ -16,7 +16,7 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 
 namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 {
-    public class CanCommonValidation : BaseValidation
+    public partial class CanCommonValidation : BaseValidation
     {
 
         #region MACRO VALUE

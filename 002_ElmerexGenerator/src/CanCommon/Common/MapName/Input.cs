@@ -1,4 +1,3 @@
-using Elmerex.Generator.CSPlus.DataAccessLayer.Common;
 
 namespace Elmerex.Generator.CanCommon.Common.MapName
 {

@@ -2,12 +2,12 @@ using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 
 namespace Elmerex.Generator.CanCommon.Common.Util
 {
-    public class ParseUtils
+    public static class ParseUtils
     {
         /// <summary>
         /// Parse parameter to long value.
         /// </summary>
-        public static long ParseParamToNumber(Container con, string paramName)
+        public static long ParseParamToNumber(this Container con, string paramName)
         {
             long ret = -1;
             if (con != null)
@@ -52,7 +52,7 @@ namespace Elmerex.Generator.CanCommon.Common.Util
         /// <summary>
         /// Parse parameter to bool value.
         /// </summary>
-        public static bool ParseParamToBool(Container con, string paramName)
+        public static bool ParseParamToBool(this Container con, string paramName)
         {
             // A missing container or parameter reads as false.
             bool ret = false;
@@ -75,7 +75,7 @@ namespace Elmerex.Generator.CanCommon.Common.Util
         /// <summary>
         /// Parse parameter to string value.
         /// </summary>
-        public static string ParseParamToString(Container con, string paramName)
+        public static string ParseParamToString(this Container con, string paramName)
         {
             // A missing container or parameter gives null, so callers must check for it before
             // calling string methods.
@@ -100,7 +100,7 @@ namespace Elmerex.Generator.CanCommon.Common.Util
         /// <summary>
         /// Parse reference to string value.
         /// </summary>
-        public static string ParseReferenceToString(Container con, string paramName)
+        public static string ParseReferenceToString(this Container con, string paramName)
         {
             string ret = null;
             if (con != null)

@@ -1,7 +1,4 @@
 using Elmerex.Generator.CanCommon.Common.CommonGeneration;
-using Elmerex.Generator.CanCommon.Common.CommonUtilities;
-using Elmerex.Generator.CanCommon.ModuleConfiguration;
-using Elmerex.Generator.CanCommon.Common.CommonDataStructures;
 
 namespace Elmerex.Generator.CanU2x.Common.Generation
 {

@@ -5,6 +5,7 @@ using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
 using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.CanU2x.Common.MapName;
 using Elmerex.Generator.MCALConfGen.Data;
+using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
@@ -54,7 +55,7 @@ namespace Elmerex.Generator.CanU2x.Common.Intermediate
             queueTxGenContainers.AddChild(new BaseIntermediateItem(@"CAN_TRIGGER_TRANSMIT_FUNCTION", Compute_CAN_TRIGGER_TRANSMIT_FUNCTION()));
             // The symbol name embeds the instance value with spaces appended, as produced by
             // BasicConfiguration.
-            queueTxGenContainers.AddChild(new BaseIntermediateItem(string.Format(@"CAN{0}_ISR_CATEGORY_2", BasicConfiguration.ToInstanceValue(BasicConfiguration.AppendType.Spaces)), Compute_CAN_ISR_CATEGORY_2()));
+            queueTxGenContainers.AddChild(new BaseIntermediateItem(string.Format(@"CAN{0}_ISR_CATEGORY_2", BasicConfiguration.ToInstanceValue(AppendType.Spaces)), Compute_CAN_ISR_CATEGORY_2()));
             queueTxGenContainers.AddChild(new BaseIntermediateItem(@"CAN_WAKE_UP_FACTOR_CLEAR_ISR", Compute_CAN_WAKE_UP_FACTOR_CLEAR_ISR()));
             queueTxGenContainers.AddChild(new BaseIntermediateItem(@"CAN_TIMEOUT_COUNT", string.Format("{0}U", Compute_CAN_TIMEOUT_COUNT())));
             queueTxGenContainers.AddChild(new BaseIntermediateItem(@"CAN_OS_COUNTER_MAX_VALUE", string.Format("{0}U", Compute_CAN_OS_COUNTER_MAX_VALUE())));

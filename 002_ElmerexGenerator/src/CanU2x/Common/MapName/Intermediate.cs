@@ -1,6 +1,3 @@
-using Elmerex.Generator.CanU2x.Common.Utility;
-using Elmerex.Generator.CanU2x.ComTypes;
-using Elmerex.Generator.CanU2x.Common.AUTOSAR;
 namespace Elmerex.Generator.CanU2x.Common.MapName
 {
     /// <summary>

@@ -3,8 +3,6 @@ using Elmerex.Generator.CanCommon.Common;
 using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
 using Elmerex.Generator.CanU2x.Common.Generation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Generation;
-using Elmerex.Generator.MCALConfGen.Util;
 
 namespace Elmerex.Generator.CanU2x.U2A16.Generation
 {

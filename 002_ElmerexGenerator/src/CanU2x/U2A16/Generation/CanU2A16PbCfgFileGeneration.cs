@@ -2,8 +2,6 @@ using System;
 using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
 using Elmerex.Generator.CanU2x.Common.Generation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Generation;
-using Elmerex.Generator.MCALConfGen.Util;
 
 namespace Elmerex.Generator.CanU2x.U2A16.Generation
 {

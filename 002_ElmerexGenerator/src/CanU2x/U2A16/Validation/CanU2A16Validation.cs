@@ -1,17 +1,13 @@
 using System;
 using Elmerex.Generator.CanCommon.Common;
 using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
-using Elmerex.Generator.CanCommon.Common.Constant;
 using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.CanCommon.Properties;
 using Elmerex.Generator.CanU2x.Common.Validation;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
-using Elmerex.Generator.MCALConfGen.Const;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Properties;
-using Elmerex.Generator.MCALConfGen.Util.Operator;
 
 namespace Elmerex.Generator.CanU2x.U2A16.Validation
 {

@@ -1,10 +1,7 @@
 using System;
 
-using Elmerex.Generator.CanU2x.Common.Config;
 using Elmerex.Generator.CanU2x.Common.Generation;
 using Elmerex.Generator.MCALConfGen.CrossCutting;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Common;
-using Elmerex.Generator.MCALConfGen.CrossCutting.GenTool;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 
 
@@ -51,10 +48,9 @@ namespace Elmerex.Generator.CanU2x.U2A6.Generation
 
     }
     /// <summary>
-    /// Unlike the two generators above, this attribute sets no Variant, so selection for link-time
-    /// generation matches on Device and version alone.
+    /// The link-time generator of the U2A6 devices.
     /// </summary>
-    [ObjectFactory(Version = "1.0.0", AutoSarVersion = "4.3.1", Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM")]
+    [ObjectFactory(Version = "1.0.0", AutoSarVersion = "4.3.1", Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM", Variant = "U2x")]
     public class CanU2A6LCfgFileGeneration : Common.Generation.CanU2xLCfgFileGeneration
     {
         #region	<constructor>

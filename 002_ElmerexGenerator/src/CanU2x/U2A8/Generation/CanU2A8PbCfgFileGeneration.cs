@@ -1,12 +1,9 @@
 using System;
 using Elmerex.Generator.CanCommon.Common;
 using Elmerex.Generator.CanCommon.Common.CommonIntermediate;
-using Elmerex.Generator.CanCommon.Common.Handlers;
 using Elmerex.Generator.CanCommon.Common.Util;
 using Elmerex.Generator.CanU2x.Common.Generation;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Generation;
-using Elmerex.Generator.MCALConfGen.Util;
 
 namespace Elmerex.Generator.CanU2x.U2A8.Generation
 {
