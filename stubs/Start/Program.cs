@@ -156,7 +156,12 @@ namespace Elmerex.Generator.Start
             }
             foreach (BaseIntermediate intermediate in parts.OfType<BaseIntermediate>())
             {
-                intermediate.Initialize();
+                // Init runs once before the items, unless the plug-in made it one of its items.
+                MethodInfo init = intermediate.GetType().GetMethod("Init", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
+                if (Attribute.GetCustomAttribute(init, typeof(IntermediateItemAttribute), true) == null)
+                {
+                    intermediate.Initialize();
+                }
                 foreach (var step in Methods<IntermediateItemAttribute>(intermediate).OrderBy(s => s.Attribute.ProcedureStep))
                 {
                     object result = step.Method.Invoke(intermediate, null);

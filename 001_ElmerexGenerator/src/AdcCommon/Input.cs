@@ -1,4 +1,3 @@
-using GenTool_MCALConfigFactory;
 
 namespace Elmerex.Generator.AdcCommon
 {

@@ -36,6 +36,7 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             BEFORE_INCLUDE, DEFINE, COMMON_PARA, PUBLIC_PARA, GLOBAL_DATA_TYPE, GLOBAL_DATA_PROTOTYPE, SECT,
             FILE_OTHERS, FILE_MISRAC_RULE_VIOLATIONS, FILE_VERSION_INFO_ITEMS, FILE_GLOBAL_SYMBOL_ITEMS, FILE_CONDITIONALS, IncludeMemMapCode,
             QACFalseWarning, VersionInfo, Implementation,
+            ReservedSection2, MacroSection, ReservedSection1, CodingRuleViolation, MacroVersionInformation, MacroPublishedVendor, MacroVersionCommon, GeneralConfigurationSection,
             StartOfFile, Misc, Published_Information, Compatibilities,
             IncludeSection = Section1, SecMisraC = Section2, VersionCfg = Section3, VersionCommon = Section4, PreCompile = Section5, CommonPreCompile = Section6,
             INCLUDE = Section1, MISRA_COMMENTS = Section2, VERSION_INFO = Section3, VERSION_CHECK = Section4, LT_STRUCTURE = Section5,

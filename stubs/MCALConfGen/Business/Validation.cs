@@ -19,9 +19,9 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
         {
         }
 
-        public ValidationRuleAttribute(float order)
+        public ValidationRuleAttribute(float genResult)
         {
-            Order = order;
+            Order = genResult;
         }
 
         public ValidationRuleAttribute(double order)
@@ -43,7 +43,7 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
         public enum MessageType
         {
             None = 0, NONE = None, OPTIONAL = None, NoMessage = None, Normal = None, OK = None, Ok = None, PASS = None, Success = None,
-            Info = 1, INFO = Info, Information = Info, Notice = Info, Notification = Info,
+            Info = 1, INFO = Info, ErrorOrWarning = Info, Information = Info, Notice = Info, Notification = Info,
             Warning = 2, WARNING = Warning, War = Warning,
             Error = 4, ERROR = Error, Err = Error, FAIL = Error,
         }

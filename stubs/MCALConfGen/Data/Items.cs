@@ -41,6 +41,11 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData.Items
             text = (text ?? string.Empty).Trim();
             if (type == typeof(object))
             {
+                bool flag;
+                if (bool.TryParse(text, out flag))
+                {
+                    return flag;
+                }
                 long whole;
                 double real;
                 if (long.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out whole))

@@ -204,14 +204,14 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
             return module == null ? null : new[] { module }.Concat(module.Descendants()).FirstOrDefault(c => c.Path == wanted);
         }
 
-        /// <summary>The containers of that definition in the module, by their definition name.</summary>
+        /// <summary>The containers of that definition in the module, keyed by the module's configuration (one instance).</summary>
         public Dictionary<string, IList<Container>> GetAllInstancesContainersByDefName(string moduleName, string defName, int depth = 0)
         {
             Dictionary<string, IList<Container>> result = new Dictionary<string, IList<Container>>();
             IList<Container> containers = GetContainersByDefName(moduleName, defName, depth);
             if (containers.Count > 0)
             {
-                result[defName] = containers;
+                result[GetConfiguration(moduleName).Path] = containers;
             }
             return result;
         }

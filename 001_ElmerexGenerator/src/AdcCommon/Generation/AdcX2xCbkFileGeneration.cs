@@ -5,8 +5,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Framework.Business.Intermediate;
-using Elmerex.Generator.MCALConfGen.Util;
 using System;
 using Elmerex.Generator.AdcCommon.Intermediate;
 using Elmerex.Generator.AdcCommon.Util;

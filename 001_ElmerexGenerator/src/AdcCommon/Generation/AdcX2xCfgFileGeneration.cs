@@ -82,10 +82,8 @@ namespace Elmerex.Generator.AdcCommon.Generation
                 = new BaseGenerationItem[8];
 
             int vCountArray = 0;
-            // Starts at index 5 and writes into a fixed array of 8, so this only fits when the
-            // item has exactly 13 children. More children overflow the array, and fewer leave
-            // trailing null slots.
-            for (int i = 5; i < vIntermediateItem.Childs.Count; ++i)
+            // Takes the last 8 children, the ones GenADC_CFG_VERSION leaves out.
+            for (int i = vIntermediateItem.Childs.Count - 8; i < vIntermediateItem.Childs.Count; ++i)
             {
                 String vName = vIntermediateItem.Childs[i].Name;
                 String vValue = vIntermediateItem.Childs[i].Value;

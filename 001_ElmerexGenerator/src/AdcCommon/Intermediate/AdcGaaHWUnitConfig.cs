@@ -7,8 +7,6 @@
   using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
   using System.Text.RegularExpressions;
   using Elmerex.Generator.MCALConfGen.Data.CDFData;
-  using Elmerex.Generator.MCALConfGen.MCALData;
-  using Elmerex.Generator.AdcU2x.MCALData.Adc;
 
   namespace Elmerex.Generator.AdcCommon.Intermediate
   {

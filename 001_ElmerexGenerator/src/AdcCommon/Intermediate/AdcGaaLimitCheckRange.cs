@@ -5,9 +5,6 @@
   using Elmerex.Generator.MCALConfGen.Data.CDFData;
   using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
   using Elmerex.Generator.MCALConfGen.Data;
-  using Elmerex.Generator.MCALConfGen.GenTool;
-  using Elmerex.Generator.MCALConfGen.MCALData;
-  using Elmerex.Generator.AdcU2x.MCALData.Adc;
 
   namespace Elmerex.Generator.AdcCommon.Intermediate
   {

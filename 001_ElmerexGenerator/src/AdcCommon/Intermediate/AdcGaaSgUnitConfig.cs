@@ -3,8 +3,7 @@
   using System.Linq;
   using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
   using Elmerex.Generator.AdcCommon.Util;
-  using Elmerex.Generator.MCALConfGen.MCALData;
-  using Elmerex.Generator.AdcU2x.MCALData.Adc;
+  using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 
   namespace Elmerex.Generator.AdcCommon.Intermediate
   {

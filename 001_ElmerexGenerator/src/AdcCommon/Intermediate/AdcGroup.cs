@@ -387,7 +387,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
                     // Each register is 4 bytes after the base; n = 6 gives base + 4.
                     int addr = Convert.ToInt32(baseAddr, 16) + ((n / 4) * 4);
                     // An address already stored under another index is not written again.
-                    if (!address.ContainsValue(addr))
+                    if (!address.Values.Contains(addr))
                     {
                         address[index] = addr;
                     }

@@ -6,7 +6,6 @@ using Elmerex.Generator.AdcCommon.Intermediate;
 using Elmerex.Generator.AdcCommon.Properties;
 using Elmerex.Generator.AdcCommon.Util;
 using Elmerex.Generator.MCALConfGen.Business.Intermediate;
-using Elmerex.Generator.MCALConfGen.Business.Intermediate.ClientServices;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
@@ -885,7 +884,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 						// The child key combines the config set, the hardware unit and the literal
 						// scan group id. A child is added only if at least one parameter is
 						// non-empty.
-						var id = $"{cs.ContainerInfo.ShortName} - " + $"{hu.ContainerInfo.ShortName} - {"ADC_SG"}{sg.GetId(isLiteral: true)}";
+						var id = $"{cs.ContainerInfo.ShortName} - " + $"{hu.ContainerInfo.ShortName} - {"ADC_SG"}{sg.GetId(asNumber: true)}";
 						var childItem = new BaseIntermediateItem(id, string.Empty);
 
 						var imData = new AdcGaaDmaUnitConfig(cs, ConfigSetsAllInstances, hu, sg);

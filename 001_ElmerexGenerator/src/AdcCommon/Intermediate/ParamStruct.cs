@@ -1,10 +1,7 @@
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
-using Elmerex.Generator.MCALConfGen.Framework.Business.Intermediate;
 using System;
-using Elmerex.Generator.MCALConfGen.Framework;
-using Elmerex.Generator.MCALConfGen.Util;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 

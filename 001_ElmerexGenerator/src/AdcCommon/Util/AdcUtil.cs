@@ -5,11 +5,9 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.AdcCommon.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.File;
 using System.Linq;
 using System.Text;
 

@@ -6,17 +6,11 @@ using System.Collections;
 using System.Linq;
 using System.Collections.Generic;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Log;
-using Elmerex.Generator.MCALConfGen.Business.Exposed;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.IIF;
 using Elmerex.Generator.AdcCommon.Util;
-using Elmerex.Generator.MCALConfGen.Business.CodeGenerator;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Data_Structure;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.AdcCommon.Properties;
 using Container = Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Container;
-using Constants = Elmerex.Generator.AdcCommon.Util.Constants;
 #endregion
 
 namespace Elmerex.Generator.AdcCommon.Validation

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Elmerex.Generator.MCALConfGen.Business.Validation;
-using Elmerex.Generator.MCALConfGen.Business.EcuConfigExtractor;
-using Elmerex.Generator.MCALConfGen.Properties;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.AdcCommon.Util;

@@ -5,7 +5,6 @@ using Elmerex.Generator.AdcCommon.Properties;
 using Elmerex.Generator.AdcCommon.Util;
 using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Util;
 
 namespace Elmerex.Generator.AdcCommon.Validation
 {

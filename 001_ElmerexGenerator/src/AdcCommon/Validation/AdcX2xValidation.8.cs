@@ -5,8 +5,6 @@ using Elmerex.Generator.MCALConfGen.Business.Validation;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.AdcCommon.Util;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.SpecialTypes;
-using Elmerex.Generator.AdcCommon.Util.LinqExtensions;
 using Elmerex.Generator.AdcCommon.Properties;
 
 namespace Elmerex.Generator.AdcCommon.Validation

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Elmerex.Generator.AdcCommon.Data;
 using Elmerex.Generator.AdcCommon.Intermediate;
 using Elmerex.Generator.AdcCommon.Util;
-using Elmerex.Generator.AdcU2x.Common.Data;
 using Elmerex.Generator.AdcU2x.MapName;
-using Elmerex.Generator.MCALConfGen.Base;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
-using Elmerex.Generator.MCALConfGen.Util;
 
 namespace Elmerex.Generator.AdcU2x.Common.Intermediate
 {

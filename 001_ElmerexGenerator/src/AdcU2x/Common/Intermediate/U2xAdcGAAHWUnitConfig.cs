@@ -2,12 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Elmerex.Generator.AdcCommon.Data;
 using Elmerex.Generator.AdcCommon.Intermediate;
 using Elmerex.Generator.AdcCommon.Util;
-using Elmerex.Generator.AdcU2x.Common.Data;
 using Elmerex.Generator.AdcU2x.MapName;
-using Elmerex.Generator.MCALConfGen.Base;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 

@@ -1,22 +1,12 @@
 using System;
-using Elmerex.Generator.AdcU2x.Common.Attribute;
-using Elmerex.Generator.AdcU2x.Common.Extension;
-using Elmerex.Generator.AdcU2x.Common.ModeQuery;
 using Elmerex.Generator.AdcU2x.Common.Validation;
-using Elmerex.Generator.AdcU2x.EcuC;
 using Elmerex.Generator.AdcU2x.Properties;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Query;
 using System.Xml.XPath;
 using Elmerex.Generator.AdcU2x.Common;
 using Elmerex.Generator.AdcU2x.MapName;
 using Elmerex.Generator.AdcU2x.Common.Intermediate;
-using Elmerex.Generator.AdcU2x.Common.Constraint;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Exceptions;
-using Elmerex.Generator.AdcU2x.EcucParameter;
 using Elmerex.Generator.AdcU2x.Common.Generation;
-using Elmerex.Generator.AdcU2x.Common.Extension.Model;
-using Elmerex.Generator.AdcU2x.Common.Extension.Intermediate;
 
 namespace Elmerex.Generator.AdcU2x.U2A6.Generation
 {
