@@ -38,6 +38,9 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
             QACFalseWarning, VersionInfo, Implementation,
             ReservedSection2, MacroSection, ReservedSection1, CodingRuleViolation, MacroVersionInformation, MacroPublishedVendor, MacroVersionCommon, GeneralConfigurationSection,
             StartOfFile, Misc, Published_Information, Compatibilities,
+            VersionNumbersSection, NoticeSection, PublishedInformationSection, CheckVersionSection, MisraRulesExceptStartStop,
+            CfgGlobalSymbolsSection, CfgGlobalDataSection,
+            IncSrcComment, IncSrcVersion, IncSrcType, IncSrcCbkMap, IncSrcRegBodyGlobalSymbols,
             IncludeSection = Section1, SecMisraC = Section2, VersionCfg = Section3, VersionCommon = Section4, PreCompile = Section5, CommonPreCompile = Section6,
             INCLUDE = Section1, MISRA_COMMENTS = Section2, VERSION_INFO = Section3, VERSION_CHECK = Section4, LT_STRUCTURE = Section5,
         }

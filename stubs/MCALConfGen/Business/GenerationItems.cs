@@ -75,6 +75,18 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         {
         }
 
+        /// <summary>A define without a value.</summary>
+        public DefineGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name)
+            : this(preComment, postComment, qac, name, string.Empty, 0, true)
+        {
+        }
+
+        /// <summary>The five-argument form, also called with the names comment, window, customAttribute, macroName, macroValue.</summary>
+        public DefineGenerationItem(string comment, string window, Dictionary<string, string> customAttribute, string macroName, string macroValue)
+            : this(comment, window, customAttribute, macroName, macroValue, 0, true)
+        {
+        }
+
         public DefineGenerationItem(string preComment, string postComment, Dictionary<string, string> qac, string name, string value,
             int instance = 0, bool multiInstance = true)
         {
@@ -297,6 +309,11 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
         /// <summary>Renders the array named name with the qualifier; the items returned are the ones to write.</summary>
         public List<BaseGenerationItem> GenStructure(string name, string qualifier, string comment, string QualifierName = "", bool skipArraySize = false)
         {
+            if (data == null)
+            {
+                // Nothing to write for a name with no intermediate data.
+                return new List<BaseGenerationItem>();
+            }
             StringBuilder text = new StringBuilder();
             string guard;
             preCompileMapping.TryGetValue(name, out guard);
@@ -309,17 +326,14 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
                 text.AppendLine(guard);
             }
             string module = basicConfig == null ? string.Empty : basicConfig.ModuleName.ToUpperInvariant() + "_";
-            string type = data == null ? "void" : data.Value;
-            int count = data == null ? 0 : data.Childs.Count;
+            string type = data.Value;
+            int count = data.Childs.Count;
             string memoryClass = !string.IsNullOrEmpty(structClass) ? structClass : !string.IsNullOrEmpty(memClass) ? memClass : "CONFIG_DATA";
             text.AppendLine(string.Format("{0}({1}, {2}{3}) {4}{5} =", qualifier, type, module, memoryClass, name, skipArraySize ? "[]" : "[" + count + "]"));
             text.AppendLine("{");
-            if (data != null)
+            foreach (BaseIntermediateItem element in data.Childs)
             {
-                foreach (BaseIntermediateItem element in data.Childs)
-                {
-                    Element(text, element, "  ");
-                }
+                Element(text, element, "  ");
             }
             text.AppendLine("};");
             if (!string.IsNullOrEmpty(guard))
@@ -359,8 +373,15 @@ namespace Elmerex.Generator.MCALConfGen.CrossCutting.Util
             return unchecked((int)uint.Parse(hex, System.Globalization.NumberStyles.HexNumber));
         }
 
+        /// <summary>The number in the text (invariant culture); 0 when the text holds none.</summary>
+        public static double StringToDouble(string text, System.Globalization.NumberStyles styles)
+        {
+            double value;
+            return double.TryParse(text, styles, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0.0;
+        }
+
         /// <summary>The number in plain decimal notation, without exponent (100000000.0 gives "100000000").</summary>
-        public static string DoubleToString(double value)
+        public static string DoubleToString(this double value)
         {
             return value.ToString("0.###############", System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -36,6 +36,7 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
         string GetMacroAddressValue(string macroLabel);
         string GetAddressByMacroDefinition(string macroName);
         bool IsRegisterExist(string macroName);
+        string GetAddressTypeByMacroDefinition(string macroName);
     }
 
     /// <summary>What the inputs say of one module: its id, vendor and versions.</summary>
@@ -356,6 +357,13 @@ namespace Elmerex.Generator.MCALConfGen.Data.CDFData
                 value = macros[value];
             }
             return value;
+        }
+
+        /// <summary>The C type of the register: the value of "#define name_TYPE", uint32 when the device file gives none.</summary>
+        public string GetAddressTypeByMacroDefinition(string macroName)
+        {
+            string type = GetMacroLabelValue(macroName + "_TYPE");
+            return string.IsNullOrEmpty(type) ? "uint32" : type;
         }
 
         public bool IsRegisterExist(string macroName)

@@ -5,7 +5,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Utils;
 using Elmerex.Generator.McuCommon.MapName;
 using Elmerex.Generator.McuCommon.Properties;
 using Elmerex.Generator.McuCommon.Utils;

@@ -5,14 +5,12 @@ using System.Linq;
 
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Business.PluginManager;
 using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.MCALConfGen.Business.Generation;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
-using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationUtils;
 using Elmerex.Generator.McuCommon.Properties;
 using Elmerex.Generator.McuCommon.Utils;
 

@@ -1,5 +1,4 @@
 using Elmerex.Generator.MCALConfGen.Business.Generation;
-using Elmerex.Generator.MCALConfGen.Business.Generation.DataProcessing;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
@@ -7,7 +6,6 @@ using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.MCALConfGen.Data.RuntimeConfiguration;
-using Elmerex.Generator.MCALConfGen.Utils;
 using Elmerex.Generator.McuCommon.Properties;
 using Elmerex.Generator.McuCommon.Utils;
 

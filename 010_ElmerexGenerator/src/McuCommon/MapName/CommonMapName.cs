@@ -19,6 +19,8 @@ namespace Elmerex.Generator.McuCommon.MapName
 			public readonly static string MCU_VMON_VDDDE_ENABLE = "MCU_VMON_VDDDE_ENABLE";
 
             public const string MCU_INSTANCE_ID_VALUE = "MCU_INSTANCE_ID_VALUE";
+            public const string STD_ON = "STD_ON";
+            public const string STD_OFF = "STD_OFF";
 			public readonly static string MCU_NUMBER_WAKEUP_FACTOR = "MCU_NUMBER_WAKEUP_FACTOR";
 
 			public readonly static string MCU_NUMBER_PLL = "MCU_NUMBER_PLL";

@@ -2,7 +2,7 @@
 using System.Collections.Generic;
 using Elmerex.Generator.McuCommon.Generation;
 using Elmerex.Generator.McuU2x.Common.MapName;
-using Elmerex.Generator.McuU2x.Common.MapName.Output;
+using static Elmerex.Generator.McuU2x.Common.MapName.Output;
 using Elmerex.Generator.McuU2x.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Generation;
 using Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems;

@@ -1,6 +1,5 @@
 #region Using Directives
 using Elmerex.Generator.McuCommon.Generation;
-using Elmerex.Generator.McuU2x.Common.MapName.Output;
 using Elmerex.Generator.McuU2x.Common.MapName;
 using Elmerex.Generator.McuU2x.Properties;
 using Elmerex.Generator.MCALConfGen.Business.Generation;

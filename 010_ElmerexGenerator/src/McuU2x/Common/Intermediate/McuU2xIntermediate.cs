@@ -6,6 +6,7 @@ using Elmerex.Generator.MCALConfGen.Data.IntermediateData;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.McuCommon.Validation;
 using Elmerex.Generator.McuCommon.Utils;
+using Elmerex.Generator.McuCommon.Const;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.McuCommon.MapName;
@@ -13,14 +14,9 @@ using Elmerex.Generator.MCALConfGen.Data.BasicConfiguration;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.MCALConfGen.Data.IntermediateData.Items;
 using Elmerex.Generator.McuU2x.Common.MapName;
-using Elmerex.Generator.McuU2x.Common.IncludeFile;
-using Elmerex.Generator.McuCommon.Const;
 using System.Text.RegularExpressions;
 using Elmerex.Generator.McuU2x.Properties;
-using Elmerex.Generator.McuU2x.Common.Template;
-using Elmerex.Generator.McuCommon.Template;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Data.CDFData.Items.Validation;
 namespace Elmerex.Generator.McuU2x.Common.Intermediate
 {
     public class McuU2xIntermediate : CommonIntermediate

@@ -243,8 +243,8 @@ namespace Elmerex.Generator.McuU2x.Common.MapName
         public static readonly string McuEcmErrorInterruptPE1 = "McuEcmErrorInterruptPE1";
         public static readonly string McuEcmErrorInterruptPE2 = "McuEcmErrorInterruptPE2";
         public static readonly string McuEcmErrorInterruptPE3 = "McuEcmErrorInterruptPE3";
-        public static readonly string McuEcmErrorInternalReset = "McuEcmErrorInternalReset";
-        public static readonly string McuEcmErrorOutputMask = "McuEcmErrorOutputMask";
+        public const string McuEcmErrorInternalReset = "McuEcmErrorInternalReset";
+        public const string McuEcmErrorOutputMask = "McuEcmErrorOutputMask";
         /// <summary>
         /// The ERROROUTZ masks are numbered 0 to 3, matching the four ERROROUTZ error-set triggers.
         /// </summary>
@@ -252,7 +252,7 @@ namespace Elmerex.Generator.McuU2x.Common.MapName
         public static readonly string McuEcmErrorOutputZMask1 = "McuEcmErrorOutputZMask1";
         public static readonly string McuEcmErrorOutputZMask2 = "McuEcmErrorOutputZMask2";
         public static readonly string McuEcmErrorOutputZMask3 = "McuEcmErrorOutputZMask3";
-        public static readonly string McuEcmErrorDelayTimer = "McuEcmErrorDelayTimer";
+        public const string McuEcmErrorDelayTimer = "McuEcmErrorDelayTimer";
         public static readonly string McuEcmGeneralSettingConf = "McuEcmGeneralSettingConf";
     }
 }

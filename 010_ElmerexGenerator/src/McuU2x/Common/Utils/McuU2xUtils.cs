@@ -2,13 +2,17 @@ using System.Collections.Generic;
 using System.Linq;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Utils;
-using Elmerex.Generator.MCALConfGen.XmlProcessor.Items;
-using Elmerex.Generator.MCALConfGen.XmlProcessor;
 using Elmerex.Generator.McuCommon.Utils;
 
 namespace Elmerex.Generator.McuU2x.Common.Utils
 {
+    /// <summary>
+    /// Helper methods of an MCU family.
+    /// </summary>
+    public interface IMcuU2xUtils
+    {
+    }
+
     /// <summary>
     /// Helper methods for the ECM error settings of this MCU family.
     /// </summary>

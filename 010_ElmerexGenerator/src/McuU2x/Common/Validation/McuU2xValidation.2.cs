@@ -13,7 +13,7 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
     /// Validation rules for the U2x error control module configuration. Each rule builds a
     /// ValidationResult that reports configuration errors with their message text.
     /// </summary>
-    public class McuU2xValidation : CommonValidation
+    public partial class McuU2xValidation : CommonValidation
     {
         #region ValidateERR101015
         [ValidationRule(0f, PreIntermediationValidation = true, ContinueIfFailed = false)]

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using Elmerex.CommonCore.Config.Core;
-using Elmerex.CommonCore.Config.Validator;
 using Elmerex.Generator.McuCommon.Validation;
-using Elmerex.Generator.McuPhasedGenerator;
 using Elmerex.Generator.McuU2x.Common.MapName;
 
 namespace Elmerex.Generator.McuU2x.Common.Validation

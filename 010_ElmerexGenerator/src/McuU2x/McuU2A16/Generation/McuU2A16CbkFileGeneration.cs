@@ -1,11 +1,7 @@
-using Elmerex.Generator.MCALConfGen.CrossCutting.ReadOnlyDataModel;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Runtime.ReadOnlyDataModel;
 using Elmerex.Generator.McuU2x.Common.Generation;
 using Elmerex.Generator.McuU2x.Common.MapName;
 using Elmerex.Generator.McuCommon.MapName;
-using Elmerex.Generator.McuCommon.HelperMethod;
-using Elmerex.Generator.McuU2x.Common.HelperMethod;
 using System.CodeDom;
 
 namespace Elmerex.Generator.McuU2x.McuU2A16.Generation

@@ -15,12 +15,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
     /// <summary>
     /// MCU module U2A6 Validation class
     /// </summary>
-    [ObjectFactory(
-        Variant = "U2x",
-        AutoSarVersion = "4.3.1",
-        Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM",
-        Version = "1.0.0")]
-    public class McuU2A6Validation : McuU2xValidation
+    public partial class McuU2A6Validation : McuU2xValidation
     {
         /// <summary>
         /// Get non mandatory parameters
@@ -44,7 +39,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
             {
                 {Common.MapName.McuECM.McuEcmGeneralSettingConf,   new List<string>()
                     { "McuEcmErrorOutputMode",
-                        Common.MapName.McuECM.McuEcmErrOutChekerClearVerify,
+                        Common.MapName.McuECM.McuEcmErrorOutChekerClearVerify,
                         Common.MapName.McuECM.McuEcmDelayTimerOverflowValue,
                         Common.MapName.McuECM.McuEcmErrorOutClearMaskCount,
                         Common.MapName.McuECM.McuEcmErrorOutZClearMaskCount0,

@@ -3,7 +3,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.McuCommon;
 using Elmerex.Generator.McuCommon.Utils;
-using Elmerex.Generator.McuCommon.Validation.CommonValidation;
 using Elmerex.Generator.McuU2x.Common.MapName;
 using Elmerex.Generator.McuU2x.Common.Validation;
 using Elmerex.Generator.McuU2x.Properties;
@@ -18,10 +17,9 @@ using CommonResource = Elmerex.Generator.McuCommon.Properties.CommonResource;
 namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
 {
     /// <summary>
-    /// Registers this class for the listed devices only, under AUTOSAR 4.3.1 and the U2x variant.
+    /// U2A6 validation, continued (the class is registered in McuU2A6Validation.cs).
     /// </summary>
-    [ObjectFactory(Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM", AutoSarVersion = "4.3.1", Variant = "U2x", Version = "1.0.0")]
-    public class McuU2A6Validation : McuU2xValidation
+    public partial class McuU2A6Validation : McuU2xValidation
     {
     /// <summary>
     /// A single shared instance. It holds no per-call state, since each validation builds a fresh

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Common;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Messages;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
 using Elmerex.Generator.MCALConfGen.Data.CDFData;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
-using Elmerex.Generator.MCALConfGen.Data.PostBuildData.Items;
-using Elmerex.Generator.MCALConfGen.Presentation.Validation;
 using Elmerex.Generator.McuU2x.Common.MapName;
 using Elmerex.Generator.McuU2x.Common.Validation;
+using PDFDesign = Elmerex.Generator.McuCommon.MapName.CommonMapName.PDFDesign;
 
 namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
 {
@@ -19,7 +16,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
     /// that no branch matches gets an empty table.
     /// </summary>
     [ObjectFactory(Version = "1.0.0", Variant = "U2x", Device = "R7F702302FABB, R7F702302FAFK, R7F702302FABD, R7F702302FAFM", AutoSarVersion = "4.3.1")]
-    public class McuU2A6Validation : McuU2xValidation
+    public partial class McuU2A6Validation : McuU2xValidation
     {
         #region Validate Call Methods
         /// <summary>
@@ -31,14 +28,14 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
             // Keys are container definition names and values are the parameter names each
             // container must fill. Dictionary.Add throws ArgumentException on a repeated key, so
             // every container name in one branch must be distinct. That includes the names taken
-            // from McuMap and McuMapContainer.
+            // from McuMap and PDFDesign.
             Dictionary<string, List<string>> mandatoryParamsDictionary = new Dictionary<string, List<string>>();
             string paramName = string.Empty;
             Container mcuGeneralContainer;
             // Index 0 takes the first McuGeneralConfiguration instance. The device name is read
             // only from that container, so the whole table depends on it.
             mcuGeneralContainer = Repository.GetContainerByDefName(McuMap.Mcu,
-                                                                          McuMapContainer.McuGeneralConfiguration, 0);
+                                                                          PDFDesign.McuGeneralConfiguration, 0);
             // If this value is null, each string.Contains test below throws ArgumentNullException
             // before any table is built.
             paramName = mcuGeneralContainer.GetParameterValue(McuMap.McuDeviceName).Value<string>();
@@ -53,15 +50,15 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 #region Container: McuGeneralConfiguration
                 // All three device branches list the same eighteen general parameters. A change
                 // here has to be made in the other two branches as well.
-                mandatoryParamsDictionary.Add(McuMapContainer.McuGeneralConfiguration,
+                mandatoryParamsDictionary.Add(PDFDesign.McuGeneralConfiguration,
                     new List<string>() 
                     {
-                        McuMap.McuDevErrorDetect,
+                        PDFDesign.McuDevErrorDetect,
                         McuMap.McuGetRamStateApi,
-                        McuMap.McuInitClock,
+                        PDFDesign.McuInitClock,
                         McuMap.McuNoPll,
                         McuMap.McuPerformResetApi,
-                        McuMap.McuVersionInfoApi,
+                        PDFDesign.McuVersionInfoApi,
                         McuMap.McuVersionCheckExternalModules,
                         McuMap.McuCriticalSectionProtection ,
                         McuMap.McuProvideRAMStateISR,
@@ -79,7 +76,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
 
                 #region Container: McuModuleConfiguration
                 // This module-level list is the same in all three branches.
-                mandatoryParamsDictionary.Add(McuMapContainer.McuModuleConfiguration,
+                mandatoryParamsDictionary.Add(PDFDesign.McuModuleConfiguration,
                     new List<string>()
                     {
                         McuMap.McuClockSrcFailureNotification,
@@ -91,7 +88,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
 
                 #region Container: McuModeSettingConf
                 // Container names written as literals, like this one, do not come from
-                // McuMapContainer. They must match the definition names by hand, and a rename in
+                // PDFDesign. They must match the definition names by hand, and a rename in
                 // the map does not reach them.
                 mandatoryParamsDictionary.Add("McuModeSettingConf",
                     new List<string>()
@@ -916,15 +913,15 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 #region Container: McuGeneralConfiguration
                 // FABD table. It matches the FABB/FAFK table except that it lists neither the
                 // Methram nor the MmcaRam reset reasons.
-                mandatoryParamsDictionary.Add(McuMapContainer.McuGeneralConfiguration,
+                mandatoryParamsDictionary.Add(PDFDesign.McuGeneralConfiguration,
                     new List<string>() 
                     {
-                        McuMap.McuDevErrorDetect,
+                        PDFDesign.McuDevErrorDetect,
                         McuMap.McuGetRamStateApi,
-                        McuMap.McuInitClock,
+                        PDFDesign.McuInitClock,
                         McuMap.McuNoPll,
                         McuMap.McuPerformResetApi,
-                        McuMap.McuVersionInfoApi,
+                        PDFDesign.McuVersionInfoApi,
                         McuMap.McuVersionCheckExternalModules,
                         McuMap.McuCriticalSectionProtection ,
                         McuMap.McuProvideRAMStateISR,
@@ -941,7 +938,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 #endregion Container: McuGeneralConfiguration
 
                 #region Container: McuModuleConfiguration
-                mandatoryParamsDictionary.Add(McuMapContainer.McuModuleConfiguration,
+                mandatoryParamsDictionary.Add(PDFDesign.McuModuleConfiguration,
                     new List<string>()
                     {
                         McuMap.McuClockSrcFailureNotification,
@@ -1715,15 +1712,15 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 #region Container: McuGeneralConfiguration
                 // FAFM table. It matches the FABB/FAFK table except that it leaves out the two
                 // MmcaRam reset reasons and keeps Methram.
-                mandatoryParamsDictionary.Add(McuMapContainer.McuGeneralConfiguration,
+                mandatoryParamsDictionary.Add(PDFDesign.McuGeneralConfiguration,
                     new List<string>() 
                     {
-                        McuMap.McuDevErrorDetect,
+                        PDFDesign.McuDevErrorDetect,
                         McuMap.McuGetRamStateApi,
-                        McuMap.McuInitClock,
+                        PDFDesign.McuInitClock,
                         McuMap.McuNoPll,
                         McuMap.McuPerformResetApi,
-                        McuMap.McuVersionInfoApi,
+                        PDFDesign.McuVersionInfoApi,
                         McuMap.McuVersionCheckExternalModules,
                         McuMap.McuCriticalSectionProtection ,
                         McuMap.McuProvideRAMStateISR,
@@ -1740,7 +1737,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 #endregion Container: McuGeneralConfiguration
 
                 #region Container: McuModuleConfiguration
-                mandatoryParamsDictionary.Add(McuMapContainer.McuModuleConfiguration,
+                mandatoryParamsDictionary.Add(PDFDesign.McuModuleConfiguration,
                     new List<string>()
                     {
                         McuMap.McuClockSrcFailureNotification,

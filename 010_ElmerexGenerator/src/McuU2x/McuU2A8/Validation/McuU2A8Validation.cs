@@ -4,7 +4,6 @@ using Elmerex.Generator.MCALConfGen.CrossCutting.Util;
 using Elmerex.Generator.MCALConfGen.Data.CDFData.Items;
 using Elmerex.Generator.McuCommon.MapName;
 using Elmerex.Generator.McuCommon.Utils;
-using Elmerex.Generator.McuCommon.Validation.CommonValidation;
 using Elmerex.Generator.McuU2x.Common.MapName;
 using Elmerex.Generator.McuU2x.Common.Validation;
 using System.Collections;

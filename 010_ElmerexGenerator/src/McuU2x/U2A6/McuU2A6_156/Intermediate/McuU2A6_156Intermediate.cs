@@ -1,22 +1,9 @@
-using Elmerex.Generator.MCALConfGen.CrossCutting.Base;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Environment;
-using Elmerex.Generator.MCALConfGen.CrossCutting.FileHelpers.Generic;
 using Elmerex.Generator.MCALConfGen.CrossCutting.Logger;
-using Elmerex.Generator.MCALConfGen.CrossCutting.Options;
-using Elmerex.Generator.MCALConfGen.CrossCutting.ReadOnlyDataModel;
 using Elmerex.Generator.MCALConfGen.CrossCutting.ObjectFactory;
-using Elmerex.Generator.MCALConfGen.Runtime.ReadOnlyDataModel;
-using Elmerex.Generator.MCALConfGen.Runtime.ReadWriteDataModel;
-using Elmerex.Generator.MCALConfGen.RuntimeApplications;
-using Elmerex.Generator.MCALConfGen.RuntimeApplications.BasicValidations;
-using Elmerex.Generator.MCALConfGen.RuntimeApplications.GeneratorProject;
-using Elmerex.Generator.MCALConfGen.RuntimeApplications.ReadWriteProvider;
 using Elmerex.Generator.McuU2x.McuU2A6.Intermediate;
 using Elmerex.Generator.McuU2x.Common.Intermediate;
 using Elmerex.Generator.McuU2x.Common.MapName;
 using Elmerex.Generator.McuCommon.MapName;
-using Elmerex.Generator.McuCommon.HelperMethod;
-using Elmerex.Generator.McuU2x.Common.HelperMethod;
 using System;
 using System.Collections.Generic;
 
