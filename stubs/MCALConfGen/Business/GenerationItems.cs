@@ -26,7 +26,12 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
 
         public static string Comment(string text)
         {
-            return string.IsNullOrEmpty(text) ? string.Empty : "/* " + text.Trim() + " */" + Environment.NewLine;
+            if (string.IsNullOrWhiteSpace(text))
+            {
+                // A text of blanks or line breaks stands as itself (a caller's separator line).
+                return text ?? string.Empty;
+            }
+            return "/* " + text.Trim() + " */" + Environment.NewLine;
         }
     }
 
