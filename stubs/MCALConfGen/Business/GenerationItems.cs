@@ -301,7 +301,8 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
             {
                 if (member.Childs.Count == 0)
                 {
-                    text.AppendLine(string.Format("{0}  /* {1} */ {2},", indent, member.Name, member.Value));
+                    // A member with no value and no elements is written as a zero-initialised aggregate.
+                    text.AppendLine(string.Format("{0}  /* {1} */ {2},", indent, member.Name, string.IsNullOrEmpty(member.Value) ? "{ 0 }" : member.Value));
                 }
                 else
                 {
