@@ -269,7 +269,7 @@ namespace Elmerex.Generator.AdcCommon.Validation
             if (sourceRef != null && !string.IsNullOrEmpty(sourceRef.Value<string>()))
             {
                 Container containerMcu = Repository.GetContainerByShortNamePath(ValidationConstants.Mcu, sourceRef.Value<string>());
-                valueMcu = containerMcu.GetParameterValue(ValidationConstants.McuPeripheralClock);
+                valueMcu = containerMcu?.GetParameterValue(ValidationConstants.McuPeripheralClock);
                 // The clock is read as a double and truncated to a long before comparison. For
                 // example, 40000000.7 becomes 40000000. A missing clock parameter gives 0, but
                 // then no comparison is made at all.

@@ -61,6 +61,7 @@ namespace Elmerex.Generator.AdcU2x.Common.Intermediate
             this.SetucWaitTimeIndex();
             this.SetucMaxVirtualChannel();
             this.SetulLimitCheckInterruptMask();
+            this.SetusTrackHoldGroupSelect();
             this.SetucTrackHoldEnable();
             this.SetucTrackHoldWait();
         }

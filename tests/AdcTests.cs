@@ -1,0 +1,106 @@
+using System;
+using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace Elmerex.Generator.Tests
+{
+    public class AdcTests
+    {
+        private static readonly string Folder = Path.Combine(TestRun.Examples, "Adc");
+
+        private static string Device(string family)
+        {
+            return family == "U2A16" ? "R7F702300EABA" : family == "U2A8" ? "R7F702301EABG" : "R7F702302FABB";
+        }
+
+        /// <summary>Runs a family's example; "from" (first match in Adc.arxml) becomes "to"; without Mcu and Dem when mcuDem is false.</summary>
+        private static TestRun Run(string family, string from = null, string to = null, bool mcuDem = true)
+        {
+            string adc = Path.Combine(Folder, family, "Adc.arxml");
+            if (from != null)
+            {
+                string text = File.ReadAllText(adc);
+                Assert.Contains(from, text);
+                adc = Path.Combine(Path.GetTempPath(), "Adc-" + Guid.NewGuid().ToString("N") + ".arxml");
+                File.WriteAllText(adc, new Regex(Regex.Escape(from)).Replace(text, to, 1));
+            }
+            string[] configs = mcuDem ? new[] { adc, Path.Combine(Folder, family, "McuDem.arxml") } : new[] { adc };
+            return TestRun.Start("Adc", Device(family), Path.Combine(Folder, family, family + ".h"), configs);
+        }
+
+        [Theory]
+        [InlineData("U2A16", "3U", "Adc_GaaGroupConfig[9]")]
+        [InlineData("U2A8", "2U", "Adc_GaaGroupConfig[6]")]
+        [InlineData("U2A6", "2U", "Adc_GaaGroupConfig[6]")]
+        public void ChecksAndGeneratesCfgCbkAndPbcfgForEachFamily(string family, string units, string groups)
+        {
+            TestRun run = Run(family);
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.DoesNotContain("ERR", run.Log);
+            // Every group gets its notice; a notice does not stop the generation.
+            Assert.Contains("INF123001: ", run.Log);
+            Assert.Contains("#define ADC_MAX_HW_UNITS " + units, run.Read("include", "Adc_Cfg.h"));
+            Assert.Contains("extern FUNC(void, ADC_APPL_CODE) Adc_Hw0_ErrorNotification(void);", run.Read("include", "Adc_Cbk.h"));
+            Assert.Contains(groups, run.Read("src", "Adc_PBcfg.c"));
+        }
+
+        [Fact]
+        public void ComputesValuesFromConfigurationAndDeviceFile()
+        {
+            TestRun run = Run("U2A16");
+            string cfg = run.Read("include", "Adc_Cfg.h");
+            string pb = run.Read("src", "Adc_PBcfg.c");
+            Assert.Single(Regex.Matches(cfg, "#define ADC_CFG_SW_PATCH_VERSION "));
+            Assert.Contains("#define ADC_MODULE_ID_VALUE 123U", cfg);
+            Assert.Contains("#define ADC_E_INT_INCONSISTENT DemConf_DemEventParameter_AdcIntInconsistent", cfg);
+            Assert.Contains("#define ADC_EIC_ADC1_BASEADDR (volatile uint16 *)0xFFFB9208UL", cfg);
+            Assert.Contains("#define AdcConf_AdcGroup_AdcGroup_0_2 (Adc_GroupType)0x06", cfg);
+            // Channel 3 alone with limit check table 0: VCULLMTBS 1, GCTRL the physical channel 3.
+            Assert.Matches(new Regex(@"Adc_GaaChannelToGroup\[\] =\s+\{\s+0x00000000UL, 0x00000001UL,\s+0x10000003UL,"), pb);
+            Assert.Contains("/* ucChannelToGroupIndex */ 0x09U,", pb);
+            Assert.Contains("/* ulDmaResourceValue */ 0x00000015UL,", pb);
+            Assert.Contains("/* pEicRegAddress */ (P2VAR(uint16, ADC_CONFIG_DATA, REGSPACE))0xFFFB9210UL,", pb);
+            Assert.Contains("VAR(Adc_GroupRamDataType, ADC_VAR_NO_INIT) Adc_GaaGroupRamData[9];", pb);
+            Assert.Contains("#if (ADC_PBCFG_C_SW_MAJOR_VERSION != ADC_SW_MAJOR_VERSION)", pb);
+        }
+
+        [Theory]
+        [InlineData("U2A8", "#define ADC_ECMKCPROT_REG (*((volatile uint32 *)0xFFD38000UL))")]
+        [InlineData("U2A8", "/* usTrackHoldGroupSelect */ 0x0010U,")]
+        [InlineData("U2A8", "0x00000802UL,")]
+        [InlineData("U2A6", "#define ADC_ALIGN_LEFT_MASK (uint8)0x00")]
+        public void WritesFamilyOptions(string family, string text)
+        {
+            TestRun run = Run(family);
+            Assert.Contains(text, run.Read("include", "Adc_Cfg.h") + run.Read("src", "Adc_PBcfg.c"));
+        }
+
+        [Theory]
+        [InlineData("ERR123035", "AdcEnableDma</DEFINITION-REF><VALUE>true", "AdcEnableDma</DEFINITION-REF><VALUE>false")]
+        [InlineData("ERR123171", "TSEL0_TAUD2I7", "TSEL0_TAUD0I7")]
+        [InlineData("ERR123136", "DemConfigSet_0/AdcTimeout", "DemConfigSet_0/Missing")]
+        [InlineData("ERR123037", ">Adc_Grp0_Notification<", ">Adc Grp0<")]
+        [InlineData("ERR123153", "AdcChannelLimitCheck</DEFINITION-REF><VALUE>false", "AdcChannelLimitCheck</DEFINITION-REF><VALUE>true")]
+        [InlineData("ERR123008", "ADC_HWUNIT_1", "ADC_HWUNIT_0")]
+        [InlineData("ERR123045", "AdcGroupId</DEFINITION-REF><VALUE>6", "AdcGroupId</DEFINITION-REF><VALUE>0")]
+        public void ReportsRuleAndWritesNoFile(string id, string from, string to)
+        {
+            TestRun run = Run("U2A16", from, to);
+            Assert.Contains(id + ": ", run.Log);
+            Assert.Equal(1, run.ExitCode);
+            Assert.False(Directory.Exists(run.Output));
+        }
+
+        [Fact]
+        public void RequiresMcuAndDemWhileReferencedWithImmediateClockValues()
+        {
+            // The clock references are still set, so immediate clock values do not free the configuration from Mcu.
+            TestRun run = Run("U2A16", "AdcEnableClkImmediateValue</DEFINITION-REF><VALUE>false",
+                "AdcEnableClkImmediateValue</DEFINITION-REF><VALUE>true", mcuDem: false);
+            Assert.Contains("ERR123003: The module 'Mcu'", run.Log);
+            Assert.Contains("ERR123003: The module 'Dem'", run.Log);
+            Assert.Equal(1, run.ExitCode);
+        }
+    }
+}
