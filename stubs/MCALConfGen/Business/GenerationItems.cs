@@ -335,7 +335,9 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation.GenerationItems
             string type = data.Value;
             int count = data.Childs.Count;
             string memoryClass = !string.IsNullOrEmpty(structClass) ? structClass : !string.IsNullOrEmpty(memClass) ? memClass : "CONFIG_DATA";
-            text.AppendLine(string.Format("{0}({1}, {2}{3}) {4}{5} =", qualifier, type, module, memoryClass, name, skipArraySize ? "[]" : "[" + count + "]"));
+            // Without its size, the array takes the bound the caller gives (e.g. "A][B" for [A][B]), else none.
+            string bound = skipArraySize && !string.IsNullOrEmpty(QualifierName) ? "[" + QualifierName + "]" : skipArraySize ? "[]" : "[" + count + "]";
+            text.AppendLine(string.Format("{0}({1}, {2}{3}) {4}{5} =", qualifier, type, module, memoryClass, name, bound));
             text.AppendLine("{");
             foreach (BaseIntermediateItem element in data.Childs)
             {
