@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -22,8 +21,7 @@ namespace Elmerex.Generator.Tests
             {
                 string text = File.ReadAllText(adc);
                 Assert.Contains(from, text);
-                adc = Path.Combine(Path.GetTempPath(), "Adc-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(adc, new Regex(Regex.Escape(from)).Replace(text, to, 1));
+                adc = TestRun.Written(new Regex(Regex.Escape(from)).Replace(text, to, 1));
             }
             string[] configs = mcuDem ? new[] { adc, Path.Combine(Folder, family, "McuDem.arxml") } : new[] { adc };
             return TestRun.Start("Adc", Device(family), Path.Combine(Folder, family, family + ".h"), configs);

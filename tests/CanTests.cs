@@ -14,8 +14,7 @@ namespace Elmerex.Generator.Tests
             string config = Path.Combine(Folder, family, "Can_" + family + ".arxml");
             if (edit != null)
             {
-                string edited = Path.Combine(Path.GetTempPath(), "Can-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(edited, edit(File.ReadAllText(config)));
+                string edited = TestRun.Written(edit(File.ReadAllText(config)));
                 config = edited;
             }
             return TestRun.Start("Can", device, Path.Combine(Folder, family, "Can_" + family + ".h"), config);

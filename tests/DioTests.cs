@@ -14,8 +14,7 @@ namespace Elmerex.Generator.Tests
             string config = Path.Combine(Folder, family, "Dio_" + family + ".arxml");
             if (edit != null)
             {
-                string edited = Path.Combine(Path.GetTempPath(), "Dio-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(edited, edit(File.ReadAllText(config)));
+                string edited = TestRun.Written(edit(File.ReadAllText(config)));
                 config = edited;
             }
             return TestRun.Start("Dio", device, Path.Combine(Folder, family, "Dio_" + family + ".h"), config);

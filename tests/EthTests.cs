@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -15,8 +14,7 @@ namespace Elmerex.Generator.Tests
             string config = Path.Combine(Folder, family, "Eth.arxml");
             if (pattern != null)
             {
-                string edited = Path.Combine(Path.GetTempPath(), "Eth-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(edited, new Regex(pattern).Replace(File.ReadAllText(config), replacement, 1));
+                string edited = TestRun.Written(new Regex(pattern).Replace(File.ReadAllText(config), replacement, 1));
                 config = edited;
             }
             string device_h = Path.Combine(Folder, family, family + ".h");

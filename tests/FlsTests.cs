@@ -16,8 +16,7 @@ namespace Elmerex.Generator.Tests
             {
                 string text = File.ReadAllText(config);
                 Assert.Contains(from, text);
-                config = Path.Combine(Path.GetTempPath(), "Fls-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(config, text.Replace(from, to));
+                config = TestRun.Written(text.Replace(from, to));
             }
             return TestRun.Start("Fls", device, Path.Combine(Folder, family, "Fls_" + family + ".h"), config);
         }

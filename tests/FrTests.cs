@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -23,17 +22,7 @@ namespace Elmerex.Generator.Tests
             string config = Path.Combine(Folder, family, "Fr_" + family + ".arxml");
             if (edits.Length > 0)
             {
-                string text = File.ReadAllText(config);
-                foreach (string edit in edits)
-                {
-                    string name = edit.Split('=')[0], value = edit.Substring(name.Length + 1);
-                    Regex element = new Regex("(<ECUC-[A-Z-]+><DEFINITION-REF[^>]*>[^<]*/" + name
-                        + "</DEFINITION-REF><VALUE(?:-REF[^>]*)?>)[^<]*(</VALUE(?:-REF)?></ECUC-[A-Z-]+>)");
-                    Assert.Matches(element, text);
-                    text = element.Replace(text, m => value.Length == 0 ? string.Empty : m.Groups[1].Value + value + m.Groups[2].Value, 1);
-                }
-                config = Path.Combine(Path.GetTempPath(), "Fr-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(config, text);
+                config = TestRun.Written(TestRun.SetParameters(File.ReadAllText(config), edits));
             }
             return TestRun.Start("Fr", Device(family), Path.Combine(Folder, family, "Fr_" + family + ".h"), config);
         }

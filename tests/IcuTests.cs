@@ -13,8 +13,7 @@ namespace Elmerex.Generator.Tests
             string config = Path.Combine(Folder, family, "Icu.arxml");
             if (edit != null)
             {
-                string edited = Path.Combine(Path.GetTempPath(), "Icu-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(edited, edit(File.ReadAllText(config)));
+                string edited = TestRun.Written(edit(File.ReadAllText(config)));
                 config = edited;
             }
             return TestRun.Start("Icu", device, Path.Combine(Folder, family, family + ".h"), config,

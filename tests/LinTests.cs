@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -25,8 +24,7 @@ namespace Elmerex.Generator.Tests
                 int i = file == "Lin" ? 0 : 1;
                 string text = File.ReadAllText(configs[i]);
                 Assert.Contains(from, text);
-                configs[i] = Path.Combine(Path.GetTempPath(), "Lin-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(configs[i], new Regex(Regex.Escape(from)).Replace(text, to, 1));
+                configs[i] = TestRun.Written(new Regex(Regex.Escape(from)).Replace(text, to, 1));
             }
             return TestRun.Start("Lin", Device(family), Path.Combine(Folder, family, family + ".h"), configs);
         }

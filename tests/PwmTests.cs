@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -41,8 +40,7 @@ namespace Elmerex.Generator.Tests
                 {
                     param.Elements().Single(c => c.Name.LocalName == "VALUE").Value = value;
                 }
-                config = Path.Combine(Path.GetTempPath(), "Pwm-" + Guid.NewGuid().ToString("N") + ".arxml");
-                document.Save(config);
+                config = TestRun.Written(document.ToString());
             }
             return TestRun.Start("Pwm", Device(family), Path.Combine(Folder, family, family + "_Pwm.h"), config);
         }

@@ -18,8 +18,7 @@ namespace Elmerex.Generator.Tests
             string config = Path.Combine(Folder, family, "Spi_" + family + ".arxml");
             if (edit != null)
             {
-                string edited = Path.Combine(Path.GetTempPath(), "Spi-" + Guid.NewGuid().ToString("N") + ".arxml");
-                File.WriteAllText(edited, edit(File.ReadAllText(config)));
+                string edited = TestRun.Written(edit(File.ReadAllText(config)));
                 config = edited;
             }
             return TestRun.Start("Spi", device, Path.Combine(Folder, family, "Spi_" + family + ".h"), config);

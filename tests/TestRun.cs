@@ -1,4 +1,6 @@
 using System.IO;
+using System.Text.RegularExpressions;
+using Xunit;
 using Elmerex.Generator.Start;
 
 namespace Elmerex.Generator.Tests
@@ -35,6 +37,31 @@ namespace Elmerex.Generator.Tests
             run.ExitCode = Program.Run(args.ToArray(), log);
             run.Log = log.ToString();
             return run;
+        }
+
+        /// <summary>A configuration file of its own holding the text (an example with a mistake put in).</summary>
+        public static string Written(string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "config-" + System.Guid.NewGuid().ToString("N") + ".arxml");
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        /// <summary>
+        /// The configuration text with each edit "Name=value" made: the first value (or reference) of that parameter
+        /// set to the value, or the parameter removed when nothing follows "=".
+        /// </summary>
+        public static string SetParameters(string text, params string[] edits)
+        {
+            foreach (string edit in edits)
+            {
+                string name = edit.Split('=')[0], value = edit.Substring(name.Length + 1);
+                Regex element = new Regex("(<ECUC-[A-Z-]+><DEFINITION-REF[^>]*>[^<]*/" + name
+                    + "</DEFINITION-REF><VALUE(?:-REF[^>]*)?>)[^<]*(</VALUE(?:-REF)?></ECUC-[A-Z-]+>)");
+                Assert.Matches(element, text);
+                text = element.Replace(text, m => value.Length == 0 ? string.Empty : m.Groups[1].Value + value + m.Groups[2].Value, 1);
+            }
+            return text;
         }
 
         public string Read(string folder, string file)
