@@ -149,8 +149,7 @@ namespace Elmerex.Generator.Start
             List<object> parts = types.Select(t => Activator.CreateInstance(t, true)).ToList();
             List<BaseValidation> validations = parts.OfType<BaseValidation>().ToList();
 
-            bool failed = Validate(validations, true, log);
-            if (failed)
+            if (Validate(validations, true, log))
             {
                 return 1;
             }
@@ -165,16 +164,10 @@ namespace Elmerex.Generator.Start
                 foreach (var step in Methods<IntermediateItemAttribute>(intermediate).OrderBy(s => s.Attribute.ProcedureStep))
                 {
                     object result = step.Method.Invoke(intermediate, null);
-                    if (result is BaseIntermediateItem)
+                    // One item is stored under the step's DBPath; each of several under its own name.
+                    foreach (BaseIntermediateItem item in Flatten<BaseIntermediateItem>(result))
                     {
-                        data.Store((BaseIntermediateItem)result, step.Attribute.DBPath);
-                    }
-                    else if (result is IEnumerable)
-                    {
-                        foreach (BaseIntermediateItem item in ((IEnumerable)result).OfType<BaseIntermediateItem>())
-                        {
-                            data.Store(item, null);
-                        }
+                        data.Store(item, result is BaseIntermediateItem ? step.Attribute.DBPath : null);
                     }
                 }
             }
@@ -188,7 +181,7 @@ namespace Elmerex.Generator.Start
                 foreach (var method in Methods<ItemGenerationAttribute>(generation)
                     .OrderBy(m => m.Attribute.Section).ThenBy(m => m.Attribute.SectionOrder))
                 {
-                    items.AddRange(Items(method.Method.Invoke(generation, null)));
+                    items.AddRange(Flatten<BaseGenerationItem>(method.Method.Invoke(generation, null)));
                     NewLineAttribute newLine = (NewLineAttribute)Attribute.GetCustomAttribute(method.Method, typeof(NewLineAttribute), true);
                     if (newLine != null)
                     {
@@ -215,11 +208,6 @@ namespace Elmerex.Generator.Start
                 return new[] { (T)result };
             }
             return result is IEnumerable ? ((IEnumerable)result).OfType<T>() : Enumerable.Empty<T>();
-        }
-
-        private static IEnumerable<BaseGenerationItem> Items(object result)
-        {
-            return Flatten<BaseGenerationItem>(result);
         }
 
         /// <summary>Runs the rules of one phase; true when one reported an error.</summary>
