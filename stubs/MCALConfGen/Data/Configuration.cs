@@ -4,11 +4,13 @@ namespace Elmerex.Generator.MCALConfGen.Data.BasicConfiguration
     /// <summary>How a generation item appends the instance to a name.</summary>
     public enum AppendType
     {
-        Plus,
-        INSTANCE_VALUE,
-        None, NONE = None, NoSpace, HeaderExtension, File, POST, APPEND, NormalDefine, DoNot, ZERO_APPEND, TABLE, App, Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore, OriginFileName, UpperCaseChannelID,
-        ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend, NotAppend = DoNotAppend, Non = None, INCLUDE_VERSION_APPEND, FILE_NAME_APPEND, Mcal, Before, API, Spaces, Configuration, Upper, Lower, Post, APPEND_ONLY,
+        Plus, INSTANCE_VALUE, None, NoSpace, HeaderExtension, File, POST, APPEND, NormalDefine, DoNot, ZERO_APPEND, TABLE, App,
+        Config, VariableAndPostBuild, VariableOnly, BEFORE, Bracket, InverseBracketInUnderscore, Prefix, Underscore,
+        OriginFileName, UpperCaseChannelID, ByType, Instance, VALUEDEFINE, ValueMacro, NoDriverIndex, InstanceOnly, DoNotAppend,
+        INCLUDE_VERSION_APPEND, FILE_NAME_APPEND, Mcal, Before, API, Spaces, Configuration, Upper, Lower, Post, APPEND_ONLY,
         RELATIVE, NO_APPEND, ADD, PRE, L_CFG, SPI, NameWithoutIndexAndImpl, Iterator, BracketValue, Suffix,
+        // Other spellings, after every plain name so that none shifts the values that follow.
+        NONE = None, NotAppend = DoNotAppend, Non = None,
     }
 
     public interface IBasicConfiguration
