@@ -81,7 +81,7 @@ namespace Elmerex.Generator.Tests
         [InlineData("ERR123037", ">Adc_Grp0_Notification<", ">Adc Grp0<")]
         [InlineData("ERR123153", "AdcChannelLimitCheck</DEFINITION-REF><VALUE>false", "AdcChannelLimitCheck</DEFINITION-REF><VALUE>true")]
         [InlineData("ERR123008", "ADC_HWUNIT_1", "ADC_HWUNIT_0")]
-        [InlineData("ERR123045", "AdcGroupId</DEFINITION-REF><VALUE>6", "AdcGroupId</DEFINITION-REF><VALUE>0")]
+        [InlineData("ERR123017", "AdcGroupId</DEFINITION-REF><VALUE>6", "AdcGroupId</DEFINITION-REF><VALUE>0")]
         public void ReportsRuleAndWritesNoFile(string id, string from, string to)
         {
             TestRun run = Run("U2A16", from, to);

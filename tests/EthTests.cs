@@ -57,7 +57,6 @@ namespace Elmerex.Generator.Tests
         [InlineData("ERR088004", "EthDuplexMode<", "EthDuplex<")]
         [InlineData("ERR088006", "02:00:00:00:10:01", "02-00-00-00-10-01")]
         [InlineData("ERR088007", "DemConfigSet_0/Eth0_CRC<", "DemConfigSet_0/Eth0_None<")]
-        [InlineData("ERR088012", ">[^<>]*Eth0_REGISTER_CORRUPTION<", "><")]
         [InlineData("ERR088017", "EthRxQueueIdx</DEFINITION-REF><VALUE>1<", "EthRxQueueIdx</DEFINITION-REF><VALUE>0<")]
         [InlineData("ERR088022", "01:00:00<", "01:00:01<")]
         [InlineData("ERR088025", "McuPeripheralClock_Eth<", "McuNone<")]
@@ -104,7 +103,6 @@ namespace Elmerex.Generator.Tests
             TestRun run = Run("U2A16", "R7F702300EABA", withOthers: false);
             Assert.NotEqual(0, run.ExitCode);
             Assert.Contains("ERR088003: ", run.Log);
-            Assert.Contains("ERR088033: ", run.Log);
         }
     }
 }

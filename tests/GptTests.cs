@@ -68,7 +68,6 @@ namespace Elmerex.Generator.Tests
         [InlineData("ERR100071", "GptWakeupFunctionalityApi</DEFINITION-REF><VALUE>true<", "GptWakeupFunctionalityApi</DEFINITION-REF><VALUE>false<")]
         [InlineData("ERR100072", "EcuMWakeupSource_Gpt0<", "EcuMWakeupSource_Gpt9<")]
         [InlineData("ERR100073", ">TAUD0I4<", ">TAUD2I4<")]
-        [InlineData("ERR100074", ">TAUD1<", ">TAUD3<")]
         [InlineData("ERR100079", "GptPredefTimer100us32bitEnable</DEFINITION-REF><VALUE>false<", "GptPredefTimer100us32bitEnable</DEFINITION-REF><VALUE>true<")]
         [InlineData("ERR100089", ">CK0<", "><")]
         public void ReportsEachRuleByItsIdAndWritesNoFile(string id, string from, string to)

@@ -87,7 +87,7 @@ namespace Elmerex.Generator.Tests
         [InlineData("U2A16", "ERR082019", "Lin", "McuRLIN3Clk_0<", "McuRLIN3Clk_1<")]
         [InlineData("U2A16", "ERR082032", "Mcu", "/Elmerex/EcucDefs_Mcu/Mcu<", "/Elmerex/EcucDefs_Mcu/McuX<")]
         [InlineData("U2A16", "ERR082033", "Lin", "LIN_TRANSMIT_BREAK_13", "LIN_TRANSMIT_BREAK_28")]
-        [InlineData("U2A8", "ERR082016 ERR082018", "Lin", "ImmediateValue</DEFINITION-REF><VALUE>40000000<", "ImmediateValue</DEFINITION-REF><VALUE>32000000<")]
+        [InlineData("U2A8", "ERR082018", "Lin", "ImmediateValue</DEFINITION-REF><VALUE>40000000<", "ImmediateValue</DEFINITION-REF><VALUE>32000000<")]
         [InlineData("U2A8", "ERR082030", "Lin", "<ECUC-NUMERICAL-PARAM-VALUE><DEFINITION-REF>" + Ch + "LinChannelClockRefImmediateValue</DEFINITION-REF><VALUE>40000000</VALUE></ECUC-NUMERICAL-PARAM-VALUE>", "")]
         public void ReportsEachRuleByItsIdAndWritesNoFile(string family, string ids, string file, string from, string to)
         {

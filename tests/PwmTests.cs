@@ -105,7 +105,6 @@ namespace Elmerex.Generator.Tests
         [InlineData("U2A16", "PwmChannel_ShiftB", "PwmDutycycleDefault", "32768", "ERR121022")]
         [InlineData("U2A8", "PwmChannel_LedOut", "PwmChannelClk", "CK0", "ERR121023")]
         [InlineData("U2A6", "PwmChannel_Dimmer", "PwmTimerSelection", "TAUJ1O3", "ERR121027")]
-        [InlineData("U2A8", "PwmChannel_Led", "PwmChannelId", "20", "ERR121028")]
         [InlineData("U2A16", "PwmTaUnit_TAUJ1", "PwmTaUnitSelection", "TAUJ3", "ERR121032")]
         [InlineData("U2A6", "PwmChannel_MirrorOut", "PwmChannelClass", "PWM_FIXED_PERIOD_SHIFTED", "ERR121035")]
         [InlineData("U2A6", "PwmChannel_BlowerB", "PwmTimerSelection", "TAUD0O14", "ERR121045")]

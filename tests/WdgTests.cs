@@ -84,7 +84,6 @@ namespace Elmerex.Generator.Tests
         [InlineData("ERR102023", "U2A8", "WdgInterruptOutputTimingSetting=70000")]
         [InlineData("ERR102024", "U2A8", "WdgDefaultMode=WDGIF_FAST_MODE")]
         [InlineData("ERR102025", "U2A8", "WdgDefaultMode=WDGIF_SLOW_MODE", "WdgInterruptOutputTimingSetting=70000")]
-        [InlineData("ERR102027", "U2A6", "WdgClockRefImmediateValue=WDTBTCKI_10MHZ")]
         [InlineData("ERR102028", "U2A6", "WdgErrorModeSetting=WDG_FE_LEVEL_INTERRUPT_MODE")]
         [InlineData("ERR102030", "U2A8", "WdgVACSupport=false")]
         [InlineData("ERR102031", "U2A16", "WDG_E_MODE_FAILED=/Ecuc/Dem/DemConfigSet/NoEvent")]

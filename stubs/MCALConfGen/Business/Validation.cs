@@ -32,8 +32,8 @@ namespace Elmerex.Generator.MCALConfGen.Business.Validation
         /// <summary>True: the rule runs before the intermediate data is built; else after it.</summary>
         public bool PreIntermediationValidation { get; set; }
         public bool PostIntermediationValidation { get; set; }
-        /// <summary>False: no later rule runs once this one reported an error.</summary>
-        public bool ContinueIfFailed { get; set; } = true;
+        /// <summary>False (the default): no later rule of its phase runs once this one reported an error.</summary>
+        public bool ContinueIfFailed { get; set; }
         public float Order { get; set; }
     }
 
