@@ -16,12 +16,12 @@ namespace Elmerex.Generator.MCALConfGen.Business.Generation
     [AttributeUsage(AttributeTargets.Method, Inherited = true)]
     public class ItemGenerationAttribute : Attribute
     {
-        /// <summary>The sections of a file, in the order they are written.</summary>
+        /// <summary>The sections of a file, in the order they are written; a version define comes before the check that reads it.</summary>
         public enum SectionName
         {
             Section1, Section2, Section3, Section4, Section5, Section6, Section7, Section8, Section9,
             Section10, Section11, Section12, Section13, Section14, Section15,
-            Include, Includes, CodingRule, Private, VersionInformation, VersionCheck, VendorSpecific_Version, Details, ShariableExternalData, GlobalData, Prototype,
+            Include, Includes, CodingRule, Private, VersionInformation, VendorSpecific_Version, VersionCheck, Details, ShariableExternalData, GlobalData, Prototype,
             PublishInformation, PreCompileTime, Map, Pragma, PwmGlobalData, GlobalDataDefinition, FunctionPrototype, CodingRuleViolationSpecific,
             Misra, AutosarSwVersionHeader, PublishedInfo, McalConfig,
             _6_Input_Comment, _7_QAC_Warning_Comments, _9_Version_Infomation_Common_Confif, _11_Section_Version_check_Optional, _13_Section_of_gvar_and_funcproto,
