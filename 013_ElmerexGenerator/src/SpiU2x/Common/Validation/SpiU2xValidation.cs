@@ -56,7 +56,7 @@ namespace Elmerex.Generator.SpiU2x.Common.Validation
         };
         protected override IList<string> MandatoryContainers { get; set; } = new List<string>
         {
-          "SpiDriver", "SpiChannel", "SpiExternalDevice","SpiJob", "SpiChannelList", "SpiSequence", "SpiMemoryMode","SpiGeneral", "SpiPublishedInformation"
+          "SpiDriver", "SpiChannel", "SpiExternalDevice","SpiJob", "SpiChannelList", "SpiSequence", "SpiMemoryMode", "SpiDma", "SpiGeneral", "SpiPublishedInformation"
         };
         /// <summary>
         /// Reference parameters that must resolve to an existing container, keyed by the container
