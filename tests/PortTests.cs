@@ -62,6 +62,14 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("/*ucDNFP02_CTL_Init2*/0x24,", pbcfg);
         }
 
+        [Fact]
+        public void TakesTheStartOfTheDatabaseFromTheHost()
+        {
+            // The host's start word for the module id 124 of the example.
+            TestRun run = Run("U2A8", "R7F702301EBBA");
+            Assert.Contains("/* ulStartOfDbToc */ 0x0EF07C00UL,", run.Read("src", "Port_PBcfg.c"));
+        }
+
         /// <summary>Gives the parameter after the container of that short name another definition.</summary>
         private static Func<string, string> Drop(string container, string parameter)
         {

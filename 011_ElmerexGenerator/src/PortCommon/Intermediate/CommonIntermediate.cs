@@ -403,19 +403,10 @@ namespace Elmerex.Generator.PortCommon.Intermediate
         protected virtual BaseIntermediateItem ComputePortConfigType()
         {
             BaseIntermediateItem result = new BaseIntermediateItem(PortResources.Port_ConfigType, PortResources.Port_ConfigType);
-            // Vendor id, module id and software major and minor version, from the version information.
-            BaseIntermediateItem version = IntermediateData.GetItemByPath(PortResources.VERSION_INFORMATION_DATA + "/" + PortResources.VERSION_INFORMATION_CFG);
-            Func<string, int> number = name =>
-            {
-                BaseIntermediateItem item = version == null ? null : version.Childs.FirstOrDefault(x => x.Name == name);
-                return item == null ? 0 : int.Parse(item.Value.TrimEnd('U', 'u', 'L', 'l'));
-            };
-            int dbToc = (number(PreCompileTime.PORT_VENDOR_ID_VALUE) << 22) | (number(PreCompileTime.PORT_MODULE_ID_VALUE) << 14)
-                | (number(PreCompileTime.PORT_SW_MAJOR_VERSION_VALUE) << 8) | (number(PreCompileTime.PORT_SW_MINOR_VERSION_VALUE) << 3);
             foreach (Container set in Repo.GetContainersByDefName(PortMap.Port, PortMap.PortConfigSet))
             {
                 BaseIntermediateItem setItem = new BaseIntermediateItem(set.ShortName, string.Empty);
-                setItem.AddChild(new BaseIntermediateItem(PortResources.ulStartOfDbToc, ToHex(dbToc, 8) + "UL"));
+                setItem.AddChild(new BaseIntermediateItem(PortResources.ulStartOfDbToc, string.Format("0x{0}UL", Repo.GetStartOfDbToc())));
                 setItem.AddChild(new BaseIntermediateItem(PortResources.Port_Configration, "&" + PortResources.Port_GaaPortConfig + "[0]"));
                 setItem.AddChild(new BaseIntermediateItem(PortResources.JPort_Configration, "&" + PortResources.Port_GaaJPortConfig + "[0]"));
                 setItem.AddChild(new BaseIntermediateItem(PortResources.APort_Configration, "&" + PortResources.Port_GaaAPortConfig + "[0]"));
