@@ -55,6 +55,7 @@ namespace Elmerex.Generator.Tests
 
         [Theory]
         [InlineData("ERR088004", "EthDuplexMode<", "EthDuplex<")]
+        [InlineData("ERR088004", "EthCtrlPriorityValue<", "EthOther<")]
         [InlineData("ERR088006", "02:00:00:00:10:01", "02-00-00-00-10-01")]
         [InlineData("ERR088007", "DemConfigSet_0/Eth0_CRC<", "DemConfigSet_0/Eth0_None<")]
         [InlineData("ERR088017", "EthRxQueueIdx</DEFINITION-REF><VALUE>1<", "EthRxQueueIdx</DEFINITION-REF><VALUE>0<")]

@@ -95,6 +95,7 @@ namespace Elmerex.Generator.Tests
 
         [Theory]
         [InlineData("U2A16", "PwmGeneral", "PwmIndex", null, "ERR121004")]
+        [InlineData("U2A16", "PwmChannel_Lamp", "PwmIdleState", null, "ERR121004")]
         [InlineData("U2A16", "PwmTaUnit_TAUJ1", "PwmTaUnitSelection", "TAUJ0", "ERR121005")]
         [InlineData("U2A8", "PwmChannel_PumpOut", "PwmTimerMode", "PWM_MASTER_CHANNEL", "ERR121012")]
         [InlineData("U2A8", "PwmChannel_SeatA", "PwmTimerSelection", "TAUD2O0", "ERR121015")]

@@ -39,7 +39,10 @@ namespace Elmerex.Generator.EthU2x.Common.Validation
             "EthConfigSet",
             "EthCtrlConfig",
             EthMap.EthTxQueueConfig,
-            EthMap.EthRxQueueConfig
+            EthMap.EthCtrlTxQueueShaper,
+            EthMap.EthRxQueueConfig,
+            EthMap.EthCtrlPriority,
+            EthMap.EthCtrlPriorityMapping
         };
 
         protected EthU2xValidation(ILogger logger, IUserInterface userInterface, IRepository repository, IBasicConfiguration basicConfiguration, IIntermediateData intermediateData) 

@@ -134,6 +134,9 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
         {
             PwmMap.PwmGeneral,
             PwmMap.PwmChannelConfigSet,
+            PwmMap.PwmTaUnit,
+            PwmMap.PwmChannel,
+            PwmMap.PwmDiagChannel,
             PwmMap.PwmConfigurationOfOptApiServices
         };
         #endregion
