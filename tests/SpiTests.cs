@@ -76,7 +76,7 @@ namespace Elmerex.Generator.Tests
         [Theory]
         [InlineData("U2A16", "ERR083003", "EcucDefs/Mcu<", "EcucDefs/Mcx<", "<SHORT-NAME>Mcu<", "<SHORT-NAME>Mcx<")]
         [InlineData("U2A16", "ERR083004", "SpiDriver/SpiMaxJob<", "SpiDriver/SpiMaxJobs<")]
-        [InlineData("U2A16", "ERR083004", "SpiDmaMode</DEFINITION-REF><VALUE>true<", "SpiDmaMode</DEFINITION-REF><VALUE>false<", "SpiDma/SpiDmaHwUnit<", "SpiDma/SpiDmaUnit<")]
+        [InlineData("U2A16", "ERR083004", "SpiDma/SpiDmaHwUnit<", "SpiDma/SpiDmaUnit<")]
         [InlineData("U2A16", "ERR083013", "SpiMaxChannel</DEFINITION-REF><VALUE>4<", "SpiMaxChannel</DEFINITION-REF><VALUE>5<")]
         [InlineData("U2A16", "ERR083017", ">CLK_MSPI_DIVBY_16<", ">CLK_MSPI<")]
         [InlineData("U2A16", "ERR083018", "SpiDriver_0/SpiChannel_Adc</VALUE-REF>", "SpiDriver_0/SpiChannel_Sbc</VALUE-REF>")]

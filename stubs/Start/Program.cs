@@ -146,13 +146,14 @@ namespace Elmerex.Generator.Start
                 log.WriteLine("The module has no class for the device {0}.", device);
                 return 2;
             }
-            List<object> parts = types.Select(t => Activator.CreateInstance(t, true)).ToList();
-            List<BaseValidation> validations = parts.OfType<BaseValidation>().ToList();
-
+            List<BaseValidation> validations = types.Where(t => typeof(BaseValidation).IsAssignableFrom(t))
+                .Select(t => (BaseValidation)Activator.CreateInstance(t, true)).ToList();
             if (Validate(validations, true, log))
             {
                 return 1;
             }
+            // The other classes read the configuration as they are made, so only once it passed the pre-intermediation rules.
+            List<object> parts = types.Where(t => !typeof(BaseValidation).IsAssignableFrom(t)).Select(t => Activator.CreateInstance(t, true)).ToList();
             foreach (BaseIntermediate intermediate in parts.OfType<BaseIntermediate>())
             {
                 // Init runs once before the items, unless the plug-in made it one of its items.
