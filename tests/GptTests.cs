@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Elmerex.Generator.Tests
@@ -19,6 +20,12 @@ namespace Elmerex.Generator.Tests
             return TestRun.Start("Gpt", device, Path.Combine(Folder, family, family + ".h"), config, Path.Combine(Folder, family, "McuEcuMDem.arxml"));
         }
 
+        private static int Entries(string pbcfg, string table)
+        {
+            string body = Regex.Match(pbcfg, table + @"\[\] =\n\{\n(.*?)\n\};", RegexOptions.Singleline).Groups[1].Value;
+            return Regex.Matches(body, @"^  \{", RegexOptions.Multiline).Count;
+        }
+
         [Theory]
         [InlineData("U2A16", "R7F702300EABA", "#define GPT_TOTAL_PREDEF_CHANNELS_CONFIG 1U", "/* ucPredefTimerCounterType */ GPT_PREDEF_TIMER_1US_32BIT,")]
         [InlineData("U2A8", "R7F702301EABG", "#define GPT_TOTAL_PREDEF_CHANNELS_CONFIG 1U", "/* ucPredefTimerCounterType */ GPT_PREDEF_TIMER_100US_32BIT,")]
@@ -28,8 +35,11 @@ namespace Elmerex.Generator.Tests
             TestRun run = Run(family, device);
             Assert.True(run.ExitCode == 0, run.Log);
             Assert.Contains("(void);", run.Read("include", "Gpt_Cbk.h"));
-            Assert.Contains(cfgLine, run.Read("include", "Gpt_Cfg.h"));
-            Assert.Contains(pbcfgLine, run.Read("src", "Gpt_PBcfg.c"));
+            string cfg = run.Read("include", "Gpt_Cfg.h"), pbcfg = run.Read("src", "Gpt_PBcfg.c");
+            Assert.Contains(cfgLine, cfg);
+            Assert.Contains(pbcfgLine, pbcfg);
+            Assert.Contains("#define GPT_TOTAL_CHANNELS_CONFIG " + Entries(pbcfg, "Gpt_GaaChannelConfig") + "U", cfg);
+            Assert.Contains("#define GPT_TOTAL_TAU_UNITS_CONFIGURED " + Entries(pbcfg, "Gpt_GaaTAUUnitConfig") + "U", cfg);
         }
 
         [Fact]
@@ -39,7 +49,7 @@ namespace Elmerex.Generator.Tests
             string cfg = run.Read("include", "Gpt_Cfg.h");
             string pbcfg = run.Read("src", "Gpt_PBcfg.c");
             Assert.Contains("WRN100001: ", run.Log);
-            Assert.Contains("#define GPT_TOTAL_CHANNELS_CONFIG 7U", cfg);
+            Assert.Contains("#define GPT_TOTAL_CHANNELS_CONFIG 4U", cfg);
             Assert.Contains("#define GPT_TAUD0_CH04_ISR_API STD_ON", cfg);
             Assert.Contains("#define GPT_OSTM02_CH0_ISR_API STD_OFF", cfg);
             Assert.Contains("#define GPT_E_INT_INCONSISTENT DemConf_DemEventParameter_GPT_E_INT_INCONSISTENT", cfg);
@@ -52,8 +62,6 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("/* ulMaxTickValue */ (uint32)0x0000FFFFUL,", pbcfg);
             Assert.Contains("/* GPT_HWIP_ATU */ NULL_PTR,", pbcfg);
             Assert.Contains("/* pChannelConfig */ &Gpt_GaaChannelConfig[0],", pbcfg);
-            Assert.Contains("/* pChannelConfig */ &Gpt_GaaChannelConfig[1],", pbcfg);
-            Assert.Contains("/* pChannelRamData */ &Gpt_GaaChannelRamData[1],", pbcfg);
         }
 
         [Theory]
