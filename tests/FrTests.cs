@@ -73,6 +73,7 @@ namespace Elmerex.Generator.Tests
 
         [Theory]
         [InlineData("ERR081004", "The mandatory parameter 'FrPMicroPerCycle'", "FrPMicroPerCycle=")]
+        [InlineData("ERR081004", "The mandatory parameter 'FrFifoDepth'", "FrFifoDepth=")]
         [InlineData("ERR081005", "FrNumCtrlSupported (3)", "FrNumCtrlSupported=3")]
         [InlineData("ERR081045", "FrController_0", "FrPSamplesPerMicrotick=N1SAMPLES")]
         [InlineData("ERR081056", "index 0 is missing", "FrCtrlIdx=2")]

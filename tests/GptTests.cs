@@ -66,6 +66,7 @@ namespace Elmerex.Generator.Tests
 
         [Theory]
         [InlineData("ERR100004", "GptPeNumber<", "GptPeNumberX<")]
+        [InlineData("ERR100004", "GptTauPrescalerCk0<", "GptTauPrescalerCk0X<")]
         [InlineData("ERR100005", ">TAUD0I4<", ">TAUD0I1<")]
         [InlineData("ERR100006", ">Gpt_Notif_TAUD0_CH1<", ">1Notif<")]
         [InlineData("ERR100009", "GptChannelId</DEFINITION-REF><VALUE>3<", "GptChannelId</DEFINITION-REF><VALUE>5<")]

@@ -79,6 +79,7 @@ namespace Elmerex.Generator.Tests
         }
 
         [Theory]
+        [InlineData("U2A16", "ERR122004", "IcuPrescalerCk0</DEFINITION-REF>", "IcuPrescalerCk0X</DEFINITION-REF>")]
         [InlineData("U2A16", "ERR122005", "IcuMaxChannel</DEFINITION-REF><VALUE>10<", "IcuMaxChannel</DEFINITION-REF><VALUE>9<")]
         [InlineData("U2A16", "ERR122007", "IcuChannelId</DEFINITION-REF><VALUE>3<", "IcuChannelId</DEFINITION-REF><VALUE>2<")]
         [InlineData("U2A16", "ERR122008", "Icu_EdgeNotification_8", "8Icu_EdgeNotification")]

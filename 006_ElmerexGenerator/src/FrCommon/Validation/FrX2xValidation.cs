@@ -2042,7 +2042,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                 "FrTransmit", "FrReceive", "FrReceiveFIFONotEmpty", "FrReceiveFIFOCriticalLevel", "FrNetwManagementVecChange", "FrTransferInpBuffCompleted", "FrTransferOutBuffCompleted",
                 "FrStopWatchEvent", "FrStartupCompSuccessfully", "FrMessageBufferStatus", "FrStartofDynamicSegment", "FrWakeupPatternChannelA", "FrMediaAccessTestSymbolChA",
                 "FrWakeupPatternChannelB", "FrMediaAccessTestSymbolChB", "FrInterruptControl", "FrStopWatchRegister1", "FrFIFORejectionFilter", "FrFIFORejectionFilterMask",
-                "FrRange"
+                "FrRange", "FrInputTransferHandler", "FrOutputTransferHandler", "FrFifo", "FrControllerDemEventParameterRefs"
             };
         }
 

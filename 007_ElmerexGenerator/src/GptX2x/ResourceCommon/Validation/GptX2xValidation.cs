@@ -244,6 +244,7 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
                 if (Repository.GetContainerByDefName("Gpt", contain, 0) != null)
                 {
                     checkParams.Add(contain, optParams[contain]);
+                    containersList.Add(contain);
                 }
             }
 

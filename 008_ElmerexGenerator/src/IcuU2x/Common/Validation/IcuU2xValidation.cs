@@ -187,7 +187,10 @@ namespace Elmerex.Generator.IcuU2x.Common.Validation
             IcuGeneral,
             IcuOptionalApis,
             IcuConfigSet,
-            IcuChannel
+            IcuChannel,
+            IcuSignalMeasurement,
+            IcuTimestampMeasurement,
+            IcuTaUnit
         };
 
         /// <summary>
