@@ -55,6 +55,8 @@ namespace Elmerex.Generator.Tests
 
         [Theory]
         [InlineData("ERR120004", "<ECUC-NUMERICAL-PARAM-VALUE><DEFINITION-REF DEST=\"ECUC-INTEGER-PARAM-DEF\">/Elmerex/EcucDefs/Dio/DioGeneral/DioDevErrorDetect</DEFINITION-REF><VALUE>true</VALUE></ECUC-NUMERICAL-PARAM-VALUE>", "")]
+        [InlineData("ERR120004: The mandatory parameter 'DioChannelBitPosition'", "DioChannelBitPosition<", "DioChannelBitPos<")]
+        [InlineData("ERR120004: The mandatory parameter 'DioPortMask'", "DioPortMask<", "DioPortMsk<")]
         [InlineData("ERR120005", ">PORT2_0TO7<", ">PORT0_0TO15<")]
         [InlineData("ERR120006", "<VALUE>7</VALUE>", "<VALUE>9</VALUE>")]
         [InlineData("ERR120007", "<VALUE>12</VALUE>", "<VALUE>3</VALUE>")]
@@ -68,7 +70,7 @@ namespace Elmerex.Generator.Tests
         {
             TestRun run = Run("U2A16", "R7F702300EABA", text => text.Replace(from, to));
             Assert.Equal(1, run.ExitCode);
-            Assert.Contains(id + ": ", run.Log);
+            Assert.Contains(id, run.Log);
             Assert.False(Directory.Exists(run.Output));
         }
     }

@@ -56,9 +56,7 @@ namespace Elmerex.Generator.DioCommon.Validation
         {DioMap.DioChannel, new List<string> {DioMap.DioChannelBitPosition}},
         {DioMap.DioChannelGroup, new List<string> {DioMap.DioPortOffset, DioMap.DioPortMask}}
       };
-      // Only DioGeneral and DioPort are passed as containers to check, so the DioChannel and
-      // DioChannelGroup entries in the map are not consulted by this call.
-      IList<string> containerToCheck = new List<string> {DioMap.DioGeneral, DioMap.DioPort};
+      IList<string> containerToCheck = new List<string> {DioMap.DioGeneral, DioMap.DioPort, DioMap.DioChannel, DioMap.DioChannelGroup};
       validationResult.Message = CheckForMandatoryParameters(BasicConfiguration.ModuleName, reqParamSupMap, containerToCheck);
 
       // The type is set to Error only when something is missing. An empty message list leaves the
