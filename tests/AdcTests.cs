@@ -75,6 +75,7 @@ namespace Elmerex.Generator.Tests
         }
 
         [Theory]
+        [InlineData("ERR123004", "AdcHwTriggerConfig/AdcHwTrigger<", "AdcHwTriggerConfig/AdcHwTrig<")]
         [InlineData("ERR123035", "AdcEnableDma</DEFINITION-REF><VALUE>true", "AdcEnableDma</DEFINITION-REF><VALUE>false")]
         [InlineData("ERR123171", "TSEL0_TAUD2I7", "TSEL0_TAUD0I7")]
         [InlineData("ERR123136", "DemConfigSet_0/AdcTimeout", "DemConfigSet_0/Missing")]

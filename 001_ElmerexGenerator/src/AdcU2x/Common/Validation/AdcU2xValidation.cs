@@ -1291,8 +1291,7 @@ namespace Elmerex.Generator.AdcU2x.Common.Validation
         }
 
         /// <summary>
-        /// Containers that must exist in the configuration. AdcHwTriggerConfig has mandatory
-        /// parameters but is not required to exist.
+        /// Containers whose mandatory parameters are checked.
         /// </summary>
         protected override IList<string> GetMandatoryContainers()
         {
@@ -1304,7 +1303,9 @@ namespace Elmerex.Generator.AdcU2x.Common.Validation
                 "AdcHwScanGroup",
                 "AdcChannel",
                 "AdcGroup",
-                "AdcPublishedInformation"
+                "AdcPublishedInformation",
+                "AdcHwTriggerConfig",
+                "AdcDemEventParameterRefs"
             };
             return mandatoryContainers;
         }
