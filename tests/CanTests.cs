@@ -70,6 +70,7 @@ namespace Elmerex.Generator.Tests
 
         [Theory]
         [InlineData("ERR080004", "CanControllerActivation<", "CanControllerActive<")]
+        [InlineData("ERR080004", "CanTransmitQueueSelection<", "CanTransmitQueueSelect<")]
         [InlineData("ERR080005", "CanControllerSeg2</DEFINITION-REF><VALUE>8<", "CanControllerSeg2</DEFINITION-REF><VALUE>40<")]
         [InlineData("ERR080007", ">RSCANFD01<", ">RSCANFD00<")]
         [InlineData("ERR080013", "CanWakeup2</VALUE-REF>", "CanWakeup9</VALUE-REF>")]

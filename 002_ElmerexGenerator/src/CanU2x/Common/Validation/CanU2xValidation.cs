@@ -214,8 +214,7 @@ namespace Elmerex.Generator.CanU2x.Common.Validation
         /// <returns>List of mandatory parameters.</returns>
         protected virtual List<string> GetMandatoryContainerList()
         {
-            // These containers must exist at least once in the module. Containers listed only in
-            // the parameter table are checked only where they appear.
+            // Each container of these definitions is checked for the parameters the table gives it.
             List<string> containers = new List<string>
             {
                 "CanConfigSet",
@@ -223,7 +222,14 @@ namespace Elmerex.Generator.CanU2x.Common.Validation
                 "CanControllerBaudrateConfig",
                 "CanHardwareObject",
                 "CanGeneral",
-                "CanGlobalConfiguration"
+                "CanGlobalConfiguration",
+                "CanMainFunctionRWPeriods",
+                "CanDemEventParameterRefs",
+                "CanControllerFdBaudrateConfig",
+                "CanHwFilter",
+                "CanReceiveFIFOConfiguration",
+                "CanTxRxFIFOConfiguration",
+                "CanTransmitQueueConfiguration"
             };
 
             return containers;
