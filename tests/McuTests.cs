@@ -57,6 +57,10 @@ namespace Elmerex.Generator.Tests
             // INTP0 and INTP1 wake up the Stop mode: bits 6 and 7 cleared.
             Assert.Contains("/*  */ 0xFFFFFF3FUL,", pbcfg);
             Assert.Contains("STATIC CONST(Mcu_ClmSettingType, MCU_CONFIG_DATA) Mcu_GaaClmSetting0[] =", pbcfg);
+            // Clock setting 2 enables no monitor: no empty array, a NULL_PTR instead.
+            Assert.DoesNotContain("Mcu_GaaClmSetting2[]", pbcfg);
+            Assert.Contains("/* pClmSetting */ NULL_PTR,", pbcfg);
+            Assert.Contains("/* ucEcmErrorOutputMode */ 0x00U,", pbcfg);
             Assert.Contains("#define MCU_CLMA0CTL (*((volatile uint8 *)0xFF980098UL))", reg);
             Assert.Contains("#define MCU_EIC8 (*((volatile uint16 *)0xFF9803BCUL))", reg);
         }

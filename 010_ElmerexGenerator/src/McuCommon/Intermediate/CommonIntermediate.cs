@@ -693,13 +693,12 @@ namespace Elmerex.Generator.McuCommon.Intermediate
         {
             //Generate type
             var intermediateData = new BaseIntermediateItem("McuClmSettingStructure", string.Empty);
-            // Never reset inside the loop, so once any clock setting enables a monitor, every
-            // later clock setting's structure is also added, even one with no enabled monitor.
-            uint check_clm_use = 0;
             //Generate Variables
             var containerClockSetting = Repo.GetContainersByDefName(Mcu, "McuClockSettingConfig");
             foreach (var item in containerClockSetting)
             {
+                // Set per clock setting, so only a setting with an enabled monitor gets its structure.
+                uint check_clm_use = 0;
                 // Throws if a clock setting has no McuClockSettingId, since Value<long>() is
                 // called on the result directly.
                 long monitorId = item.GetParameterValue("McuClockSettingId").Value<long>();
