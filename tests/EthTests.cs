@@ -72,7 +72,7 @@ namespace Elmerex.Generator.Tests
         public void ReportsRuleErrorAndWritesNoFile(string id, string pattern, string replacement)
         {
             TestRun run = Run("U2A16", "R7F702300EBBB", pattern, replacement);
-            Assert.NotEqual(0, run.ExitCode);
+            Assert.Equal(1, run.ExitCode);
             Assert.Contains(id + ": ", run.Log);
             Assert.False(Directory.Exists(run.Output), run.Log);
         }

@@ -62,6 +62,8 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("/* ulMaxTickValue */ (uint32)0x0000FFFFUL,", pbcfg);
             Assert.Contains("/* GPT_HWIP_ATU */ NULL_PTR,", pbcfg);
             Assert.Contains("/* pChannelConfig */ &Gpt_GaaChannelConfig[0],", pbcfg);
+            // The version defines stand before the check that reads them.
+            Assert.Matches(new Regex(@"#define GPT_59_ELMEREX_PBCFG_C_SW_MINOR_VERSION .*#if \(GPT_AR_RELEASE_MAJOR_VERSION", RegexOptions.Singleline), pbcfg);
         }
 
         [Theory]
