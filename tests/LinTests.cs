@@ -89,14 +89,11 @@ namespace Elmerex.Generator.Tests
         [InlineData("U2A16", "ERR082033", "Lin", "LIN_TRANSMIT_BREAK_13", "LIN_TRANSMIT_BREAK_28")]
         [InlineData("U2A8", "ERR082018", "Lin", "ImmediateValue</DEFINITION-REF><VALUE>40000000<", "ImmediateValue</DEFINITION-REF><VALUE>32000000<")]
         [InlineData("U2A8", "ERR082030", "Lin", "<ECUC-NUMERICAL-PARAM-VALUE><DEFINITION-REF>" + Ch + "LinChannelClockRefImmediateValue</DEFINITION-REF><VALUE>40000000</VALUE></ECUC-NUMERICAL-PARAM-VALUE>", "")]
-        public void ReportsEachRuleByItsIdAndWritesNoFile(string family, string ids, string file, string from, string to)
+        public void ReportsEachRuleByItsIdAndWritesNoFile(string family, string id, string file, string from, string to)
         {
             TestRun run = Run(family, file, from, to);
             Assert.Equal(1, run.ExitCode);
-            foreach (string id in ids.Split(' '))
-            {
-                Assert.Contains(id + ": ", run.Log);
-            }
+            Assert.Contains(id + ": ", run.Log);
             Assert.False(Directory.Exists(run.Output));
         }
 
