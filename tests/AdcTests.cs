@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text.RegularExpressions;
 using Xunit;
@@ -13,18 +14,34 @@ namespace Elmerex.Generator.Tests
             return family == "U2A16" ? "R7F702300EABA" : family == "U2A8" ? "R7F702301EABG" : "R7F702302FABB";
         }
 
-        /// <summary>Runs a family's example; "from" (first match in Adc.arxml) becomes "to"; without Mcu and Dem when mcuDem is false.</summary>
-        private static TestRun Run(string family, string from = null, string to = null, bool mcuDem = true)
+        /// <summary>
+        /// Runs a family's example; "from" (first match in Adc.arxml) becomes "to", then "edit" changes the text;
+        /// without Mcu and Dem when mcuDem is false.
+        /// </summary>
+        private static TestRun Run(string family, string from = null, string to = null, bool mcuDem = true, Func<string, string> edit = null)
         {
             string adc = Path.Combine(Folder, family, "Adc.arxml");
-            if (from != null)
+            if (from != null || edit != null)
             {
                 string text = File.ReadAllText(adc);
-                Assert.Contains(from, text);
-                adc = TestRun.Written(new Regex(Regex.Escape(from)).Replace(text, to, 1));
+                if (from != null)
+                {
+                    Assert.Contains(from, text);
+                    text = new Regex(Regex.Escape(from)).Replace(text, to, 1);
+                }
+                adc = TestRun.Written(edit == null ? text : edit(text));
             }
             string[] configs = mcuDem ? new[] { adc, Path.Combine(Folder, family, "McuDem.arxml") } : new[] { adc };
             return TestRun.Start("Adc", Device(family), Path.Combine(Folder, family, family + ".h"), configs);
+        }
+
+        /// <summary>The text with the first "from" after the first "marker" made "to".</summary>
+        private static string ReplaceAfter(string text, string marker, string from, string to)
+        {
+            Assert.Contains(marker, text);
+            int at = text.IndexOf(from, text.IndexOf(marker));
+            Assert.True(at >= 0, from);
+            return text.Substring(0, at) + to + text.Substring(at + from.Length);
         }
 
         [Theory]
@@ -72,6 +89,18 @@ namespace Elmerex.Generator.Tests
         {
             TestRun run = Run(family);
             Assert.Contains(text, run.Read("include", "Adc_Cfg.h") + run.Read("src", "Adc_PBcfg.c"));
+        }
+
+        [Fact]
+        public void SelectsTrackHoldGroupOfChannelWithSelfDiagnosisInGroupWithoutIt()
+        {
+            // Self-diagnosis is on, but not in the groups of AdcCh0_2: the channel keeps track and hold, in group B (bit 4).
+            TestRun run = Run("U2A8", edit: text => ReplaceAfter(TestRun.SetParameters(text, "AdcEnableSelfDiag=true"), "ADC_TH_GROUPB",
+                "AdcEnableChSelfDiag</DEFINITION-REF><VALUE>false", "AdcEnableChSelfDiag</DEFINITION-REF><VALUE>true"));
+            Assert.True(run.ExitCode == 0, run.Log);
+            string pb = run.Read("src", "Adc_PBcfg.c");
+            Assert.Contains("/* ucTrackHoldEnable */ 0x04U,", pb);
+            Assert.Contains("/* usTrackHoldGroupSelect */ 0x0010U,", pb);
         }
 
         [Theory]

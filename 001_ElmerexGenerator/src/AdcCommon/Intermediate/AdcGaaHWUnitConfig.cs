@@ -343,12 +343,12 @@
           };
 
           int usTrackHoldSelect = 0;
-          // Despite its name this is true when self-diagnosis is disabled; note that its filter
-          // tests the group mode with a negation, unlike SetucTrackHoldEnable.
+          // Despite its name this is true when self-diagnosis is disabled; its filter matches
+          // the one in SetucTrackHoldEnable.
           bool selfDiagEnabled = !AdcUtil.GetGeneralParam<bool>("AdcEnableSelfDiag");
           IEnumerable<AdcChannel> chGs = this.HardwareUnit.Groups
                                              .SelectMany(gr => gr.Channels.Where(ch => !ch.GetParam<string>("AdcChannelTrackHold").Equals("ADC_TH_DISABLED"))
-                                                                          .Where(ch => selfDiagEnabled || !gr.GetParam<string>("AdcSelfDiagMode").Equals("ADC_SELF_DIAG_OFF")
+                                                                          .Where(ch => selfDiagEnabled || gr.GetParam<string>("AdcSelfDiagMode").Equals("ADC_SELF_DIAG_OFF")
                                                                                        || !ch.GetParam<bool>("AdcEnableChSelfDiag")));
           foreach (AdcChannel chG in chGs)
           {
