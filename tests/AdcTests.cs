@@ -44,6 +44,19 @@ namespace Elmerex.Generator.Tests
             return text.Substring(0, at) + to + text.Substring(at + from.Length);
         }
 
+        /// <summary>The text with a second config set after AdcConfigSet_0: a copy of it whose container names end in "B".</summary>
+        private static string WithSecondConfigSet(string text)
+        {
+            Match set = Regex.Match(text, @"<ECUC-CONTAINER-VALUE>\s*<SHORT-NAME>AdcConfigSet_0<.*?\n {12}</ECUC-CONTAINER-VALUE>", RegexOptions.Singleline);
+            Assert.True(set.Success);
+            string copy = set.Value;
+            foreach (Match name in Regex.Matches(set.Value, "<SHORT-NAME>(\\w+)</SHORT-NAME>"))
+            {
+                copy = Regex.Replace(copy, "(?<=[>/])" + name.Groups[1].Value + "(?=[/<])", name.Groups[1].Value + "B");
+            }
+            return text.Insert(set.Index + set.Length, "\n            " + copy);
+        }
+
         [Theory]
         [InlineData("U2A16", "3U", "Adc_GaaGroupConfig[9]")]
         [InlineData("U2A8", "2U", "Adc_GaaGroupConfig[6]")]
@@ -101,6 +114,15 @@ namespace Elmerex.Generator.Tests
             string pb = run.Read("src", "Adc_PBcfg.c");
             Assert.Contains("/* ucTrackHoldEnable */ 0x04U,", pb);
             Assert.Contains("/* usTrackHoldGroupSelect */ 0x0010U,", pb);
+        }
+
+        [Fact]
+        public void GeneratesTwoConfigSetsWhoseScanGroupsShareADmaChannel()
+        {
+            // AdcHwScanGroup_1 of AdcHwUnit_0 and its copy in the second set use the same DMA channel.
+            TestRun run = Run("U2A16", edit: WithSecondConfigSet);
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Contains("CONST(uint8, ADC_CONFIG_DATA) Adc_GaaSGUnit[1] =", run.Read("src", "Adc_PBcfg.c"));
         }
 
         [Theory]

@@ -1051,9 +1051,9 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 								var obj = (Dictionary<int, int>)sg.GetObjectParam("DmaMatch");
 								var ddchannelid = obj.FirstOrDefault().Value * 16 + obj.FirstOrDefault().Key;
 								sgIDoffset = sgList.IndexOf(sg.ContainerInfo);
-								// Add throws ArgumentException if two scan groups map to the same
-								// flattened DMA channel.
-								values.Add(ddchannelid, sgIDoffset);// DmaMatch:select channel ID
+								// A later scan group that maps to the same flattened DMA channel
+								// overwrites the earlier offset.
+								values[ddchannelid] = sgIDoffset;// DmaMatch:select channel ID
 								maxOfDmaChannel = (maxOfDmaChannel < ddchannelid) ? ddchannelid : maxOfDmaChannel;
 							}
 						}
@@ -1186,9 +1186,8 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 							}
 						}
 					}
-					// max ends up as the queue total of the last config set, not a maximum across
-					// sets.
-					max = value;
+					// max ends up as the largest queue total across config sets.
+					max = Math.Max(max, value);
 				}
 
 				if (max != 0)
@@ -1340,9 +1339,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 			var result = new Dictionary<string, bool>();
 			foreach (var cs in ConfigSets)
 			{
-				// The dictionary is cleared for each config set, so only the groups of the last
-				// config set survive in the result.
-				result.Clear();
+				// The result collects the groups of every config set.
 				foreach (var hw in cs.HwUnits)
 				{
 					foreach (var group in hw.Groups)
@@ -1399,9 +1396,8 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 			var result = new Dictionary<string, string>();
 			foreach (var cs in ConfigSets)
 			{
-				// Cleared on every config set, so the "false" entries come only from the last
-				// set's scan groups. The second pass below then writes "true" for any config set.
-				result.Clear();
+				// The "false" entries come from the scan groups of every config set. The second
+				// pass below then writes "true" for any config set.
 				// Gets all HW unit and SG data to initiate dictionary with FALSE
 				foreach (var hw in cs.HwUnits)
 				{
@@ -1826,9 +1822,8 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 							var sgidByGroup = group.GetParam<long>("AdcScanGroup");
 							var enableDmaTransfer = hw.GetParam<bool>("AdcEnableInterruptErr");
 							var id2 = group.GetId(false);
-							// limitcheckValues only holds the groups of the last config set (see
-							// GetLimitFlag), so a group id from any other set throws
-							// KeyNotFoundException here. The hardware unit's AdcEnableInterruptErr
+							// limitcheckValues holds the groups of every config set (see
+							// GetLimitFlag). The hardware unit's AdcEnableInterruptErr
 							// flag gates the error bit.
 							if (sgid == sgidByGroup && (limitcheckValues[id2] || idErr || owErr) && enableDmaTransfer)
 							{
