@@ -117,6 +117,13 @@ namespace Elmerex.Generator.Tests
         }
 
         [Fact]
+        public void AcceptsGroupIdsFromZeroInEachConfigSet()
+        {
+            TestRun run = Run("U2A16", edit: WithSecondConfigSet);
+            Assert.DoesNotContain("ERR123017", run.Log);
+        }
+
+        [Fact]
         public void GeneratesTwoConfigSetsWhoseScanGroupsShareADmaChannel()
         {
             // AdcHwScanGroup_1 of AdcHwUnit_0 and its copy in the second set use the same DMA channel.

@@ -458,13 +458,13 @@ namespace Elmerex.Generator.AdcCommon.Validation
             // The running total of groups across all config sets is counted here but is not read
             // afterwards.
             int groupCount = 0;
-            // This dictionary is created once, outside the config-set loop, so groups from earlier
-            // config sets stay in it. Each later set's check therefore sorts and checks all groups
-            // gathered so far, not only its own.
+            // This dictionary is created once, outside the config-set loop, and cleared at the start
+            // of each config set. Each set's check therefore sorts and checks only its own groups.
             Dictionary<Container, long> groupIdDic = new Dictionary<Container, long>();
             IList<Container> adcConfigSets = Repository.GetContainersByDefName(BasicConfiguration.ModuleName, "AdcConfigSet");
             foreach (Container adcConfigSet in adcConfigSets)
             {
+                groupIdDic.Clear();
                 IList<Container> adcHwUnitCtrs = adcConfigSet.GetChildsByDefName("AdcHwUnit");
                 foreach (Container adcHwUnitCtr in adcHwUnitCtrs)
                 {
