@@ -122,10 +122,14 @@ namespace Elmerex.Generator.AdcCommon.Validation
                     // comparison is exact and case-sensitive.
                     if (GetParameterValue<string>(group, ValidationConstants.AdcGroupReplacementParam).Equals(ValidationConstants.AdcGroupReplacement.ADC_GROUP_REPL_SUSPEND_RESUME))
                     {
-                        // Single requires exactly one hardware scan group in this HwUnit whose
-                        // AdcScanGroupId equals the group's AdcScanGroup. Zero or several matches
-                        // throw instead of adding a validation message.
-                        var hwScanGroup = listOfHwScanGroup.Single(sg => GetParameterValue<long>(group, ValidationConstants.AdcScanGroupParam) == GetParameterValue<long>(sg, ValidationConstants.AdcScanGroupIdParam));                        
+                        // The first hardware scan group in this HwUnit whose AdcScanGroupId
+                        // equals the group's AdcScanGroup is checked. With no match the group is
+                        // skipped.
+                        var hwScanGroup = listOfHwScanGroup.FirstOrDefault(sg => GetParameterValue<long>(group, ValidationConstants.AdcScanGroupParam) == GetParameterValue<long>(sg, ValidationConstants.AdcScanGroupIdParam));
+                        if (hwScanGroup == null)
+                        {
+                            continue;
+                        }
                         // Interrupt processing mode on the matched hardware scan group conflicts
                         // with suspend/resume replacement on the group.
                         if(GetParameterValue<string>(hwScanGroup, ValidationConstants.AdcSGProcessingModeParam).Equals(ValidationConstants.AdcSGProcessingMode.ADC_INTERRUPT_MODE))
