@@ -132,6 +132,16 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("CONST(uint8, ADC_CONFIG_DATA) Adc_GaaSGUnit[1] =", run.Read("src", "Adc_PBcfg.c"));
         }
 
+        [Fact]
+        public void EnablesWireBreakUsedOnlyInTheSecondConfigSet()
+        {
+            TestRun run = Run("U2A16", edit: text => ReplaceAfter(WithSecondConfigSet(text), "<SHORT-NAME>AdcGroup_0_1B<",
+                "ADC_WIRE_BRK_DISABLE</VALUE></ECUC-TEXTUAL-PARAM-VALUE>", "ADC_WIRE_BRK_MODE1</VALUE></ECUC-TEXTUAL-PARAM-VALUE><ECUC-NUMERICAL-PARAM-VALUE>"
+                + "<DEFINITION-REF>/Elmerex/EcucDefs/Adc/AdcConfigSet/AdcHwUnit/AdcGroup/AdcWiringBreakPulseWidth</DEFINITION-REF><VALUE>1</VALUE></ECUC-NUMERICAL-PARAM-VALUE>"));
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Contains("#define ADC_ENABLE_WIRE_BRK STD_ON", run.Read("include", "Adc_Cfg.h"));
+        }
+
         [Theory]
         [InlineData("ERR123004", "AdcHwTriggerConfig/AdcHwTrigger<", "AdcHwTriggerConfig/AdcHwTrig<")]
         [InlineData("ERR123035", "AdcEnableDma</DEFINITION-REF><VALUE>true", "AdcEnableDma</DEFINITION-REF><VALUE>false")]

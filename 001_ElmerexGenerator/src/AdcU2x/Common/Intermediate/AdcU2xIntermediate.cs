@@ -192,9 +192,10 @@ namespace Elmerex.Generator.AdcU2x.Common.Intermediate
                         break;
                     }
                 }
-                // This break ends the outer loop after the first config set, so only that set
-                // decides ADC_ENABLE_WIRE_BRK.
-                break;
+                // The outer loop ends once any config set has turned ADC_ENABLE_WIRE_BRK on.
+                if ("STD_ON".Equals (ret.Value)) {
+                    break;
+                }
             }
             return ret;
         }
