@@ -160,6 +160,18 @@ namespace Elmerex.Generator.Tests
         }
 
         [Fact]
+        public void AcceptsSelfDiagnosisPinLevel3OnChannel20()
+        {
+            // AdcGroup_0_1 converts AdcCh0_3 alone, here with the channel id 20.
+            TestRun run = Run("U2A16", edit: text => ReplaceAfter(ReplaceAfter(TestRun.SetParameters(text, "AdcEnableSelfDiag=true"),
+                "<SHORT-NAME>AdcCh0_3<", "AdcChannelId</DEFINITION-REF><VALUE>3<", "AdcChannelId</DEFINITION-REF><VALUE>20<"),
+                "<SHORT-NAME>AdcGroup_0_1<", "ADC_SELF_DIAG_OFF</VALUE></ECUC-TEXTUAL-PARAM-VALUE>", "ADC_SELF_DIAG_PIN_LVL</VALUE></ECUC-TEXTUAL-PARAM-VALUE>"
+                + "<ECUC-TEXTUAL-PARAM-VALUE><DEFINITION-REF>/Elmerex/EcucDefs/Adc/AdcConfigSet/AdcHwUnit/AdcGroup/AdcSelfDiagPinLevel</DEFINITION-REF><VALUE>LEVEL_3</VALUE></ECUC-TEXTUAL-PARAM-VALUE>"));
+            Assert.DoesNotContain("ERR123175", run.Log);
+            Assert.Equal(0, run.ExitCode);
+        }
+
+        [Fact]
         public void RequiresMcuAndDemWhileReferencedWithImmediateClockValues()
         {
             // The clock references are still set, so immediate clock values do not free the configuration from Mcu.

@@ -632,10 +632,10 @@ namespace Elmerex.Generator.AdcU2x.Common.Validation
                                 var channel = Repository.GetContainerByShortNamePath(BasicConfiguration.ModuleName, def.Value<string>());
                                 var channelID = GetParameterValue<long>(channel, param.AdcChannelId);
                                 // virtChMap gives the upper channel ID for each unit, and a
-                                // channel ID from 20 to that bound, inclusive, raises the error.
+                                // channel ID outside 20 to that bound, inclusive, raises the error.
                                 // An AdcHwUnitId that is not one of the three keys throws
                                 // KeyNotFoundException.
-                                if (20 <= channelID && channelID <= virtChMap[adcHwUnitID])
+                                if (!(20 <= channelID && channelID <= virtChMap[adcHwUnitID]))
                                 {
                                     //[ERR123175] AdcSelfDiagPinLevel value of AdcGroup [AdcGroup.ShortName] with reference in AdcGroupDefinition is neither AN20 nor AN23.
                                     string message = string.Format(AdcResources.ERR123175, 
