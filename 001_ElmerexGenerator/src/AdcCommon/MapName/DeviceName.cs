@@ -8,7 +8,7 @@ namespace Elmerex.Generator.AdcCommon.MapName
         /// <summary>
         /// Device Name E2M.2xFCC1
         /// </summary>
-        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
 
         /// <summary>
         /// Device Name E2M

@@ -27,7 +27,7 @@ namespace Elmerex.Generator.DioCommon.MapName
 		public const string DEVICE_NAME_E2M = "R7F702002AEABA, R7F702002AEABG";
 		public const string DEVICE_NAME_E2M_373 = "R7F702002AEABA";
 		public const string DEVICE_NAME_E2M_292 = "R7F702002AEABG";
-		public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+		public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
         /// <summary>
         /// Unlike the other per-package constants, this one holds two part numbers, so it needs the
         /// same splitting as the family lists.

@@ -26,10 +26,6 @@ namespace Elmerex.Generator.EthCommon.MapName
         public const String DEVICE_NAME_E2H_E2xFCC2_373 = "R7F702Z11AEDBA";
         public const String DEVICE_NAME_E2M_373 = "R7F702002AEABA";
         public const String DEVICE_NAME_E2M_292 = "R7F702002AEABG";
-        /// <summary>
-        /// These two E2M lists differ. This one and DEVICE_NAME_E2M_E2xFCC1 hold different parts,
-        /// so neither can be used in place of the other.
-        /// </summary>
         public const String DEVICE_NAME_E2M_E2xFCC1_373 = "R7F702Z04CEDBA, R7F702Z04BEDBA";
         public const String DEVICE_NAME_E2M_E2xFCC1_292 = "R7F702Z02CEDBG";
         public const String DEVICE_NAME_E2GH_468 = "R7F702013EABG";
@@ -38,7 +34,7 @@ namespace Elmerex.Generator.EthCommon.MapName
         public const String DEVICE_NAME_E2GH_E2xFCC2_373 = "R7F702Z16AEDBA";
         public const String DEVICE_NAME_E2H_468 = "R7F702011EABG";
         public const String DEVICE_NAME_E2H_373 = "R7F702011EABA";
-        public const String DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const String DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
         public const String DEVICE_NAME_E2M = "R7F702002AEABA, R7F702002AEABG";
         public const String DEVICE_NAME_E2L = "R7F702001EABG, R7F702001EAFP";
         public const String DEVICE_VARIANT_E2x = "E2x";

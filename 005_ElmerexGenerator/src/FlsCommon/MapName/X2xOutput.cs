@@ -234,7 +234,7 @@ namespace Elmerex.Generator.FlsCommon.MapName
         /// Suffixes such as _292, _373, _468 and _516 name subsets of the family list; each subset
         /// part number must also appear in the full list of the same family.
         /// </summary>
-        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
 
         public const string DEVICE_NAME_E2M = "R7F702002AEABA, R7F702002AEABG";
 
@@ -258,10 +258,6 @@ namespace Elmerex.Generator.FlsCommon.MapName
         public const string DEVICE_NAME_E2M_373 = "R7F702002AEABA";
         public const string DEVICE_NAME_E2M_292 = "R7F702002AEABG";
 
-        /// <summary>
-        /// This subset holds a part number not present in DEVICE_NAME_E2M_E2xFCC1, so the full list
-        /// and the subset do not match one to one.
-        /// </summary>
         public const string DEVICE_NAME_E2M_E2xFCC1_373 = "R7F702Z04CEDBA, R7F702Z04BEDBA";
         public const string DEVICE_NAME_E2M_E2xFCC1_292 = "R7F702Z02CEDBG";
 

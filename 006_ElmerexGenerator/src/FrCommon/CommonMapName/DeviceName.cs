@@ -17,7 +17,7 @@ namespace Elmerex.Generator.FrCommon.CommonMapName
          *    |     \------------- Variation number (2 digits) 
          *    \------------------- Hardware Manual / Product type character
          */
-        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
         public const string DEVICE_NAME_E2M = "R7F702002AEABA, R7F702002AEABG";
         public const string DEVICE_NAME_E2L = "R7F702001EABG, R7F702001EAFP";
         public const string DEVICE_NAME_E2GH = "R7F702013EABG, R7F702013EABA";

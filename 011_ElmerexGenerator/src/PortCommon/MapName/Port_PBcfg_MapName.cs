@@ -216,7 +216,7 @@ namespace Elmerex.Generator.PortCommon.MapName
         public const string DEVICE_NAME_E2M_292 = "R7F702002AEABG";
 
         /** Device name: E2M_E2xFCC1 */
-        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
         /// <summary>
         /// This package constant holds two part numbers, and the family list above holds a
         /// different set. Matching against one list does not give the same result as matching

@@ -37,7 +37,7 @@ namespace Elmerex.Generator.CanCommon.Common.MapName
         public const string DEVICE_NAME_E2GH_E2xFCC2_373 = "R7F702Z16AEDBA";
         public const string DEVICE_NAME_E2H_468 = "R7F702011EABG";
         public const string DEVICE_NAME_E2H_373 = "R7F702011EABA";
-        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
         public const string DEVICE_NAME_E2M = "R7F702002AEABA, R7F702002AEABG";
         public const string DEVICE_NAME_E2L = "R7F702001EABG, R7F702001EAFP";
         /// <summary>

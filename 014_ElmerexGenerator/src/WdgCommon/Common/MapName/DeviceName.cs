@@ -18,7 +18,7 @@ namespace Elmerex.Generator.WdgCommon.Common.MapName
         /// <summary>
         /// R7F702Z04CEDBA, R7F702Z02CEDBG
         /// </summary>
-        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z02CEDBG";
+        public const string DEVICE_NAME_E2M_E2xFCC1 = "R7F702Z04CEDBA, R7F702Z04BEDBA, R7F702Z02CEDBG";
 
         /// <summary>
         /// R7F702002AEABA, R7F702002AEABG
