@@ -59,6 +59,7 @@ namespace Elmerex.Generator.Tests
         [InlineData("ERR120004: The mandatory parameter 'DioPortMask'", "DioPortMask<", "DioPortMsk<")]
         [InlineData("ERR120005", ">PORT2_0TO7<", ">PORT0_0TO15<")]
         [InlineData("ERR120006", "<VALUE>7</VALUE>", "<VALUE>9</VALUE>")]
+        [InlineData("ERR120006", ">PORT2_0TO7<", ">PORT2<")]
         [InlineData("ERR120007", "<VALUE>12</VALUE>", "<VALUE>3</VALUE>")]
         [InlineData("ERR120008", "0x000C", "0x0300")]
         [InlineData("ERR120009", "0x00F0", "0x00B0")]

@@ -701,7 +701,9 @@ namespace Elmerex.Generator.DioCommon.Intermediate
             uint sharPorts = uint.MaxValue;
             string portGroup = portContainer.GetParameterValue("DioPortName").Value<string>();
             List<long> portsList = PortGroupInfo[portGroup].PortPins;
-            foreach (long port in portsList)
+            // A port name that matched neither pin pattern has null PortPins; CheckERR120006
+            // reports its channels.
+            foreach (long port in portsList ?? new List<long>())
             {
                 int bitFlipPosition = (int)port;
                 /*if we get port0_10, that mean we should changed BIT 10 that will change the value from 1 to 0*/

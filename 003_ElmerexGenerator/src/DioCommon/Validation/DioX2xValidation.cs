@@ -120,7 +120,7 @@ namespace Elmerex.Generator.DioCommon.Validation
             // A port name that matched neither pin pattern has null PortPins in the cache.
             var portPins = PortGroupInfo[dioPortNameParam.Value<string>()].PortPins;
             long dioChannelBitPos = dioChannelBitPosParam.Value<long>();
-            if (!portPins.Contains(dioChannelBitPos))
+            if (portPins == null || !portPins.Contains(dioChannelBitPos))
             {
               string dioChannelBitPosition = DioMap.DioChannelBitPosition;
               string dioChannel = DioMap.DioChannel;
