@@ -314,10 +314,10 @@ namespace Elmerex.Generator.EthCommon.Intermediate
             var verInfoPbcfg = new BaseIntermediateItem("VERSION_INFORMATION_PBCFG", string.Empty);
             var verInfoCfg = new BaseIntermediateItem("VERSION_INFORMATION_CFG", string.Empty);
             var infoVersion = this.Repo.GetVersionInformation();
-            // Contains("CFG") also matches names containing "PBCFG", so FirstOrDefault may pick
-            // the PBCFG child, depending on the order of the children. If no child matches, the
+            // Names containing "PBCFG" are excluded from the CFG lookup, so the order of the
+            // children does not matter. If no child matches, the
             // foreach below throws on null.
-            var verInfoEthItem = infoVersion.Childs.Where(x => x.Name.Contains("CFG")).FirstOrDefault();
+            var verInfoEthItem = infoVersion.Childs.Where(x => x.Name.Contains("CFG") && !x.Name.Contains("PBCFG")).FirstOrDefault();
             var verInfoIpItem = infoVersion.Childs.Where(x => x.Name.Contains("PBCFG")).FirstOrDefault();
             // The children are moved over as they are, with no copy, so verInfoCfg and the
             // repository's version tree share the same items.
@@ -467,8 +467,8 @@ namespace Elmerex.Generator.EthCommon.Intermediate
                             // This uses the same modulo-2 stepping as the ID resource table, so
                             // both tables assign the same free index to duplicate controllers when
                             // they are visited in the same order. If indices 0 and 1 are both
-                            // taken, this loop never terminates.
-                            channelIndex = (channelIndex + 1) % 2;
+                            // taken, the index is stepped upwards until a free one is found.
+                            channelIndex = (multiInstance.ContainsKey("0") && multiInstance.ContainsKey("1")) ? channelIndex + 1 : (channelIndex + 1) % 2;
                         }
 
                         // The keys of the selected map set which events appear in each row, so
@@ -659,12 +659,12 @@ namespace Elmerex.Generator.EthCommon.Intermediate
                     {
                         while (multiparamTable.ContainsKey(ctrlIndex.ToString()))
                         {
-                            // Collision rule: the index is stepped modulo 2, so it only ever takes
-                            // the values 0 and 1. For example, a second controller with index 0
+                            // Collision rule: while 0 or 1 is free, the index is stepped modulo 2
+                            // and so lands on it. For example, a second controller with index 0
                             // becomes 1, and a second one with index 1 becomes 0. If both 0 and 1
-                            // are already keys, this loop never ends, so at most two controllers
-                            // across all config sets can be placed here.
-                            ctrlIndex = (ctrlIndex + 1) % 2;
+                            // are already keys, the index is stepped upwards until a free one is
+                            // found.
+                            ctrlIndex = (multiparamTable.ContainsKey("0") && multiparamTable.ContainsKey("1")) ? ctrlIndex + 1 : (ctrlIndex + 1) % 2;
                         }
 
                         // The shifted index replaces the one parsed from the model, so the
