@@ -77,6 +77,14 @@ namespace Elmerex.Generator.Tests
             Assert.False(Directory.Exists(run.Output), run.Log);
         }
 
+        [Fact]
+        public void PriorityContainerOfOtherDefinitionDoesNotStopTheValidation()
+        {
+            // ERR088016 takes any definition holding "EthCtrlPriority"; ERR088044 then finds no EthCtrlPriority container.
+            TestRun run = Run("U2A16", "R7F702300EBBB", "EthCtrlPriority</DEFINITION-REF>", "EthCtrlPriorityOld</DEFINITION-REF>");
+            Assert.DoesNotContain("The generation stopped", run.Log);
+        }
+
         [Theory]
         [InlineData("R7F702300EBBB", "ERR088026", "ERR088037")]
         [InlineData("R7F702300EBBG", "ERR088037", "ERR088026")]

@@ -1071,13 +1071,17 @@ namespace Elmerex.Generator.EthU2x.Common.Validation
                         var txQueueCtnrName = ethCtrlCfgCtnr.ShortName;
                         //defalut Queue Ref of Prio Ctnr
                         var priCtnr = ethCtrlCfgCtnr.GetChildByDefName(EthMap.EthCtrlPriority);
+                        if (null == priCtnr)
+                        {
+                            continue;
+                        }
                         var refName = Parse.ToReferenceValue(EthMap.EthCtrlTxDefaultQueueRef, priCtnr);
                         var refCtnr = Repository.GetContainerByShortNamePath(BasicConfiguration.ModuleName, refName);
                         // A queue belongs to the controller whose short name matches the parent of
                         // the referenced queue container. Two controllers with the same short name
                         // in different config sets could not be told apart this way.
-                        var refTxQueueCtnr = refCtnr.Parent.ShortName;
-                        if (!txQueueCtnrName.Equals(refTxQueueCtnr))
+                        var refTxQueueCtnr = (null != refCtnr) ? refCtnr.Parent.ShortName : null;
+                        if ((null != refCtnr) && !txQueueCtnrName.Equals(refTxQueueCtnr))
                         {
                             result.Message.Add(string.Format(EthResources.ERR088044,    EthMap.EthCtrlTxDefaultQueueRef,
                                                                                         EthMap.EthCtrlTxQueueRef,
@@ -1094,6 +1098,10 @@ namespace Elmerex.Generator.EthU2x.Common.Validation
                         {
                             var mappingRefName = Parse.ToReferenceValue(EthMap.EthCtrlTxQueueRef, mappingCtnr);
                             var mappingRefCtnr = Repository.GetContainerByShortNamePath(BasicConfiguration.ModuleName, mappingRefName);
+                            if (null == mappingRefCtnr)
+                            {
+                                continue;
+                            }
                             var mappingRefTxQueueCtnr = mappingRefCtnr.Parent.ShortName;
                             // Each mapping reference must point to a queue of the same controller,
                             // just like the default queue reference above. Each mismatch is
