@@ -131,13 +131,12 @@ namespace Elmerex.Generator.FrCommon.Intermediate
             long fifoConfiguration = long.Parse(this.getFifoConfiguration(frController).ToString());
             bool frFifoExist = frController.GetChildsByDefName("FrFifo").Count > 0;
 
-            // The reject flag here is looked up by position i in the sorted list, not by
-            // FrIfLPduIdx.
+            // The reject flag here is looked up by the FrIfLPduIdx of each LPdu in the sorted list.
             for (int i = 0; i < frameList.Count; i++)
             {
                 bool frReConfigurableTemp = false;
                 frReConfigurableTemp = frameList[i].GetParameterValue("FrIfReconfigurable").Value<bool>();
-                if ((frReConfigurableTemp == false && frIsRejectValueDict[i] == false) && frFifoExist)
+                if ((frReConfigurableTemp == false && frIsRejectValueDict[int.Parse(frameList[i].GetParameterValue("FrIfLPduIdx").Value<long>().ToString())] == false) && frFifoExist)
                 {
                     ifReconfigurableFIFOExisted = true;
                 }
