@@ -71,6 +71,16 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("#error \"Fr_59_Elmerex_PBcfg.c : Mismatch in Release Major Version\"", pbcfg);
         }
 
+        [Fact]
+        public void KeySlotUsedForSyncOnlySetsTheSyncBitOfItsHeaderCrc()
+        {
+            // Controller 0's key slot 1 sends a sync frame that is no startup frame: the header CRC
+            // covers sync bit 1, startup bit 0, frame id 1 and payload length 16.
+            TestRun run = Run("U2A16", "FrPKeySlotUsedForStartup=false");
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Contains("/*FR0*/ {1U, 32U, 0x213U,", run.Read("src", "Fr_59_Elmerex_PBcfg.c"));
+        }
+
         [Theory]
         [InlineData("ERR081004", "The mandatory parameter 'FrPMicroPerCycle'", "FrPMicroPerCycle=")]
         [InlineData("ERR081004", "The mandatory parameter 'FrFifoDepth'", "FrFifoDepth=")]

@@ -78,8 +78,8 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 HeaderCrcPayloadLen = Repo.GetParameterValue("FrIf", "FrIfGPayloadLengthStatic").Value<Int64>();
 
             long ul_PKeySlotUsedForStartup, ul_PKeySlotUsedForSync;
-            // The sync and startup bits are set only when the key slot is used for both and this
-            // frame is the key slot.
+            // The startup bit is set only when the key slot is used for both and this frame is the
+            // key slot; the sync bit only needs the key slot to be used for sync.
             if (pKeySlotUsedForStartup && pKeySlotUsedForSync)
             {
                 ul_PKeySlotUsedForSync = (frameId == pKeySlotId) ? 1 : 0;
@@ -87,11 +87,11 @@ namespace Elmerex.Generator.FrCommon.Intermediate
             }
             else
             {
-                ul_PKeySlotUsedForSync = 0;
+                ul_PKeySlotUsedForSync = (pKeySlotUsedForSync && frameId == pKeySlotId) ? 1 : 0;
                 ul_PKeySlotUsedForStartup = 0;
             }
 
-            return calculateHeaderCrc1(ul_PKeySlotUsedForStartup, ul_PKeySlotUsedForSync, frameId, HeaderCrcPayloadLen);
+            return calculateHeaderCrc1(ul_PKeySlotUsedForSync, ul_PKeySlotUsedForStartup, frameId, HeaderCrcPayloadLen);
         }
 
         #region InFrHandlerRoutinesStub
@@ -553,6 +553,16 @@ namespace Elmerex.Generator.FrCommon.Intermediate
             int index = 0;
             // New buffers for dynamic frames are numbered after the last static shared buffer.
             int countSharedBuffer = staticRcfgList.Keys.Count;
+            foreach (var srGroup in staticRcfgList)
+            {
+                finalList.Add(srGroup.Key, new Dictionary<int, FrIfDetail>());
+                int pos = 1;
+                foreach (var st in srGroup.Value)
+                {
+                    finalList[srGroup.Key].Add(pos, st.Value);
+                    pos++;
+                }
+            }
             foreach (var dynFrame in dynList)
             {
                 bool isReconfigure = false;
@@ -566,8 +576,8 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     index = 1;
                     foreach (var st in srFrame.Value)
                     {
-                        // Copies each static group into finalList again, renumbered from 1;
-                        // ContainsKey stops a second copy when a later dynamic frame passes over
+                        // The static groups are already in finalList, renumbered from 1;
+                        // ContainsKey stops a second copy when a dynamic frame passes over
                         // the same group.
                         if (!finalList.ContainsKey(srFrame.Key))
                         {
@@ -666,7 +676,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 var lPduIdx = frame.GetParameterValue("FrIfLPduIdx").Value<Int64>();
                 // Frames not in any shared buffer and marked as reject still need a buffer of
                 // their own, so their bytes are counted up front.
-                var isReject = Interdata.GetStringDataByPath("FrameIsReject" + frControllerIdx + "/" + lPduIdx);
+                var isReject = Interdata.GetStringDataByPath("/FrameIsReject" + frControllerIdx + "/" + lPduIdx);
                 if (!allFr.Contains(lPduIdx) && isReject.Equals(true.ToString()))
                 {
                     // Each message buffer costs its payload bytes plus 16 bytes of header and
@@ -763,20 +773,20 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     // slot j.
                     for (int j = i + 1; j < list.Count; )
                     {
-                        bool reconfig = true;
+                        bool reconfig = frBaseCycle.Contains(list[j].BaseCycle);
                         foreach (var item in dic1)
                         {
-                            // A frame joins the group if it can share with any member and its base
+                            // A frame joins the group if it can share with every member and its base
                             // cycle is not yet in the group, so no two members share a base cycle.
-                            if (checkReconfigChance(item.Value, list[j]) && !frBaseCycle.Contains(list[j].BaseCycle))
+                            if (!checkReconfigChance(item.Value, list[j]))
                             {
-                                frBaseCycle.Add(list[j].BaseCycle);
-                                reconfig = false;
+                                reconfig = true;
                                 break;
                             }
                         }
                         if (!reconfig)
                         {
+                            frBaseCycle.Add(list[j].BaseCycle);
                             dic1.Add(count, list[j]);
                             // Removes from the caller's list, so the list passed in is changed by
                             // this call.
