@@ -341,10 +341,9 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     // therefore taken to be in 2-byte words; for example, 8 becomes 16.
                     long PaddingLengh = (((StaticFlag[FrLpduIdx.ToString()]) && (blDataIfSemantics.Equals("FR_59_ELMEREX_FALSE"))) ?
                        FrGPayloadLengthStatic * 2 : FrIfLSduLength);
-                    // This indexes the output list by FrCtrlIdx, not by loop position. It relies
-                    // on the controllers, sorted by FrCtrlIdx, being numbered 0, 1, 2 and so on
-                    // without gaps.
-                    ListFrifPayloadLength[(int)FrCtrlIdx].AddChild(new BaseIntermediateItem(FrLpduIdx.ToString(),
+                    // This adds to the item created for the current controller, the last one in
+                    // the output list.
+                    ListFrifPayloadLength[ListFrifPayloadLength.Count - 1].AddChild(new BaseIntermediateItem(FrLpduIdx.ToString(),
                         PaddingLengh.ToString()));
                 }
             }
