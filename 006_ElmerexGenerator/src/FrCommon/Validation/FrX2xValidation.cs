@@ -617,7 +617,7 @@ namespace Elmerex.Generator.FrCommon.Validation
         /// ID 081019 = ERR081019
         /// </summary>
         /// <returns>Validation result</returns>
-        [ValidationRule(PreIntermediationValidation = false, ContinueIfFailed = false, Order = 18f)]
+        [ValidationRule(PostIntermediationValidation = true, ContinueIfFailed = false, Order = 18f)]
         protected virtual ValidationResult CheckERR081019()
         {
             ValidationResult result = new ValidationResult() { Code = 19, ModuleId = this.BasicConfiguration.ModuleId };
