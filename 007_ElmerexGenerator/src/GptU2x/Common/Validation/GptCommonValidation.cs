@@ -466,11 +466,11 @@ namespace Elmerex.Generator.GptU2x.Common.Validation
                         channelSelection.StartsWith("TAUJ3"))
                     {
                         var gptWakeupSourceRef = wakeUpConfigCont
-                            .GetReferenceValue("GptWakeupSourceRef").Value<string>();
-                        // If no EcuM module exists, the short-circuit skips the lookup and reports
-                        // the error straight away. Otherwise the reference must resolve to an EcuM
-                        // container by short-name path.
-                        if (!IsExistModuleName ||
+                            .GetReferenceValue("GptWakeupSourceRef")?.Value<string>();
+                        // If no EcuM module exists or the reference is missing, the short-circuit
+                        // skips the lookup and reports the error straight away. Otherwise the
+                        // reference must resolve to an EcuM container by short-name path.
+                        if (!IsExistModuleName || gptWakeupSourceRef == null ||
                             Repository.GetContainerByShortNamePath("EcuM",
                                 gptWakeupSourceRef) == null)
                         {
