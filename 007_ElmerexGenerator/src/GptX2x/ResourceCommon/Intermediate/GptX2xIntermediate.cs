@@ -353,7 +353,7 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Intermediate
         [IntermediateItemAttribute(967)]
         protected virtual BaseIntermediateItem ComputeGptTimerIPAtu()
         {
-            return new BaseIntermediateItem("GPT_TIMER_IP_ATU", checkTimerUnitUsed(GptResource.RegexATU5, true));
+            return new BaseIntermediateItem("GPT_TIMER_IP_ATU", "STD_ON".Equals(checkTimerUnitUsed(GptResource.RegexATU5, true)) || "STD_ON".Equals(checkTimerUnitUsed(GptResource.RegexATU6, true)) ? "STD_ON" : "STD_OFF");
         }
 
 
@@ -771,10 +771,9 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Intermediate
                 // both for the entry name and for the counter type.
                 var newItem = new BaseIntermediateItem(GptResource.ResourceManager.GetString(predef + "_TYPE"), string.Empty);
                 newItem.AddChild(new BaseIntermediateItem("ucPredefTimerCounterType", GptResource.ResourceManager.GetString(predef + "_TYPE")));
-                // The hardware IP is decided by the 1us container even when the 100us timer is the
-                // one in use. In that case, or when no 1us container exists, it falls back to
-                // TAUJ.
-                Container container = this.Repo.GetContainerByDefName("Gpt", "GptPredefTimer1Us32BitConfiguration", 0);
+                // The hardware IP is decided by the container of the predefined timer in use.
+                // When that container does not exist, it falls back to TAUJ.
+                Container container = this.Repo.GetContainerByDefName("Gpt", predef, 0);
                 if (container != null)
                 {
                     if (container.GetParameterValue("GptPredefTimerChannelSelection").Value<string>().Contains("ATU"))
