@@ -282,9 +282,13 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Util
             {
                 foreach (Container instanceContainer in containerList)
                 {
-                    // No null check here: a container lacking the parameter makes
-                    // GetParameterValue's result be dereferenced, unlike the index helpers.
-                    string channelSelectionValue = instanceContainer.GetParameterValue(parameter).Value<string>();
+                    // A container lacking the parameter is skipped, like in the index helpers.
+                    ItemValue itemValue = instanceContainer.GetParameterValue(parameter);
+                    if (itemValue == null)
+                    {
+                        continue;
+                    }
+                    string channelSelectionValue = itemValue.Value<string>();
                     // Duplicates are dropped, keeping first-seen order, so each selection appears
                     // once.
                     if (0 == valueList.Where(X => X.Equals(channelSelectionValue)).Count())
