@@ -75,6 +75,7 @@ namespace Elmerex.Generator.Tests
         [InlineData("ERR100021", "GptTaudClockReference</DEFINITION-REF><VALUE-REF>/McuPkg/Mcu/McuModuleConfiguration_0/McuClockSettingConfig_0/McuHighSpeedPeriClk_0", "GptTaudClockReference</DEFINITION-REF><VALUE-REF>/McuPkg/Mcu/McuModuleConfiguration_0/McuClockSettingConfig_0/McuTAUJClk_0")]
         [InlineData("ERR100022", ">40000000<", ">40000001<")]
         [InlineData("ERR100060", "DemConfigSet_0/GPT_E_INT_INCONSISTENT", "DemConfigSet_0/GPT_E_NONE")]
+        [InlineData("ERR100060", "<ECUC-REFERENCE-VALUE><DEFINITION-REF>/Elmerex/EcucDefs/Gpt/GptDemEventParameterRefs/GPT_E_INT_INCONSISTENT</DEFINITION-REF><VALUE-REF>/DemPkg/Dem/DemConfigSet_0/GPT_E_INT_INCONSISTENT</VALUE-REF></ECUC-REFERENCE-VALUE>", "")]
         [InlineData("ERR100068", "GptChannelTickValueMax</DEFINITION-REF><VALUE>65535<", "GptChannelTickValueMax</DEFINITION-REF><VALUE>65536<")]
         [InlineData("ERR100071", "GptWakeupFunctionalityApi</DEFINITION-REF><VALUE>true<", "GptWakeupFunctionalityApi</DEFINITION-REF><VALUE>false<")]
         [InlineData("ERR100072", "EcuMWakeupSource_Gpt0<", "EcuMWakeupSource_Gpt9<")]

@@ -62,7 +62,7 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
                     string parValue = channelNotiValue?.Value<string>();
 
                     //Check empty name
-                    if (!string.IsNullOrEmpty(parValue) || !StringUtils.IsNullPointer(parValue))
+                    if (!string.IsNullOrEmpty(parValue) && !StringUtils.IsNullPointer(parValue))
                     {
                         //Check if name  is not valid C
                         if (!StringUtils.IsNameSyntaxAsC(parValue))
@@ -131,11 +131,11 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
             bool enableAccessOST = Repository.GetContainerByDefName("Gpt", "GptDriverConfiguration", 0).GetParameterValue("GptInterruptConsistencyCheck").Value<bool>();
             if (enableAccessOST)
             {
-                var avalue = Repository.GetContainerByDefName("Gpt","GptDemEventParameterRefs", 0).GetReferenceValue("GPT_E_INT_INCONSISTENT").Value<string>();
-                // Checks are short-circuited in order: the DEM module must exist, the path must
-                // exist in it, the container must resolve, and its definition must be a
-                // DemEventParameter.
-                if (!Repository.IsExistModuleName("Dem") || !Repository.IsExistedPath(avalue, "Dem") || Repository.GetContainerByShortNamePath("Dem", avalue) == null
+                var avalue = Repository.GetContainerByDefName("Gpt","GptDemEventParameterRefs", 0)?.GetReferenceValue("GPT_E_INT_INCONSISTENT")?.Value<string>();
+                // Checks are short-circuited in order: the reference must be set, the DEM module
+                // must exist, the path must exist in it, the container must resolve, and its
+                // definition must be a DemEventParameter.
+                if (string.IsNullOrEmpty(avalue) || !Repository.IsExistModuleName("Dem") || !Repository.IsExistedPath(avalue, "Dem") || Repository.GetContainerByShortNamePath("Dem", avalue) == null
                     || !Repository.GetContainerByShortNamePath("Dem", avalue).DefinitionRef.Contains("DemEventParameter"))
                 {
                     errorMSG = string.Format(Properties.GptResource.ERR100060, avalue, "GPT_E_INT_INCONSISTENT", "GptDemEventParameterRefs", this.getFileName());
@@ -749,7 +749,7 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
                         var cmnModuleName = Repository.GetConfiguration(BasicConfiguration.ModuleName).ShortName;
                         string cdfName = Repository.GetCdfFileName(cmnModuleName);
                         monitor.Type = ValidationResult.MessageType.Information;
-                        monitor.Message.Add(string.Format(Properties.GptResource.INF100004, param, getEnableNameFromRefer(containerName, param), swapReferToImmediateName(param), choiceElementClock.Value<long>(), cdfName, subContainer.Path));
+                        monitor.Message.Add(string.Format(Properties.GptResource.INF100004, param, getEnableNameFromRefer(containerName, param), swapReferToImmediateName(param), choiceElementClock?.Value<long>(), cdfName, subContainer.Path));
                     }
                 }
             }
