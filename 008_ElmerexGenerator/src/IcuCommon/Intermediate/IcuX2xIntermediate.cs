@@ -1109,12 +1109,12 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                     {
                         string paramValue = IcuX2xUtilities.GetIcuMeasurementProperty(conIcuChannel, MapName.PDFDesign.IcuModeSignalMeasurement);
                         // Duty cycle with a single start edge encodes only that edge. Duty cycle
-                        // with both edges then falls through to the next branch.
+                        // with both edges keeps the start-edge value.
                         if (paramValue.Equals(MapName.ParamValueCommon.IcuDutyCycle) && !defaultStartEdge.Equals(MapName.ParamValueCommon.IcuBothEdges))
                         {
                             settingValue = signalMeasurementDutyModeSettings[defaultStartEdge];
                         }
-                        else if (!paramValue.Equals(MapName.ParamValueCommon.IcuPeriodTime))
+                        else if (!paramValue.Equals(MapName.ParamValueCommon.IcuPeriodTime) && !paramValue.Equals(MapName.ParamValueCommon.IcuDutyCycle))
                         {
                             settingValue = nonDutyModeSettings[paramValue];
                         }
