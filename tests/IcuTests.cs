@@ -105,6 +105,20 @@ namespace Elmerex.Generator.Tests
         }
 
         [Fact]
+        public void SignalMeasurementChannelWithoutItsContainerReportsTheRule()
+        {
+            // The high-time channel loses its IcuSignalMeasurement container; every rule still runs.
+            TestRun run = Run("U2A16", "R7F702300EBBB", text =>
+            {
+                int container = text.LastIndexOf("<ECUC-CONTAINER-VALUE>", text.IndexOf("<SHORT-NAME>IcuSignalMeasurement<", text.IndexOf("<SHORT-NAME>IcuChannel_SigHigh<")));
+                int end = text.IndexOf("</ECUC-CONTAINER-VALUE>", container) + "</ECUC-CONTAINER-VALUE>".Length;
+                return text.Remove(container, end - container);
+            });
+            Assert.Equal(1, run.ExitCode);
+            Assert.Contains("ERR122011:", run.Log);
+        }
+
+        [Fact]
         public void DemReferenceWithConsistencyCheckOffWarnsAndStillGenerates()
         {
             TestRun run = Run("U2A16", "R7F702300EBBB",

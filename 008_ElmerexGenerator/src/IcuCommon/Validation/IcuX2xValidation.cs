@@ -982,9 +982,11 @@ namespace Elmerex.Generator.IcuCommon.Validation
             var channels = ConfigsetContainer.GetChildsByDefName(PDFDesign.IcuChannel).ToList();
             foreach (Container channel in channels)
             {
-                // Only signal measurement channels are checked; high time needs rising edge and
-                // low time needs falling edge as the default start edge.
-                if (channel.GetParameterValue(PDFDesign.IcuMeasurementMode).Value<string>().Equals(PDFDesign.IcuModeSignalMeasurement))
+                // Only signal measurement channels with their measurement container are checked
+                // (ERR122011 reports a missing one); high time needs rising edge and low time
+                // needs falling edge as the default start edge.
+                if (channel.GetParameterValue(PDFDesign.IcuMeasurementMode).Value<string>().Equals(PDFDesign.IcuModeSignalMeasurement)
+                    && channel.GetChildByDefName(PDFDesign.IcuSignalMeasurement) != null)
                 {
                     string icuSignalMeasurementProperty = channel.GetChildByDefName(PDFDesign.IcuSignalMeasurement).GetParameterValue(PDFDesign.IcuSignalMeasurementProperty).Value<string>();
                     string icuDefaultStartEdge = channel.GetParameterValue(PDFDesign.IcuDefaultStartEdge).Value<string>();
