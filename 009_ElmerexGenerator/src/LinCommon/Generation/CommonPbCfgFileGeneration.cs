@@ -204,12 +204,16 @@ namespace Elmerex.Generator.LinCommon.Generation
                 {"DBTOC_DATA_UNSPECIFIED", "DBTOC_DATA_UNSPECIFIED"},
                 {"CONFIG_DATA_UNSPECIFIED", "CONFIG_DATA_UNSPECIFIED"}
             };
-            // One structure is emitted per entry, in the order the dictionary gives them back. Key
-            // and value are the same, so the intermediate-data path and the generated C name
-            // always match. The two memory-section entries go through the same builder as the
-            // arrays.
+            // One structure is emitted per structure entry, in the order the dictionary gives them
+            // back. Key and value are the same, so the intermediate-data path and the generated C
+            // name always match. The two memory-section entries name sections, not structures,
+            // and are skipped.
             foreach (var variableSupplier in dicVariableSupplier)
             {
+                if (MemorySectionMapping.ContainsKey(variableSupplier.Key))
+                {
+                    continue;
+                }
                 var structTypeBuilder = new StructGenerationItem();
                 var structType = variableSupplier.Value;
                 // Pre-comments are looked up by resource name "<name>_PRE_COMMENT"; if no resource
