@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Elmerex.Generator.Tests
@@ -82,6 +83,23 @@ namespace Elmerex.Generator.Tests
         public void AConfigurationWithOneMistakeReportsTheRuleAndWritesNoFile(string id, string edit)
         {
             TestRun run = Run("U2A16", edit);
+            Assert.Equal(1, run.ExitCode);
+            Assert.Contains(id + ": ", run.Log);
+            Assert.False(Directory.Exists(run.Output), run.Log);
+        }
+
+        [Theory]
+        [InlineData("ERR101029", "McuModeSettingConf")]
+        [InlineData("ERR101030", "McuClockSettingConfig")]
+        public void AConfigurationWithoutModeOrClockSettingsReportsTheRule(string id, string container)
+        {
+            string text = File.ReadAllText(Path.Combine(Folder, "U2A16", "Mcu_U2A16.arxml"));
+            // Each container of that definition is taken out with all its sub-containers.
+            text = Regex.Replace(text, "<ECUC-CONTAINER-VALUE>\\s*<SHORT-NAME>[^<]*</SHORT-NAME>\\s*<DEFINITION-REF[^>]*>[^<]*/" + container
+                + "</DEFINITION-REF>(?:<ECUC-CONTAINER-VALUE>(?<open>)|</ECUC-CONTAINER-VALUE>(?<-open>)|(?!</?ECUC-CONTAINER-VALUE>).)*?(?(open)(?!))</ECUC-CONTAINER-VALUE>",
+                string.Empty, RegexOptions.Singleline);
+            Assert.DoesNotContain("/" + container + "<", text);
+            TestRun run = TestRun.Start("Mcu", Device("U2A16"), Path.Combine(Folder, "U2A16", "Mcu_U2A16.h"), TestRun.Written(text));
             Assert.Equal(1, run.ExitCode);
             Assert.Contains(id + ": ", run.Log);
             Assert.False(Directory.Exists(run.Output), run.Log);

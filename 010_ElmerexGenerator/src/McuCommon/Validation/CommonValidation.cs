@@ -566,7 +566,7 @@ namespace Elmerex.Generator.McuCommon.Validation
                 if (false == refModeIds.Contains(0) || invalidIdFlag == 1)
                 {
                     var modeContainer = Repository.GetContainerByDefName(this.BasicConfiguration.ModuleName, "McuModeSettingConf");
-                    var message = string.Format(CommonResource.ERR101029, Repository.GetCdfFileName(configuration.ShortName), modeContainer.DefinitionRef);
+                    var message = string.Format(CommonResource.ERR101029, Repository.GetCdfFileName(configuration.ShortName), modeContainer?.DefinitionRef);
                     vr.Type = ValidationResult.MessageType.Error;
                     vr.Code = 29;
                     vr.Message.Add(message);
@@ -630,7 +630,7 @@ namespace Elmerex.Generator.McuCommon.Validation
                 if (false == refClockIds.Contains(0) || invalidIdFlag == 1)
                 {
                     var clockContainer = Repository.GetContainerByDefName(this.BasicConfiguration.ModuleName, "McuClockSettingConfig");
-                    var message = string.Format(CommonResource.ERR101030, Repository.GetCdfFileName(configuration.ShortName), clockContainer.DefinitionRef);
+                    var message = string.Format(CommonResource.ERR101030, Repository.GetCdfFileName(configuration.ShortName), clockContainer?.DefinitionRef);
                     vr.Type = ValidationResult.MessageType.Error;
                     vr.Code = 30;
                     vr.Message.Add(message);
