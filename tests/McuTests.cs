@@ -66,6 +66,27 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("#define MCU_EIC8 (*((volatile uint16 *)0xFF9803BCUL))", reg);
         }
 
+        [Fact]
+        public void ModeSettingsAreTabledInTheNumericOrderOfTheirModes()
+        {
+            // Modes 3 to 10 are copies of the run mode (mode 0), so mode 10 follows the deep stop mode 2.
+            string text = File.ReadAllText(Path.Combine(Folder, "U2A16", "Mcu_U2A16.arxml"));
+            Match runMode = Regex.Match(text, "<ECUC-CONTAINER-VALUE>\\s*<SHORT-NAME>McuModeRun</SHORT-NAME>.*?</ECUC-CONTAINER-VALUE>", RegexOptions.Singleline);
+            string modes = string.Empty;
+            for (int mode = 3; mode <= 10; mode++)
+            {
+                modes += runMode.Value.Replace("McuModeRun<", "McuModeRun" + mode + "<")
+                    .Replace("McuMode</DEFINITION-REF><VALUE>0<", "McuMode</DEFINITION-REF><VALUE>" + mode + "<");
+            }
+            string config = TestRun.Written(text.Insert(runMode.Index + runMode.Length, modes));
+            TestRun run = TestRun.Start("Mcu", Device("U2A16"), Path.Combine(Folder, "U2A16", "Mcu_U2A16.h"), config);
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Contains("#define McuConf_McuModeSettingConf_McuModeRun10 (Mcu_ModeType)10", run.Read("include", "Mcu_Cfg.h"));
+            string pbcfg = run.Read("src", "Mcu_PBcfg.c");
+            Assert.True(pbcfg.IndexOf("/* McuModeDeepStop */") < pbcfg.IndexOf("/* McuModeRun3 */"), pbcfg);
+            Assert.True(pbcfg.IndexOf("/* McuModeRun9 */") < pbcfg.IndexOf("/* McuModeRun10 */"), pbcfg);
+        }
+
         [Theory]
         [InlineData("ERR101004", "McuNoPll=")]
         [InlineData("ERR101005", "McuCpuMainSysClk=300000000")]

@@ -675,9 +675,8 @@ namespace Elmerex.Generator.McuCommon.Intermediate
                 };
                 intermediateData.AddChild(modeSettingStructure);
             }
-            // Modes are ordered by the McuMode value as text, not as a number, so "10" sorts
-            // before "2".
-            intermediateData.Childs = intermediateData.Childs.OrderBy(x => x.Value).ToList();
+            // Modes are ordered by the numeric McuMode value, so 2 sorts before 10.
+            intermediateData.Childs = intermediateData.Childs.OrderBy(x => long.Parse(x.Value)).ToList();
 
             return intermediateData;
         }

@@ -1377,9 +1377,9 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                 subIntermediateItem.AddChild(computeaaWakeUpFactor(conModeSettingConf));
                 calResultItem.AddChild(subIntermediateItem);
             }
-            // The order is by the McuMode value as a string, so "10" sorts before "2".
+            // The order is by the numeric McuMode value, so 2 sorts before 10.
             calResultItem.Childs = calResultItem.Childs
-                .OrderBy(x => x.Value).ToList();
+                .OrderBy(x => long.Parse(x.Value)).ToList();
             return calResultItem;
         }
 
