@@ -232,7 +232,7 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
                             // The conflict list is read two entries at a time, and each pair gives
                             // one message. For the names A, B, C, D the messages cover (A,B) and
                             // (C,D).
-                            for (var i = NumberConstants.Zero; i < mcuWupFactorNamesInConflict.Count; i = i + NumberConstants.Two)
+                            for (var i = NumberConstants.Zero; i + NumberConstants.One < mcuWupFactorNamesInConflict.Count; i = i + NumberConstants.Two)
                             {                                
                                 // The source token in the message comes from the first name of the
                                 // pair.
