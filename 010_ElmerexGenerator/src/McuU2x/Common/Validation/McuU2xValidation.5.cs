@@ -277,7 +277,7 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
                 }
 
                 // External clock outputs above 24 MHz are an error regardless of the stated
-                // peripheral clock. This branch reads the divider as a number, so it assumes the
+                // peripheral clock. This branch names the divider in the message only when the
                 // divider value is present.
                 if (clkSelectValue > 24000000d &&
                     (subcon.Equals("McuEXTCLK0OClk") ||
@@ -286,7 +286,10 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
                     result.Type = ValidationResult.MessageType.Error;
                     result.Code = 6;
                     string clockSelect = kvp.Key;
-                    clockSelect += " and " + kvp.Value.Value<long>().ToString();
+                    if (kvp.Value != null)
+                    {
+                        clockSelect += " and " + kvp.Value.Value<long>().ToString();
+                    }
                     result.AddMessage(
                         string.Format(
                             Resources.ERR101006_Sub5,
