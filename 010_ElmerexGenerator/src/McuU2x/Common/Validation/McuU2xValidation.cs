@@ -499,14 +499,14 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
                             // the reference path, that is, by short name only.
                             string refPath = item.GetReferenceValue(McuECM.McuEcmErrorAssignment).Value<string>();
                             // Selects the assigned detail setting only when none of PE0..PE3 is
-                            // exactly true. An unset flag is null, which is not equal to false, so
-                            // it does not count as disabled. Each RAM error source is reported on
+                            // exactly true. An unset flag is null, which is not true, so it
+                            // counts as disabled. Each RAM error source is reported on
                             // its own.
                             mcuEcmDetailSettingContainer = mcuEcmDetailSettingContainers.Where(e => e.ShortName.Equals(refPath.GetElementLastInArray('/')))
-                                                                                        .Where(x => x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE0) == false &&
-                                                                                                    x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE1) == false &&
-                                                                                                    x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE2) == false &&
-                                                                                                    x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE3) == false)
+                                                                                        .Where(x => x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE0) != true &&
+                                                                                                    x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE1) != true &&
+                                                                                                    x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE2) != true &&
+                                                                                                    x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE3) != true)
                                                                                         .FirstOrDefault();
                             if (mcuEcmDetailSettingContainer != null)
                             {

@@ -177,8 +177,8 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 Container multiDetailSetting2 =
                     multiDetailSettingContainer.Where(e =>
                         e.ShortName.Equals(StringUtils.GetElementLastInArray(containerRefPath, '/'))).
-                        Where(x => McuCommonUtils.GetParamValue<bool>(x, Common.MapName.McuECM.McuEcmErrorInterruptPE0) == false
-                        && McuCommonUtils.GetParamValue<bool>(x, Common.MapName.McuECM.McuEcmErrorInterruptPE1) == false).FirstOrDefault();
+                        Where(x => McuCommonUtils.GetParamValue<bool>(x, Common.MapName.McuECM.McuEcmErrorInterruptPE0) != true
+                        && McuCommonUtils.GetParamValue<bool>(x, Common.MapName.McuECM.McuEcmErrorInterruptPE1) != true).FirstOrDefault();
                 // A fault arises only when the assigned detail setting routes to neither PE0 nor
                 // PE1. An assignment to either PE is accepted.
                 if (multiDetailSetting2 == null)

@@ -1520,7 +1520,7 @@ namespace Elmerex.Generator.McuU2x.McuU2A8.Validation
                             // under different parents would both match and only the first is
                             // checked.
                             container = ecmDetailSetting.Where(e => e.ShortName.Equals(refPath.GetElementLastInArray('/')))
-                                .Where(x => x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE0) == false && x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE1) == false).FirstOrDefault();
+                                .Where(x => x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE0) != true && x.GetParamValue<bool>(McuECM.McuEcmErrorInterruptPE1) != true).FirstOrDefault();
 
                             if (container != null)
                             {
