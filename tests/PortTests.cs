@@ -63,6 +63,17 @@ namespace Elmerex.Generator.Tests
         }
 
         [Fact]
+        public void APinWithoutDirectionAfterAnOutputDioPinTakesItsOwnInputBufferControl()
+        {
+            // P2_0_Out (DIO, output) comes first; P2_1_In then has no direction, so its PIBC bit
+            // comes from its own PortInputBufferControl (true), not from P2_0's switched parameter.
+            TestRun run = Run("U2A16", "R7F702300EBBG", Drop("P2_1_In", "PortPinDirection"));
+            Assert.True(run.ExitCode == 0, run.Log);
+            string pbcfg = Regex.Replace(run.Read("src", "Port_PBcfg.c"), @"/\*\s*\*/|\s+", string.Empty);
+            Assert.Contains("PortGroup2*/{/*usRegValue*/{/*PMC*/0x000C,/*PM*/0xFFFA,/*PIPC*/0x0000,/*PIBC*/0x0002,", pbcfg);
+        }
+
+        [Fact]
         public void TakesTheStartOfTheDatabaseFromTheHost()
         {
             // The host's start word for the module id 124 of the example.

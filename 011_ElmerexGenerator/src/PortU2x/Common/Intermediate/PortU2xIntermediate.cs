@@ -353,6 +353,7 @@ namespace Elmerex.Generator.PortU2x.Common.Intermediate
                         foreach (var pin in container.Childs)
                         {
                             var pinPosition = CommonData.GetGroupOrPinNumber(pin.DefinitionRef.GetElementLastInArray('/'));
+                            param = configuredRegs[reg];
                             var initMode = pin.GetParameterValue(PortMap.PortPinInitialMode);
                             var direction = pin.GetParameterValue(PortMap.PortPinDirection);
                             // The source parameter is only switched when both the initial mode and
