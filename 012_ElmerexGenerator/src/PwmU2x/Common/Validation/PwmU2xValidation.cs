@@ -1314,12 +1314,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
             }
 
             // A clock used by any diag channel needs its baud rate parameter in the diag unit. If
-            // no diag unit exists and a channel uses a listed clock, pwmDiagContainer is null
-            // here.
+            // no diag unit exists, the check is skipped: ERR121900 reports the missing unit.
             foreach (var clkDiagChannel in taujClkFromDiagChannel)
             {
                 //If one of channel use that clock and doesn't have baudRate it will report
-                if (pwmDiagClks.Exists(clk => clk == clkDiagChannel.Key) &&
+                if (null != pwmDiagContainer && pwmDiagClks.Exists(clk => clk == clkDiagChannel.Key) &&
                     null == pwmDiagContainer.GetParameterValue(clkDiagChannel.Value))
                 {
                     results.Message.Add(string.Format(Resources.ERR121904,
@@ -1370,7 +1369,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
             foreach (var periodDiagChannel in periodDiagList)
             {
                 //If one of channel use that period and the diag unit doesn't have that counter period it will report
-                if (pwmDiagPeriods.Exists(period => period == periodDiagChannel.Key) &&
+                if (null != pwmDiagContainer && pwmDiagPeriods.Exists(period => period == periodDiagChannel.Key) &&
                     null == pwmDiagContainer.GetParameterValue(periodDiagChannel.Value))
                 {
                     results.Message.Add(string.Format(Resources.ERR121905,
@@ -1423,7 +1422,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
             foreach (var notifyDiagChannel in diagNotifyList)
             {
                 //If one of channel use that notify group and the diag unit doesn't have its container it will report
-                if (pwmDiagNotifyContainers.Exists(notify => notify == notifyDiagChannel.Key) &&
+                if (null != pwmDiagContainer && pwmDiagNotifyContainers.Exists(notify => notify == notifyDiagChannel.Key) &&
                     null == pwmDiagContainer.GetChildByDefName(notifyDiagChannel.Value, 0))
                 {
                     results.Message.Add(string.Format(Resources.ERR121906,
@@ -1463,6 +1462,12 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
 
             //Containers about diag unit
             Container pwmDiagContainer = pwmChannelContainer.GetChildByDefName(PwmMap.PwmDiagUnit, 0);
+
+            // Without a diag unit there is nothing to check: ERR121900 reports the missing unit.
+            if (null == pwmDiagContainer)
+            {
+                return results;
+            }
 
             Container channelDiagPwmNotifyGroupContainer = new Container();
             Regex pwmTaujNumberPattern = new Regex(Resources.DiagNumberPattern);
