@@ -106,10 +106,9 @@ namespace Elmerex.Generator.PwmX2x.Common.Intermediate
             long maxChannelIdValue = 0;
 
             // Regular channels and diagnostic channels are each sorted by channel ID, then
-            // diagnostic channels are appended after all regular ones. Last() therefore returns
-            // the highest diagnostic ID whenever any diagnostic channel exists, and the highest
-            // regular ID only when there are none. For example, regular IDs 0, 1, 5 with
-            // diagnostic IDs 2, 3 give "3U".
+            // diagnostic channels are appended after all regular ones. The highest ID is taken
+            // over the combined list. For example, regular IDs 0, 1, 5 with
+            // diagnostic IDs 2, 3 give "5U".
             List<Container> pwmChannelConfigList = pwmConfigSetupContainer.GetChildsByDefName(PwmMap.PwmChannel).OrderBy(x => x.GetParameterValue(PwmMap.PwmChannelId).Value<long>()).ToList();
             List<Container> pwmDiagChannelConfigList = pwmConfigSetupContainer.GetChildsByDefName(PwmMap.PwmDiagChannel).OrderBy(x => x.GetParameterValue(PwmMap.PwmChannelId).Value<long>()).ToList();
             pwmChannelConfigList.AddRange(pwmDiagChannelConfigList);
@@ -117,7 +116,7 @@ namespace Elmerex.Generator.PwmX2x.Common.Intermediate
             // With no channels of either kind the value stays 0 and is emitted as "0U".
             if (Constant.INT_ZERO < pwmChannelConfigList.Count())
             {
-                maxChannelIdValue = pwmChannelConfigList.Last().GetParameterValue(PwmMap.PwmChannelId).Value<long>();
+                maxChannelIdValue = pwmChannelConfigList.Max(x => x.GetParameterValue(PwmMap.PwmChannelId).Value<long>());
             }
             results.Value = string.Format("{0}U", maxChannelIdValue);
             return results;
