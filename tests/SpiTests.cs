@@ -38,6 +38,20 @@ namespace Elmerex.Generator.Tests
             };
         }
 
+        /// <summary>
+        /// The U2A16 example with a second driver, SpiDriver_1: a copy of SpiDriver_0 whose containers' names end in B,
+        /// on the hardware units MSPI3 to MSPI5 and the DMA channels SDMA0_02 and SDMA0_03.
+        /// </summary>
+        private static string AddSecondDriver(string text)
+        {
+            Match driver = Regex.Match(text, "(?s)<ECUC-CONTAINER-VALUE>\\s*<SHORT-NAME>SpiDriver_0<.*?\n            </ECUC-CONTAINER-VALUE>");
+            string copy = Regex.Replace(driver.Value.Replace("SpiDriver_0", "SpiDriver_1"),
+                "(?<=[>/])Spi(ExtDev|Channel|MemoryMode|Job|Sequence|Dma)_\\w+(?=[</])", m => m.Value + "B");
+            copy = Regex.Replace(copy, "MSPI([0-2])", m => "MSPI" + (int.Parse(m.Groups[1].Value) + 3));
+            copy = copy.Replace(">SDMA0_00<", ">SDMA0_02<").Replace(">SDMA0_01<", ">SDMA0_03<");
+            return text.Insert(driver.Index + driver.Length, "\n" + copy);
+        }
+
         [Theory]
         [InlineData("U2A16", "R7F702300EBBB", 4)]
         [InlineData("U2A8", "R7F702301EBBA", 3)]
@@ -71,6 +85,26 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("/* pRxBuffer */ (volatile Spi_DataBufferType*)Spi_GaaChannelBuffer + 16U,", pbcfg);
             Assert.Contains("/* ulRegAddress */ 0xFFC70204UL,", pbcfg);
             Assert.Contains("/* ulTimeoutCount */ 0x00013880UL,", pbcfg);
+        }
+
+        [Fact]
+        public void SizesTheQueueForTheDriverWithTheMostHardwareUnits()
+        {
+            // SpiDriver_0 runs on MSPI0 and MSPI1 only; SpiDriver_1 on MSPI3 to MSPI5 needs its 3 queues plus queue 0.
+            TestRun run = Run("U2A16", "R7F702300EBBB", text => Replace(
+                "SpiSupportConcurrentAsyncTransmit</DEFINITION-REF><VALUE>false<", "SpiSupportConcurrentAsyncTransmit</DEFINITION-REF><VALUE>true<",
+                "SpiHwUnit</DEFINITION-REF><VALUE>MSPI2<", "SpiHwUnit</DEFINITION-REF><VALUE>MSPI1<",
+                ">MSPI20<", ">MSPI11<", ">MSPI2_CSS1<", ">MSPI1_CSS1<")(AddSecondDriver(text)));
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Contains("#define SPI_MAX_QUEUE 4U", run.Read("include", "Spi_Cfg.h"));
+        }
+
+        [Fact]
+        public void StartsTheChannelBuffersOfEachDriverAtTheBufferStart()
+        {
+            TestRun run = Run("U2A16", "R7F702300EBBB", AddSecondDriver);
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Matches("SpiChannel_CmdB \\*/\\s*\\{[^}]*pTxBuffer \\*/ \\(volatile Spi_DataBufferType\\*\\)Spi_GaaChannelBuffer \\+ 0U,", run.Read("src", "Spi_PBcfg.c"));
         }
 
         [Theory]

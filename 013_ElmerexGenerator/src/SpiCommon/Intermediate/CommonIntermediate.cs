@@ -1176,7 +1176,7 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
             {
                 foreach (KeyValuePair<string, SortedDictionary<string, int>> item1 in this.hwUnitDbMap)
                 {
-                    if (unitCount < item1.Value.Count)
+                    if (unitCount < item1.Value.Count + 1)
                     {
                         // Concurrent transmission reserves one queue per hardware unit, plus the
                         // queue at index 0 for jobs of any unit. This matches sub-sequence 0 in
@@ -2665,6 +2665,8 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
                 containerChannel = childCon.GetChildsByDefName("SpiChannel")
                         .OrderBy(x => this.Utils.GetValueOfParam<long>(x, "SpiChannelId")).ToList();
                 resInt = 0;
+                index = 0;
+                mspiRamIndex = 0;
                 foreach (Container channelCon in containerChannel)
                 {
                     subItem = new BaseIntermediateItem(channelCon.ShortName, string.Empty);
