@@ -138,6 +138,15 @@ namespace Elmerex.Generator.Tests
         }
 
         [Fact]
+        public void LeavesTheFifoSizeUncheckedForADeviceOutsideTheFifoMode()
+        {
+            // SpiExtDev_Flash serves only SpiJob_FlashRead, in the direct memory mode, so its FIFO size may stay empty.
+            TestRun run = Run("U2A16", "R7F702300EBBB", text => Regex.Replace(text,
+                "(?s)(SpiExtDev_Flash</SHORT-NAME>.*?SpiFifoBufferSize</DEFINITION-REF><VALUE>)FIXED_BUFFER_SIZE_8<", "${1}<"));
+            Assert.True(run.ExitCode == 0, run.Log);
+        }
+
+        [Fact]
         public void ReportsAGapInOneJobAfterADuplicateInAnother()
         {
             // SpiJob_FlashRead gets the channel index 0 twice; SpiJob_Sbc's only index becomes 1.

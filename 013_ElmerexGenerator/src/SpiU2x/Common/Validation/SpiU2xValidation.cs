@@ -824,15 +824,20 @@ namespace Elmerex.Generator.SpiU2x.Common.Validation
                     // the merged per-memory-mode pin lists built above.
                     if (memContListPerHw.Count == 0 || !memContListPerHw.ToList().Any(i => i.Value.Any( x=> item.Value[x.Path].Any(y => item.Value[memCon.Path].Contains(y)))))
                     {
-                        // Group keys are consecutive integers starting at 0 in the order memory
+                        // Group keys are increasing integers starting at 0 in the order memory
                         // modes are first seen for this hardware unit.
                         memContListPerHw.Add(num++, new List<Container> { memCon });
                     } else
                     {
-                        // Single requires exactly one existing group to share a pin with this
-                        // memory mode. If two groups both share pins with it, Single throws
-                        // instead of merging them.
-                        int key = memContListPerHw.Single(z => z.Value.Any(x => item.Value[x.Path].Any(y => item.Value[memCon.Path].Contains(y)))).Key;
+                        // Every existing group that shares a pin with this memory mode is merged
+                        // into the first such group, and the memory mode joins that group.
+                        List<int> keys = memContListPerHw.Where(z => z.Value.Any(x => item.Value[x.Path].Any(y => item.Value[memCon.Path].Contains(y)))).Select(z => z.Key).ToList();
+                        int key = keys[0];
+                        foreach (int other in keys.Skip(1))
+                        {
+                            memContListPerHw[key].AddRange(memContListPerHw[other]);
+                            memContListPerHw.Remove(other);
+                        }
                         memContListPerHw[key].Add(memCon);
                     }
                 }
@@ -1171,9 +1176,8 @@ namespace Elmerex.Generator.SpiU2x.Common.Validation
 
                 // Process exernal device fifo buffer size
                 string fifoBuffSize = Utils.GetValueOfParam<string>(extDevCon, "SpiFifoBufferSize");
-                // num keeps its value from the previous job if this parse fails, because TryParse
-                // writes 0 only through its out argument on that call and the variable is declared
-                // outside the loop.
+                // num is 0 when this parse fails; the FIFO check below then skips the channel, as it
+                // does for a size of 1.
                 Int32.TryParse(Regex.Match(fifoBuffSize, pattern).Groups[1].Value, out num);
 
                 // Process Channel Container inside Job container
@@ -1188,7 +1192,7 @@ namespace Elmerex.Generator.SpiU2x.Common.Validation
                     // In FIFO mode an IB channel's buffer count must be a whole multiple of half
                     // the FIFO size. With SpiFifoBufferSize giving 8, the allowed counts are 4, 8,
                     // 12 and so on.
-                    if (chanType.Equals("IB") && noBuf % (num / 2) != 0 && memConSel.Equals("FIXED_FIFO_MEMORY_MODE"))
+                    if (chanType.Equals("IB") && memConSel.Equals("FIXED_FIFO_MEMORY_MODE") && num / 2 != 0 && noBuf % (num / 2) != 0)
                     {
                         fileName = GetFileName();
                         valResult.Type = ValidationResult.MessageType.Error;
