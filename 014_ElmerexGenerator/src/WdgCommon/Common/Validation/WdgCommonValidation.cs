@@ -92,6 +92,8 @@ namespace Elmerex.Generator.WdgCommon.Common.Validation
             Repository = repository;
             BasicConfiguration = basicConfiguration;
             IntermediateData = intermediateData;
+            Utils = ObjectFactory.GetInstance<IWdgCommonUtils>();
+            getCommonInformationForErrorMessage();
         }
         #endregion
 
