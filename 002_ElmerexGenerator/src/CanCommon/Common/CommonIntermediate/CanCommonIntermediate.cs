@@ -1657,7 +1657,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CAN_GAABAUDRATECONFIG, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaBaudrateConfig()
         {
-            BaseIntermediateItem rCy = new BaseIntermediateItem("Can_GaaBaudrateConfig", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaBaudrateConfig", string.Empty);
 
             foreach (Container configSetCon in CanCommonIntermediate.ConfigSetConList)
             {
@@ -1705,11 +1705,11 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                         commonGrpParam.AddChild(baudrateInstrumediateItem);
                     }
 
-                    rCy.AddChild(commonGrpParam);
+                    retItem.AddChild(commonGrpParam);
                 }
             }
 
-            return rCy;
+            return retItem;
         }
 
         /// <summary>
@@ -1997,7 +1997,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CAN_GAACONFIG, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaConfig()
         {
-            BaseIntermediateItem rCy = new BaseIntermediateItem("Can_GaaConfig", CanResources.ResourceManager.GetString($"{"Can_GaaConfig"}_TYPE_CAST"));
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaConfig", CanResources.ResourceManager.GetString($"{"Can_GaaConfig"}_TYPE_CAST"));
 
             BaseIntermediateItem commonGrpParam;
 
@@ -2015,10 +2015,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                 commonGrpParam.AddChild(new BaseIntermediateItem("pControllerPBConfig", $"&Can{this.BasicConfiguration.ToInstanceValue(AppendType.Mcal)}_GaaControllerPBConfig{CanCommonIntermediate.ConfigSetConList.IndexOf(configSetCon)}[0]"));
                 commonGrpParam.AddChild(new BaseIntermediateItem("pHohConfig", $"&Can{this.BasicConfiguration.ToInstanceValue(AppendType.Mcal)}_GaaHohConfig{CanCommonIntermediate.ConfigSetConList.IndexOf(configSetCon)}[0]"));
                 commonGrpParam.AddChild(new BaseIntermediateItem("pPhysicalControllerToIndex", $"&Can{this.BasicConfiguration.ToInstanceValue(AppendType.Mcal)}_GaaPhysicalControllerToIndex{CanCommonIntermediate.ConfigSetConList.IndexOf(configSetCon)}[0]"));
-                rCy.AddChild(commonGrpParam);
+                retItem.AddChild(commonGrpParam);
             }
 
-            return rCy;
+            return retItem;
         }
 
         /// <summary>
@@ -2028,7 +2028,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CAN_GAACONTROLLERPBCONFIG, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaControllerPBConfig()
         {
-            BaseIntermediateItem rCy = new BaseIntermediateItem("Can_GaaControllerPBConfig", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaControllerPBConfig", string.Empty);
 
             foreach (Container configSetCon in CanCommonIntermediate.ConfigSetConList)
             {
@@ -2046,10 +2046,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                     commonGrpParam.AddChild(eachGrpParam);
                 }
 
-                rCy.AddChild(commonGrpParam);
+                retItem.AddChild(commonGrpParam);
             }
 
-            return rCy;
+            return retItem;
         }
 
         /// <summary>
@@ -2146,7 +2146,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
             // Preconditions
             string below = "below";
             string upper = "upper";
-            BaseIntermediateItem rCy = new BaseIntermediateItem("Can_GaaHohConfig", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaHohConfig", string.Empty);
             Dictionary<int, int> indexPerHwUnitRx;
             Dictionary<int, int> indexPerHwUnitTx;
             List<Container> rConList;
@@ -2369,10 +2369,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                     commonGrpParam.AddChild(child);
                 }
 
-                rCy.AddChild(commonGrpParam);
+                retItem.AddChild(commonGrpParam);
             }
 
-            return rCy;
+            return retItem;
         }
 
         /// <summary>
@@ -3077,7 +3077,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CAN_GAAFILTERCONFIG, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaFilterConfig()
         {
-            BaseIntermediateItem pCy2 = new BaseIntermediateItem("Can_GaaFilterConfig", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaFilterConfig", string.Empty);
 
             foreach (Container configSetCon in CanCommonIntermediate.ConfigSetConList)
             {
@@ -3137,10 +3137,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                     }
                 }
 
-                pCy2.AddChild(commonParam);
+                retItem.AddChild(commonParam);
             }
 
-            return pCy2;
+            return retItem;
         }
 
         /// <summary>
@@ -3447,7 +3447,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CAN_GAAPHYSICALCONTROLLERTOINDEX, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaPhysicalControllerToIndex()
         {
-            BaseIntermediateItem pCy = new BaseIntermediateItem("Can_GaaPhysicalControllerToIndex", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaPhysicalControllerToIndex", string.Empty);
             foreach (Container configSetCon in CanCommonIntermediate.ConfigSetConList)
             {
                 int channelIdx = 0;
@@ -3505,10 +3505,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                     commonParam.AddChild(new BaseIntermediateItem($"Index {index}", $"0x{controllerIndex:X2}U"));
                 }
 
-                pCy.AddChild(commonParam);
+                retItem.AddChild(commonParam);
             }
 
-            return pCy;
+            return retItem;
         }
 
         /// <summary>
@@ -3691,7 +3691,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CANGAAHWUNITINFO, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaHWUnitInfo()
         {
-            BaseIntermediateItem pCy = new BaseIntermediateItem("Can_GaaHWUnitInfo", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaHWUnitInfo", string.Empty);
 
             // Maps the payload enum to the register code that is shifted into bits 8 and above of
             // ulRMNB.
@@ -3755,10 +3755,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                     commonParam.AddChild(allParam);
                 }
 
-                pCy.AddChild(commonParam);
+                retItem.AddChild(commonParam);
             }
 
-            return pCy;
+            return retItem;
         }
 
         /// <summary>
@@ -3813,7 +3813,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
         [IntermediateItem((int)IntermediateName.CAN_GAACONTROLLERPCCONFIG, DBPath = "/")]
         protected virtual BaseIntermediateItem ComputeCan_GaaControllerPCConfig()
         {
-            BaseIntermediateItem pCy = new BaseIntermediateItem("Can_GaaControllerPCConfig", string.Empty);
+            BaseIntermediateItem retItem = new BaseIntermediateItem("Can_GaaControllerPCConfig", string.Empty);
             BaseIntermediateItem commonParam;
             BaseIntermediateItem rTxProc;
             string txProcess;
@@ -3904,10 +3904,10 @@ namespace Elmerex.Generator.CanCommon.Common.CommonIntermediate
                    commonParam.AddChild(rTxProc);
                }
 
-               pCy.AddChild(commonParam);
+               retItem.AddChild(commonParam);
            }
 
-            return pCy;
+            return retItem;
         }
 
         /// <summary>
