@@ -501,7 +501,6 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             return null;
         }
 
-        //<Dev_2.0.0_#19988_start>
         // ERR080120
         [ValidationRule(0, PreIntermediationValidation = true)]
         protected virtual ValidationResult CheckERR080120()
@@ -588,7 +587,6 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
             }
             return result;
         }
-        //<Dev_2.0.0_#19988_end>
 
         // ERR080133
         [ValidationRule(0, PreIntermediationValidation = true)]
