@@ -656,8 +656,8 @@ namespace Elmerex.Generator.CanU2x.U2A6.Intermediate
                     tempOutput.AddChild(new BaseIntermediateItem("ucNoOfGAFLCFG", $"0x{NumberBuffer[HwChoice]:X2}U"));
                     tempOutput.AddChild(new BaseIntermediateItem("usNoOfFilters", $"0x{HwFilterTotal[HwChoice]:X4}U"));
                     // RMNB combines the receive buffer count with the payload code. For example, 5
-                    // buffers with PAYLOAD_64 gives 0x00000705. The lookup throws if no receive
-                    // buffer was allocated on this unit for this config.
+                    // buffers with PAYLOAD_64 gives 0x00000705. The count is 0 if no receive
+                    // buffer was allocated on this unit for this config (Init seeds every key).
                     rmnbVal = CanCommonIntermediate.NoOfRxBuffers[$"{configIndex}/{HwChoice}"] | payloadStart;
                     tempOutput.AddChild(new BaseIntermediateItem("ulRMNB", $"0x{rmnbVal:X8}UL"));
                     tempOutput.AddChild(new BaseIntermediateItem("ulGCFG", GetGCFG(globalConfig)));
