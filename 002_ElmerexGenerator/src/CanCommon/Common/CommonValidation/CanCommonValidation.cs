@@ -214,7 +214,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
 
             IList<Container> configSetContainers = Repository.GetContainersByDefName(BasicConfiguration.ModuleName, "CanConfigSet", 1);
             int maxNumberOfController = 0;
-            bool isaBnormal = false;
+            bool hasIdGap = false;
             string entContainerPath = string.Empty;
 
             foreach (KeyValuePair<string, string> item in dicValErrs)
@@ -237,7 +237,7 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                         if (countElm!= tempId)
                         {
                             maxNumberOfController = countElm;
-                            isaBnormal = true;
+                            hasIdGap = true;
                             entContainerPath = container.Path;
                             break;
                         }
@@ -263,11 +263,11 @@ namespace Elmerex.Generator.CanCommon.Common.CommonValidation
                         }
                     }
 
-                    if (isaBnormal)
+                    if (hasIdGap)
                     {
                         // The flag is cleared so that a later config set or ID kind is reported
                         // only when it has its own gap.
-                        isaBnormal = false;
+                        hasIdGap = false;
                         result.Type = ValidationResult.MessageType.Error;
                         result.Message.Add(string.Format(CanResources.ERR080038, item.Key, item.Value, maxNumberOfController, 0, this.cdfFile, entContainerPath).Replace("\\n", "\n"));
                     }
