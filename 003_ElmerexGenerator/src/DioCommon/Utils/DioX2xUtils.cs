@@ -70,17 +70,17 @@ namespace Elmerex.Generator.DioCommon.Utils
           var portNameParam = containerNode.GetParameterValue(DioMap.DioPortName);
           if (portNameParam != null)
           {
-            // Pattern is for non jtag ASIL ports
-            string patternAsil = DioResources.PatternNumericNonJtag;
+            // Pattern is for non jtag ports
+            string patternNonJtag = DioResources.PatternNumericNonJtag;
             // The pattern capture groups are 1 for the group id, 2 for the start pin and 3 for the
             // end pin. The end pin is inclusive.
-            var matchAsil = Regex.Matches(portNameParam.Value<string>(), patternAsil, RegexOptions.IgnoreCase);
+            var matchNonJtag = Regex.Matches(portNameParam.Value<string>(), patternNonJtag, RegexOptions.IgnoreCase);
 
             DioX2xPortGroup dioX2xPortGroup = new DioX2xPortGroup();
 
-            if (matchAsil.Count > 0)
+            if (matchNonJtag.Count > 0)
             {
-              Match currentMatch = matchAsil[DioConstant.FIRST_INDEX];
+              Match currentMatch = matchNonJtag[DioConstant.FIRST_INDEX];
 
               // Grouping of the port name, eg. PortJ from PortJ0to7 - int he port class, x in PortJ0
               // means PortGroup is obtained as 'J'
@@ -88,13 +88,13 @@ namespace Elmerex.Generator.DioCommon.Utils
               dioX2xPortGroup.GroupId = groupId;
 
               // Grouping of start pin, eg 0 from PortJ0to7 where 0 is the start pin
-              long startPin = long.Parse(matchAsil[DioConstant.FIRST_INDEX].Groups[DioConstant.FIRST_INDEX + DioConstant.GROUP_TWO].Value);
+              long startPin = long.Parse(matchNonJtag[DioConstant.FIRST_INDEX].Groups[DioConstant.FIRST_INDEX + DioConstant.GROUP_TWO].Value);
               // Grouping of end pin, eg 7 from PortJ0to7 where 7 is the end pin
-              long endPin = long.Parse(matchAsil[DioConstant.FIRST_INDEX].Groups[DioConstant.FIRST_INDEX + DioConstant.GROUP_THREE].Value);
+              long endPin = long.Parse(matchNonJtag[DioConstant.FIRST_INDEX].Groups[DioConstant.FIRST_INDEX + DioConstant.GROUP_THREE].Value);
 
               // This portPins generation is generating the range of values
               List<long> portPins = new List<long>();
-              // For the ASIL patterns we will iterate, as the pattern will be start pin to end pin
+              // For the non jtag pattern we will iterate, as the pattern will be start pin to end pin
               for (long index = startPin; index <= endPin; index++)
               {
                 portPins.Add(index);
@@ -104,17 +104,17 @@ namespace Elmerex.Generator.DioCommon.Utils
             else
             {
               // Pattern is for jtag ports
-              string patternNonAsil = DioResources.PatternNumericJtag;
+              string patternJtag = DioResources.PatternNumericJtag;
               // This pattern is tried only when the first one finds no match. Its group 2 holds
               // pins joined by '_'.
-              var matchNonAsil = Regex.Matches(portNameParam.Value<string>(), patternNonAsil, RegexOptions.IgnoreCase);
-              if (matchNonAsil.Count > 0)
+              var matchJtag = Regex.Matches(portNameParam.Value<string>(), patternJtag, RegexOptions.IgnoreCase);
+              if (matchJtag.Count > 0)
               {
-                Match currentMatch = matchNonAsil[DioConstant.FIRST_INDEX];
+                Match currentMatch = matchJtag[DioConstant.FIRST_INDEX];
                 string groupId = currentMatch.Groups[DioConstant.FIRST_INDEX + DioConstant.GROUP_ONE].Value;
                 dioX2xPortGroup.GroupId = groupId;
 
-                // If the match is from the NonAsil pattern, the pins are separated by '_'. So splitting on string and storing the values.
+                // If the match is from the jtag pattern, the pins are separated by '_'. So splitting on string and storing the values.
                 string[] pins = currentMatch.Groups[DioConstant.FIRST_INDEX + DioConstant.GROUP_TWO].Value.Split('_');
 
                 List<long> portPins = new List<long>();
