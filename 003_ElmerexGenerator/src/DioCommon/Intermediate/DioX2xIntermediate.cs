@@ -66,13 +66,13 @@ namespace Elmerex.Generator.DioCommon.Intermediate
           // in 4-byte register words. Integer division drops any remainder. For example, if PSR0
           // is at 0x...00 and PPR0 is at 0x...0C, the result is 3 and is written as the cast
           // prefix followed by "0x03".
-          int Offset = (Ppr - Psr) / 4;
+          int Offset = (Ppr - Psr) / DioConstant.REGISTER_4_BYTES;
           OffSetValues.PPROffsetNonJTag = string.Format("{0}0x{1:X2}",DioResources.UnsignedInt8CastType, Offset);
 
-          Offset = (Pnot - Psr) / 4;
+          Offset = (Pnot - Psr) / DioConstant.REGISTER_4_BYTES;
           OffSetValues.PNOTOffsetNonJTag = string.Format("{0}0x{1:X2}", DioResources.UnsignedInt8CastType, Offset);
 
-          Offset = (Pmsr - Psr) / 4;
+          Offset = (Pmsr - Psr) / DioConstant.REGISTER_4_BYTES;
           OffSetValues.PMSROffsetNonJTag = string.Format("{0}0x{1:X2}", DioResources.UnsignedInt8CastType, Offset);
 
           /* calculate for JTag ports */
@@ -81,13 +81,13 @@ namespace Elmerex.Generator.DioCommon.Intermediate
           Pnot = getRegisterAddress(DioResources.ELMEREX_JPNOT0);
           Pmsr = getRegisterAddress(DioResources.ELMEREX_JPMSR0);
 
-          Offset = (Ppr - Psr) / 4;
+          Offset = (Ppr - Psr) / DioConstant.REGISTER_4_BYTES;
           OffSetValues.PPROffsetJTag = string.Format("{0}0x{1:X2}", DioResources.UnsignedInt8CastType, Offset);
 
-          Offset = (Pnot - Psr) / 4;
+          Offset = (Pnot - Psr) / DioConstant.REGISTER_4_BYTES;
           OffSetValues.PNOTOffsetJTag = string.Format("{0}0x{1:X2}", DioResources.UnsignedInt8CastType, Offset);
 
-          Offset = (Pmsr - Psr) / 4;
+          Offset = (Pmsr - Psr) / DioConstant.REGISTER_4_BYTES;
           OffSetValues.PMSROffsetJTag = string.Format("{0}0x{1:X2}", DioResources.UnsignedInt8CastType, Offset);
       }
 
@@ -707,7 +707,7 @@ namespace Elmerex.Generator.DioCommon.Intermediate
             {
                 int bitFlipPosition = (int)port;
                 /*if we get port0_10, that mean we should changed BIT 10 that will change the value from 1 to 0*/
-                uint andValue = ~((uint)1 << bitFlipPosition);
+                uint andValue = ~(DioConstant.ONE_BIT_UINT << bitFlipPosition);
                 sharPorts = sharPorts & andValue;
             }
             string finalModeVal = String.Format("0x{0:X}", sharPorts);
@@ -734,14 +734,14 @@ namespace Elmerex.Generator.DioCommon.Intermediate
                 // matching name starts with none of the known prefixes.
                 if (matches.Count > 0)
                 {
-                    Match match = matches[0];
+                    Match match = matches[DioConstant.FIRST_INDEX];
                     if (portGroup.StartsWith(DioResources.PORTGROUPANALOGprefix))
                     {
-                        lastPortGrp = (int.Parse(match.Groups[1].Value) + port_groupcount + 2).ToString();
+                        lastPortGrp = (int.Parse(match.Groups[DioConstant.GROUP_ONE].Value) + port_groupcount + 2).ToString();
                     }
                     else if (portGroup.StartsWith(DioResources.PORTGROUPprefix))
                     {
-                        lastPortGrp = match.Groups[1].Value;
+                        lastPortGrp = match.Groups[DioConstant.GROUP_ONE].Value;
                     }
                     else
                     {
