@@ -90,7 +90,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(323)]
         protected virtual BaseIntermediateItem ComputeLinMaxChannelId()
         {
-            var ret = new BaseIntermediateItem("LIN_MAX_CHANNEL_ID", string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_MAX_CHANNEL_ID", string.Empty);
             // The count minus one is the highest channel ID, assuming IDs are 0-based and
             // contiguous. With no channels this is -1, and X2 formatting prints FFFFFFFF.
             var lengthOfLinChannel = this.Repo.GetContainersByDefName(LinMap.Lin, LinMap.LinChannel, 0).Count - 1;
@@ -108,7 +108,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(366)]
         protected virtual BaseIntermediateItem ComputeLinNoOfChannels()
         {
-            var ret = new BaseIntermediateItem("LIN_NO_OF_CHANNELS", string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_NO_OF_CHANNELS", string.Empty);
             var lengthOfLinChannel = this.Repo.GetContainersByDefName(LinMap.Lin, LinMap.LinChannel, 0).Count;
             ret.Value = string.Format("{0}{1:X2}", "(uint8)0x", lengthOfLinChannel);
             return ret;
@@ -123,7 +123,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(409)]
         protected virtual BaseIntermediateItem ComputeLinTimeoutDuration()
         {
-            var ret = new BaseIntermediateItem("LIN_TIMEOUT_DURATION", string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_TIMEOUT_DURATION", string.Empty);
             var linTimeOutDuration = this.Repo.GetParameterValue(LinMap.Lin, LinMap.LinTimeoutDuration);
             // Formatted as 8 hex digits, for example 1000 gives "(uint32)0x000003E8".
             ret.Value = string.Format("{0}{1:X8}", "(uint32)0x", linTimeOutDuration.Value<long>());
@@ -204,7 +204,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(643)]
         protected virtual BaseIntermediateItem ComputeLinIsrCategory2()
         {
-            var ret = new BaseIntermediateItem("LIN_ISR_CATEGORY_2", string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_ISR_CATEGORY_2", string.Empty);
             var linIsrCategory = this.Repo.GetParameterValue(LinMap.Lin, LinMap.LinIsrCategory);
             // Only the exact string CAT2 turns this on. A null value throws a
             // NullReferenceException.
@@ -221,7 +221,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(685)]
         protected virtual BaseIntermediateItem ComputeLinInterruptMuxSupport()
         {
-            var ret = new BaseIntermediateItem("LIN_INTERRUPT_MUX_SUPPORT", "STD_OFF") as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_INTERRUPT_MUX_SUPPORT", "STD_OFF");
             return ret;
         }
 
@@ -236,7 +236,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         {
             var maxChannelSupport = GetMaxChannelSupport();
             var values = new string[maxChannelSupport];
-            var ret = new BaseIntermediateItem("LIN_CHANNELx_CONFIGURED", string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_CHANNELx_CONFIGURED", string.Empty);
             var linChannelHardwareSelections = this.Repo.GetParameterValues(LinMap.Lin, LinMap.LinChannelHardwareSelection);
             // Every supported slot starts as STD_OFF, so all slots 0 to max-1 are always emitted,
             // whether configured or not.
@@ -271,7 +271,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(820)]
         protected virtual BaseIntermediateItem ComputeLinChannelx()
         {
-            var ret = new BaseIntermediateItem("LIN_CHANNELx", string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem("LIN_CHANNELx", string.Empty);
             var linChannels = this.Repo.GetContainersByDefName(LinMap.Lin, LinMap.LinChannel, 0);
             int index = 0;
 
@@ -306,7 +306,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(888)]
         protected virtual BaseIntermediateItem ComputeLinConfLinChannelLinChannelx()
         {
-            var ret = new BaseIntermediateItem(PreCompileTime.LinConf_LinChannel_LinChannelx, string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem(PreCompileTime.LinConf_LinChannel_LinChannelx, string.Empty);
             var linChannels = this.Repo.GetContainersByDefName(LinMap.Lin, LinMap.LinChannel, 0);
 
             foreach (var linChannelContainer in linChannels)
@@ -328,7 +328,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         protected virtual BaseIntermediateItem ComputeLinGlobalConfigx()
         {
             int i = 0;
-            var ret = new BaseIntermediateItem(PreCompileTime.LinGlobalConfigx, string.Empty) as BaseIntermediateItem;
+            var ret = new BaseIntermediateItem(PreCompileTime.LinGlobalConfigx, string.Empty);
             var linGlobalConfigs = this.Repo.GetContainersByDefName(LinMap.Lin, LinMap.LinGlobalConfig, 0);
 
             foreach (var linGlobalConfigx in linGlobalConfigs)
@@ -362,7 +362,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
                 {PostBuildTime.pFrameVariables,string.Format("&{0}{1}[0]",PostBuildTime.Lin_GaaChannelRamData,instanceNumber)}
             };
 
-            var linConfigurationValue = new BaseIntermediateItem(linGlobalConfiguration.ShortName, string.Empty) as BaseIntermediateItem;
+            var linConfigurationValue = new BaseIntermediateItem(linGlobalConfiguration.ShortName, string.Empty);
             // Whatever GetStartOfDbToc returns is inserted as hex digits between 0x and UL.
             var ulStartOfDbTocValue = string.Format("0x{0}UL", Repo.GetStartOfDbToc());
             linConfigurationValue.AddChild(new BaseIntermediateItem(PostBuildTime.ulStartOfDbToc, ulStartOfDbTocValue));
