@@ -47,18 +47,18 @@ namespace Elmerex.Generator.LinCommon.Generation
         [ItemGeneration(Section =  ItemGenerationAttribute.SectionName.AutosarSwVersionHeader, SectionOrder = 9f)]
         protected virtual BaseGenerationItem[] GenLinCfgVersionInfo()
         {
-            var returnVaLue = new List<BaseGenerationItem>();
+            var baseGenerationItems = new List<BaseGenerationItem>();
             // Both version methods read from the same
             // VERSION_INFORMATION_DATA/VERSION_INFORMATION_CFG node. If the node is renamed, both
             // must change together.
             var basePath = string.Format("{0}/{1}", "VERSION_INFORMATION_DATA", "VERSION_INFORMATION_CFG");
-            var lstString1 = new List<string>(new[]
+            var arVerLst = new List<string>(new[]
             {
                 "CFG_AR_RELEASE_MAJOR_VERSION",
                 "CFG_AR_RELEASE_MINOR_VERSION",
                 "CFG_AR_RELEASE_REVISION_VERSION"
             });
-            var lstString2 = new List<string>(new[]
+            var fileVerLst = new List<string>(new[]
             {
                 "CFG_SW_MAJOR_VERSION",
                 "CFG_SW_MINOR_VERSION"
@@ -67,36 +67,36 @@ namespace Elmerex.Generator.LinCommon.Generation
             // The release-version group and the software-version group are separated by exactly
             // one blank line. The software group has only major and minor entries here, while the
             // published block also carries a patch entry.
-            returnVaLue.AddRange(LinUtils.GenListOfParams(CommonResources.AUTOSAR_RELEASE_VERSION_COMMENT, lstString1, basePath));
-            returnVaLue.Add(new BreakLineGenerationItem(1));
+            baseGenerationItems.AddRange(LinUtils.GenListOfParams(CommonResources.AUTOSAR_RELEASE_VERSION_COMMENT, arVerLst, basePath));
+            baseGenerationItems.Add(new BreakLineGenerationItem(1));
 
-            returnVaLue.AddRange(LinUtils.GenListOfParams(CommonResources.FILE_VERSION_INFO_COMMENT, lstString2, basePath));
+            baseGenerationItems.AddRange(LinUtils.GenListOfParams(CommonResources.FILE_VERSION_INFO_COMMENT, fileVerLst, basePath));
 
-            return returnVaLue.ToArray();
+            return baseGenerationItems.ToArray();
         }
 
         [ItemGeneration(Section = ItemGenerationAttribute.SectionName.PublishedInfo, SectionOrder = 10f)]
         protected virtual BaseGenerationItem[] GenLinCfgPublishedInfo()
         {
-            var returnVaLue = new List<BaseGenerationItem>();
+            var baseGenerationItems = new List<BaseGenerationItem>();
             var basePath = string.Format("{0}/{1}", "VERSION_INFORMATION_DATA", "VERSION_INFORMATION_CFG");
-            var lstString1 = new List<string>(new[] { "AR_RELEASE_MAJOR_VERSION_VALUE", "AR_RELEASE_MINOR_VERSION_VALUE", "AR_RELEASE_REVISION_VERSION_VALUE" });
-            var lstString2 = new List<string>(new[] { "SW_MAJOR_VERSION_VALUE", "SW_MINOR_VERSION_VALUE", "SW_PATCH_VERSION_VALUE" });
+            var arVerLst = new List<string>(new[] { "AR_RELEASE_MAJOR_VERSION_VALUE", "AR_RELEASE_MINOR_VERSION_VALUE", "AR_RELEASE_REVISION_VERSION_VALUE" });
+            var swVerLst = new List<string>(new[] { "SW_MAJOR_VERSION_VALUE", "SW_MINOR_VERSION_VALUE", "SW_PATCH_VERSION_VALUE" });
             // Vendor and module identifiers are written last, after the release and software
             // versions.
-            var lstString3 = new List<string>(new[] { "VENDOR_ID_VALUE", "MODULE_ID_VALUE" });
+            var idLst = new List<string>(new[] { "VENDOR_ID_VALUE", "MODULE_ID_VALUE" });
 
             // The published groups pass an empty heading comment, so the three groups are split
             // only by the blank lines added between them.
-            returnVaLue.AddRange(LinUtils.GenListOfParams(string.Empty, lstString1, basePath));
-            returnVaLue.Add(new BreakLineGenerationItem(1));
+            baseGenerationItems.AddRange(LinUtils.GenListOfParams(string.Empty, arVerLst, basePath));
+            baseGenerationItems.Add(new BreakLineGenerationItem(1));
 
-            returnVaLue.AddRange(LinUtils.GenListOfParams(string.Empty, lstString2, basePath));
-            returnVaLue.Add(new BreakLineGenerationItem(1));
+            baseGenerationItems.AddRange(LinUtils.GenListOfParams(string.Empty, swVerLst, basePath));
+            baseGenerationItems.Add(new BreakLineGenerationItem(1));
 
-            returnVaLue.AddRange(LinUtils.GenListOfParams(string.Empty, lstString3, basePath));
+            baseGenerationItems.AddRange(LinUtils.GenListOfParams(string.Empty, idLst, basePath));
 
-            return returnVaLue.ToArray();
+            return baseGenerationItems.ToArray();
         }
         #endregion
 
