@@ -63,8 +63,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         [IntermediateItem(245)]
         protected virtual BaseIntermediateItem ComputeVersionInformation()
         {
-            var ret = this.Repo.GetVersionInformation();
-            return ret;
+            return this.Repo.GetVersionInformation();
         }
 
         /// <summary>
@@ -666,8 +665,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
         /// <returns>LIN_ucBitSamples Value</returns>
         protected virtual string ComputeBitSamples(Container linChannel)
         {
-            string ret = string.Empty;
-            return ret = string.Format("0x{0:X2}U", 0);
+            return string.Format("0x{0:X2}U", 0);
         }
 
         /// <summary>
@@ -680,7 +678,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
             CalcBaudRateStruct ret;
             ret = new CalcBaudRateStruct();
             uint baudPreScalClk = 0;
-            uint baudbitSamples = 16;
+            uint baudbitSamples = MapName.Constants.MAX_BIT_SAMPLES;
             uint baudPreScalfx = 0;
 
             // Clocks from 2 MHz up to, but not including, 60 MHz use prescaler 2; 60 MHz to 100
@@ -879,7 +877,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
             // Reconstructs the rate the hardware will actually produce from the chosen divider
             // values: clk / ((BaudVal + 1) * 16 * 2^fx * prescaler). In the 40 MHz example this is
             // 40000000 / (65 * 16 * 2) = 19230.
-            ret = (long)(clk / (((calcBaudDetails.BaudVal + 1) * calcBaudDetails.BaudBitSamples) * (uint)(long)System.Math.Pow(2, calcBaudDetails.BaudPreScalFx) * calcBaudDetails.BaudPreScalClk));
+            ret = (long)(clk / (((calcBaudDetails.BaudVal + 1) * calcBaudDetails.BaudBitSamples) * (uint)System.Math.Pow(2, calcBaudDetails.BaudPreScalFx) * calcBaudDetails.BaudPreScalClk));
             return ret;
         }
 
