@@ -649,20 +649,20 @@ namespace Elmerex.Generator.LinCommon.Validation
                 headerResponse = int.Parse(paramHeaderResponse.Value<string>().Split('_').Last());
                 // The budget is the sum of the trailing numbers of the three width enums plus a
                 // fixed 20, e.g. widths ending in _1, _13 and _9 give 1 + 13 + 20 + 9 = 43, which
-                // passes both limits; a sum of 48 fails only for LIN_1_3's limit of 49? No: 48
-                // passes LIN_1_3 (limit 49) but fails LIN_2_x (limit 47).
+                // passes both limits; a sum of 48 passes LIN_1_3 (limit 49) but fails LIN_2_x
+                // (limit 47).
                 num = delimiter + transmitBreakWidth + 20 + headerResponse;
                 // Only the exact protocol strings "LIN_1_3" and "LIN_2_x" are limited; any other
                 // protocol value is never reported however large the sum is.
-                if (num > 49 && "LIN_1_3".Equals(paramProtocol.Value<string>()))
+                if (num > MapName.Constants.MAX_HEADER_TIMEROUT_LIN_1_3 && "LIN_1_3".Equals(paramProtocol.Value<string>()))
                 {
                     result.Type = ValidationResult.MessageType.Error;
-                    result.AddMessage(string.Format(CommonResources.ERR082033, 49, paramProtocol.DefinitionRef().Split('/').Last(), paramProtocol.Value<string>(), channel.ShortName, channel.Path), new object[0]);
+                    result.AddMessage(string.Format(CommonResources.ERR082033, MapName.Constants.MAX_HEADER_TIMEROUT_LIN_1_3, paramProtocol.DefinitionRef().Split('/').Last(), paramProtocol.Value<string>(), channel.ShortName, channel.Path), new object[0]);
                 }
-                else if (num > 47 && "LIN_2_x".Equals(paramProtocol.Value<string>()))
+                else if (num > MapName.Constants.MAX_HEADER_TIMEROUT_LIN_2_x && "LIN_2_x".Equals(paramProtocol.Value<string>()))
                 {
                     result.Type = ValidationResult.MessageType.Error;
-                    result.AddMessage(string.Format(CommonResources.ERR082033, 47, paramProtocol.DefinitionRef().Split('/').Last(), paramProtocol.Value<string>(), channel.ShortName, channel.Path), new object[0]);
+                    result.AddMessage(string.Format(CommonResources.ERR082033, MapName.Constants.MAX_HEADER_TIMEROUT_LIN_2_x, paramProtocol.DefinitionRef().Split('/').Last(), paramProtocol.Value<string>(), channel.ShortName, channel.Path), new object[0]);
                 }
             }
 
