@@ -124,7 +124,7 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                 }
             }
 
-            var params1 = new Dictionary<string, string>
+            var singleParams = new Dictionary<string, string>
                               {
                                   {
                                       PreCompile.ETH_PERI_CLOCK_HZ, YesSchema11 ? string.Format("{0}{1}{2}", "(uint32)", StringUtils.DoubleToString(getClockValue()), "UL") : StringUtils.DoubleToString(getClockValue())
@@ -133,9 +133,9 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                                       PreCompile.ETH_TX_DESC_MAX, YesSchema11 ? string.Format("{0}{1}", maxTxdesc.Max(), "UL") : maxTxdesc.Max().ToString()
                                   }
                               };
-            foreach (var key in params1.Keys.ToList())
+            foreach (var key in singleParams.Keys.ToList())
             {
-                rootTable.AddChild(new BaseIntermediateItem(key, params1[key]));
+                rootTable.AddChild(new BaseIntermediateItem(key, singleParams[key]));
             }
 
             return rootTable;
@@ -512,13 +512,13 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                     }
                     if (!index.Contains(ethCtrlIdxInt))
                     {
-                        var stConfig1 = new Dictionary<string, string>
+                        var txSwitches = new Dictionary<string, string>
                                             {
                                                 { PostBuild.enTxConfig,       Parse.ToValue<string>(EthMap.EthTxQuePriority, controller) },
                                                 { PostBuild.enEcbs,          Parse.ToOnOffEnDis(EthMap.EthEnableCBS, "PBCFG", controller) }
                                             };
 
-                        var stConfig2 = new Dictionary<string, string>
+                        var txConfig = new Dictionary<string, string>
                                             {
                                                  { PostBuild.pTxQueueConfig, string.Format("&{0}{1}[{2}]", PostBuild.EthGaaTxQueueConfig, ethCtrlIdxInt, "0") },
                                                  { PostBuild.pRxQueueConfig, string.Format("&{0}{1}[{2}]", PostBuild.EthGaaRxQueueConfig, ethCtrlIdxInt, "0") },
@@ -526,7 +526,7 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                                                  { PostBuild.ucNumberOfRxQueue, string.Format("{0}0x{1:X2}{2}", YesSchema11?"":"(uint8)", getNumberOfRxQueue(controller), YesSchema11 ? "U" : "") }
                                             };
 
-                        var stConfig3 = new Dictionary<string, string>
+                        var rxConfig = new Dictionary<string, string>
                                             {
                                                 { PostBuild.enEncf,         Parse.ToOnOffEnDis(EthMap.EthNwCntrlFiltering, "PBCFG", controller) },
                                                 { PostBuild.enEsf,          Parse.ToValue<string>(EthMap.EthStreamFiltering, controller) },
@@ -534,26 +534,26 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                                                 { PostBuild.enEts2,         Parse.ToOnOffEnDis(EthMap.EthStreamTimeStampStore, "PBCFG", controller) },
                                                 { PostBuild.ulRfcl,         PostBuild.ETH_RX_FIFO_CRIT_LVL }
                                             };
-                        // Keys are compared by dictionary reference, so stConfig3 can still be
+                        // Keys are compared by dictionary reference, so rxConfig can still be
                         // extended after this point and the added entry is emitted.
                         var npairsTable = new Dictionary<Dictionary<string, string>, BaseIntermediateItem>
                                               {
-                                                  { stConfig2, txConfigTable },
-                                                  { stConfig3, rxConfigTable }
+                                                  { txConfig, txConfigTable },
+                                                  { rxConfig, rxConfigTable }
                                               };
 
                         if ("STD_ON" == esfEnable)
                         {
-                            stConfig3.Add(PostBuild.enSRPTalkerFiltering, Parse.ToOnOffEnDis(EthMap.EthSRPTalkerFiltering, "PBCFG", controller));
+                            rxConfig.Add(PostBuild.enSRPTalkerFiltering, Parse.ToOnOffEnDis(EthMap.EthSRPTalkerFiltering, "PBCFG", controller));
                         }
 
                         if ("STD_ON" == EthQoSSupport)
                         {
                             // The default Tx queue comes from the first EthCtrlPriority child.
                             // getTxQueueIdx needs that container and its reference to resolve.
-                            var etnCtrlPriorityCfg = controller.GetChildByDefName(EthMap.EthCtrlPriority);
+                            var ethCtrlPriorityCfg = controller.GetChildByDefName(EthMap.EthCtrlPriority);
 
-                            var stConfig4 = new Dictionary<string, string>
+                            var priorityConfig = new Dictionary<string, string>
                                                 {
                                                     {
                                                         PostBuild.pPriorityTable,
@@ -561,9 +561,9 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                                                     },
 
                                                     { PostBuild.ucNumberOfPriorities, string.Format("{0}0x{1:X2}{2}",YesSchema11?"":"(uint8)", getNumberOfPriorities(controller), YesSchema11 ? "U" : "") },
-                                                    { PostBuild.ucDflTxQueue, getTxQueueIdx(EthMap.EthCtrlTxDefaultQueueRef, etnCtrlPriorityCfg)  }
+                                                    { PostBuild.ucDflTxQueue, getTxQueueIdx(EthMap.EthCtrlTxDefaultQueueRef, ethCtrlPriorityCfg)  }
                                                 };
-                            npairsTable.Add(stConfig4, ctrlPriorityTable);
+                            npairsTable.Add(priorityConfig, ctrlPriorityTable);
                         }
 
                         // Fields go into the Tx, Rx and, when QoS is on, priority sub-tables
@@ -580,8 +580,8 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                         gtsduTable.AddChild(rxConfigTable);
                         // The Tx priority and CBS switches are attached directly to the unit
                         // entry, after the queue tables.
-                        gtsduTable.AddChild(new BaseIntermediateItem(PostBuild.enTxConfig, stConfig1[PostBuild.enTxConfig]));
-                        gtsduTable.AddChild(new BaseIntermediateItem(PostBuild.enEcbs, stConfig1[PostBuild.enEcbs]));
+                        gtsduTable.AddChild(new BaseIntermediateItem(PostBuild.enTxConfig, txSwitches[PostBuild.enTxConfig]));
+                        gtsduTable.AddChild(new BaseIntermediateItem(PostBuild.enEcbs, txSwitches[PostBuild.enEcbs]));
                         if ("STD_ON" == EthQoSSupport)
                         {
                             gtsduTable.AddChild(ctrlPriorityTable);
@@ -988,9 +988,9 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
             // that sits under an EthCtrlConfig.
             var macLayerTypeConfig = queueShaperConfig.Parent.Parent;       // reference container path : /AUTOSAR/EcucDefs/Eth/<EthModuleDef-object>/EthCtrlConfig[x]/EthTxQueueConfig[x]/EthCtrlTxQueueShaper[x] 
 
-            // 'multipler' Specifies the multiple of powers of 10 used for calculation required to fit in the range which can be set by Eth_CBSInit() API's first parameter ulCiv and second parameter slCdv.
+            // 'multipliers' Specifies the multiple of powers of 10 used for calculation required to fit in the range which can be set by Eth_CBSInit() API's first parameter ulCiv and second parameter slCdv.
             //  * For details about ulCiv and slCdv, refer to remarks in Eth_CBSInit().
-            var multipler = new List<double> { 100000, 10000, 1000, 100, 10, 1 };
+            var multipliers = new List<double> { 100000, 10000, 1000, 100, 10, 1 };
 
             var Fpck = new Dictionary<string, Speed>
                            {
@@ -1017,7 +1017,7 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
             // (100000) gives ulCiv = 37500 and slCdv = -12500. With a fraction of 99 and a ratio
             // of 1, 100000 gives ulCiv = 99000, which is too large, so 10000 is used instead:
             // ulCiv = 9900, slCdv = -100.
-            foreach (var m in multipler)
+            foreach (var m in multipliers)
             {
                 // Speed and clock are both doubles, so a clock of 0 gives infinity or NaN. Neither
                 // passes the range test, which leads to the 0/0 result.
