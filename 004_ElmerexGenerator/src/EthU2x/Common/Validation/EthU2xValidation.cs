@@ -699,7 +699,7 @@ namespace Elmerex.Generator.EthU2x.Common.Validation
                     var ramSize = Parse.ToValue<long>(EthMap.EthRamSize, ethCtrlCfgCtnr);
                     // The index is only used as text in the message, so it is converted to a
                     // string once here.
-                    var ethcCtrlIdName = Parse.ToValue<long>("EthCtrlIdx", ethCtrlCfgCtnr).ToString();
+                    var ethCtrlIdxName = Parse.ToValue<long>("EthCtrlIdx", ethCtrlCfgCtnr).ToString();
 
                     // Basering of memory calculation
                     var memSizeBaseOfDefaultQueue = 192;
@@ -750,7 +750,7 @@ namespace Elmerex.Generator.EthU2x.Common.Validation
                     {
                         result.Message.Add(string.Format(EthResources.ERR088030,    EthMap.EthRamSize,
                                                                                     "EthCtrlConfig",
-                                                                                    "EthCtrlIdx", ethcCtrlIdName,
+                                                                                    "EthCtrlIdx", ethCtrlIdxName,
                                                                                     baseMem.ToString(),
                                                                                     Repository.GetCdfFileName(BasicConfiguration.ModuleName),
                                                                                     ethCtrlCfgCtnr.Path));
