@@ -424,8 +424,7 @@ namespace Elmerex.Generator.EthCommon.Intermediate
                                  "ETH_CTRL_ENABLE_TX_POLLING",
                                  (hasTxPollingEnabled) ?
                                      "STD_ON" : "STD_OFF"));
-            var test = IntermediateHelper.CreateTableStructure("FUNCTION_STATE", element, null);
-            return test;
+            return IntermediateHelper.CreateTableStructure("FUNCTION_STATE", element, null);
         }
 
         /// <summary>
@@ -435,9 +434,7 @@ namespace Elmerex.Generator.EthCommon.Intermediate
         [IntermediateItem(731, DBPath = "DEM_EVENT")]
         protected virtual BaseIntermediateItem ComputeDemEvent()
         {
-            var dem = this.ComputeDemEventCommon("DEM_EVENT");
-
-            return dem;
+            return this.ComputeDemEventCommon("DEM_EVENT");
         }
 
         /// <summary>
