@@ -139,7 +139,7 @@ public class FlsX2xValidation:BaseValidation
             {
                 foreach (var notifParam in checkedNotifParamFlsConfigSet)
                 {
-                    var flag = CheckConfigedParameter(item, notifParam);
+                    var flag = IsParameterUnconfigured(item, notifParam);
                     if (flag)
                     {
                         // Messages are only added when the module configuration has a short name,
@@ -168,7 +168,7 @@ public class FlsX2xValidation:BaseValidation
             {
                 foreach (var notifParam in checkedNotifParamFlsDataFlash)
                 {
-                    var flag = CheckConfigedParameter(item, notifParam);
+                    var flag = IsParameterUnconfigured(item, notifParam);
                     if (flag)
                     {
                         var configuration = Repository.GetConfiguration(BasicConfiguration.ModuleName);
@@ -261,8 +261,7 @@ public class FlsX2xValidation:BaseValidation
                                                          flsEccSedNotif, 
                                                          flsEccDedNotif
                                                      };
-                    var flag = false;
-                    flag = IsParameterUnique(tmpParameterCollection);
+                    var flag = HasDuplicateParameter(tmpParameterCollection);
                     if (flag)
                     {
                         var configuration = Repository.GetConfiguration(BasicConfiguration.ModuleName);
@@ -753,12 +752,12 @@ public class FlsX2xValidation:BaseValidation
 
         }
         /// <summary>
-        /// Returns true when the list holds a duplicate, not when it is unique. Null items and
+        /// Returns true when the list holds a duplicate. Null items and
         /// null-pointer values are dropped first, so unconfigured notifications never count as
         /// duplicates of each other; e.g. two entries of the same name among four gives 3 distinct
         /// against 4 and returns true.
         /// </summary>
-        private bool IsParameterUnique(IList<ItemValue> notificationParamList)
+        private bool HasDuplicateParameter(IList<ItemValue> notificationParamList)
         {
             var result = false;
             var listParam = new List<string>();
@@ -775,7 +774,7 @@ public class FlsX2xValidation:BaseValidation
         /// Returns true when the parameter is absent or holds no string, meaning the notification
         /// is left unconfigured.
         /// </summary>
-        private bool CheckConfigedParameter(Container container, string param)
+        private bool IsParameterUnconfigured(Container container, string param)
         {
             var flag = false;
             var tmpParamValue = container.GetParameterValue(param);
