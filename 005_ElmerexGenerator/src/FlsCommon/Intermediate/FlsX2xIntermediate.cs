@@ -923,7 +923,6 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
         /// <returns></returns>
         protected virtual string ComputeAaFlsDFAuthID()
         {
-            string aaFlsDFAuthID = string.Empty;
             StringBuilder sb = new StringBuilder();
             sb.Append("{\r\n");
             // Emits FlsDFAuthID0 through FlsDFAuthID7 as eight comma-separated 32-bit words.
@@ -939,7 +938,7 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
                 }
             }
             sb.Append("\r\n    }");
-            return aaFlsDFAuthID = sb.ToString();
+            return sb.ToString();
         }
 
         /// <summary>
