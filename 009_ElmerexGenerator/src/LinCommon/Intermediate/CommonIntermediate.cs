@@ -710,7 +710,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
                 // Example: clk 40 MHz, 19200 baud, prescaler 2, fx 0 gives 40000000 / 38400 / 16 =
                 // 65.1, minus 1 plus 0.5 = 64.6, so 64 (0x40). A zero baud rate divides by zero in
                 // double and gives no exception, so the result is not meaningful.
-                ret.BaudVal = (long)((clk / ((double)baudRate * Math.Pow(2, baudPreScalfx) * (double)baudPreScalClk) / baudbitSamples) - 1 + 0.5);
+                ret.BaudVal = (long)((clk / (baudRate * Math.Pow(2, baudPreScalfx) * baudPreScalClk) / baudbitSamples) - 1 + 0.5);
                 if (256 > ret.BaudVal)
                 {
                     break;
@@ -877,7 +877,7 @@ namespace Elmerex.Generator.LinCommon.Intermediate
             // Reconstructs the rate the hardware will actually produce from the chosen divider
             // values: clk / ((BaudVal + 1) * 16 * 2^fx * prescaler). In the 40 MHz example this is
             // 40000000 / (65 * 16 * 2) = 19230.
-            ret = (long)(clk / (((calcBaudDetails.BaudVal + 1) * calcBaudDetails.BaudBitSamples) * (uint)System.Math.Pow(2, calcBaudDetails.BaudPreScalFx) * calcBaudDetails.BaudPreScalClk));
+            ret = clk / (((calcBaudDetails.BaudVal + 1) * calcBaudDetails.BaudBitSamples) * (uint)System.Math.Pow(2, calcBaudDetails.BaudPreScalFx) * calcBaudDetails.BaudPreScalClk);
             return ret;
         }
 
