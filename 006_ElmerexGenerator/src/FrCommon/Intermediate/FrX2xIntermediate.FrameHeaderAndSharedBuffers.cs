@@ -275,8 +275,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     }
                     else if (numberOfStaticSlots != null && frameId.Value<Int64>() > numberOfStaticSlots.Value<Int64>())
                     {
-                        Int64 so = lSduLength.Value<Int64>();
-                        strPayloadLength = string.Format("{0}", Math.Ceiling(so / 2.0))
+                        strPayloadLength = string.Format("{0}", Math.Ceiling(lSduLength.Value<Int64>() / 2.0))
                             + string.Format("{0}", GenTool.constSuffixValueU);
                     }
                     else
@@ -593,8 +592,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
 
                         if (dynFrame.LsduLength == st.Value.LsduLength)
                         {
-                            bool tm = checkReconfigChance(dynFrame, st.Value);
-                            if (tm)
+                            if (checkReconfigChance(dynFrame, st.Value))
                             {
                                 countEqual++;
                             }
@@ -709,13 +707,13 @@ namespace Elmerex.Generator.FrCommon.Intermediate
 
                     // Counts the shared frames that do not yet have their own buffer, so each one
                     // is charged at the full static size.
-                    int static_retailStatic = countStatic - checkcountStatic;
+                    int remainingStatic = countStatic - checkcountStatic;
                     // Sum of message-buffer bytes if this frame is the last one given its own
                     // buffer: rejected frames outside the shared buffers (payload + 16 each),
                     // shared frames not yet placed at the static size (sduL + 16 each), buffers
                     // already opened in earlier groups, one buffer for this frame, and every FIFO
                     // entry at the controller FIFO frame size + 16.
-                    Int64 total = usedByte + static_retailStatic * (sduL + 16) + tempMultiPayloadLength + (sduL + 16) + (FifoFrameSize["FrController" + frControllerIdx] + 16) * fifoSum;
+                    Int64 total = usedByte + remainingStatic * (sduL + 16) + tempMultiPayloadLength + (sduL + 16) + (FifoFrameSize["FrController" + frControllerIdx] + 16) * fifoSum;
                     // 8192 bytes is the message-buffer memory limit; the first frame whose total
                     // fits ends allocation for this controller, and the remaining frames keep
                     // whatever msbDict already held for them.

@@ -181,18 +181,18 @@ namespace Elmerex.Generator.FrCommon.Intermediate
             long ulFrFRFConfig = 0;
 
             // Get paramter container
-            Container einteltung1 = frController.GetChildByDefName("FrFIFORejectionFilter");
+            Container frRejectionFilter = frController.GetChildByDefName("FrFIFORejectionFilter");
             
             // Get values from the parameter container
-            long frFrameIDFilter = einteltung1.GetParameterValue("FrFrameIDFilter").Value<long>();
+            long frFrameIDFilter = frRejectionFilter.GetParameterValue("FrFrameIDFilter").Value<long>();
             // These rejection strings are compared against "REJECT" below. Any other value leaves
             // the bit clear.
-            string frRejectInStaticSegment = einteltung1.GetParameterValue("FrRejectInStaticSegment").Value<string>();
-            string frRejectNullFrames = einteltung1.GetParameterValue("FrRejectNullFrames").Value<string>();
+            string frRejectInStaticSegment = frRejectionFilter.GetParameterValue("FrRejectInStaticSegment").Value<string>();
+            string frRejectNullFrames = frRejectionFilter.GetParameterValue("FrRejectNullFrames").Value<string>();
 
-            Container einteltung2 = frController.GetChildByDefName("FrFifo");
-            // Check the parameter container einteltung2.
-            bool frEinteltung2Exist = frController.GetChildsByDefName("FrFifo").Count > 0;           
+            Container frFifo = frController.GetChildByDefName("FrFifo");
+            // Check the parameter container frFifo.
+            bool frFifoExist = frController.GetChildsByDefName("FrFifo").Count > 0;           
 
             Dictionary<string, uint> frChannelsDict = new Dictionary<string, uint>()
             {
@@ -202,12 +202,12 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 {"FR_CHANNEL_AB",0}
             };
             // Without an FrFifo container, the register stays zero and "0x00000000UL" is returned.
-            if (frEinteltung2Exist)
+            if (frFifoExist)
             {
                 // Get values from the parameter container
-                string frChannels = einteltung2.GetParameterValue("FrChannels").Value<string>();
-                long frBaseCycle = einteltung2.GetParameterValue("FrBaseCycle").Value<long>();
-                long frCycleRepetition = einteltung2.GetParameterValue("FrCycleRepetition").Value<long>();
+                string frChannels = frFifo.GetParameterValue("FrChannels").Value<string>();
+                long frBaseCycle = frFifo.GetParameterValue("FrBaseCycle").Value<long>();
+                long frCycleRepetition = frFifo.GetParameterValue("FrCycleRepetition").Value<long>();
 
                 // The channel code goes into bits 1:0. An unknown channel string adds nothing.
                 if (frChannelsDict.ContainsKey(frChannels))
@@ -258,8 +258,8 @@ namespace Elmerex.Generator.FrCommon.Intermediate
         /// <returns></returns>
         string getulFrFRFMConfig(Container frController)
         {
-            Container einteltung1 = frController.GetChildByDefName("FrFIFORejectionFilterMask");
-            long frFIFORejectFiltMaskValue = einteltung1.GetParameterValue("FrFIFORejectFiltMaskValue").Value<long>();
+            Container frRejectionFilterMask = frController.GetChildByDefName("FrFIFORejectionFilterMask");
+            long frFIFORejectFiltMaskValue = frRejectionFilterMask.GetParameterValue("FrFIFORejectFiltMaskValue").Value<long>();
 
             // The mask value starts at bit 2. For example, 0x10 gives 0x40.
             long ulFrFRFMConfig = frFIFORejectFiltMaskValue << 2;

@@ -690,7 +690,7 @@ namespace Elmerex.Generator.FrCommon.Validation
             Container frifCtrlCon;
             long frifCtrlIdx;
             Dictionary<int, int> frValideFrameList;
-            BaseIntermediateItem record241;
+            BaseIntermediateItem msbItem;
             IList<Container> frifFrTrigCons;
 
             foreach (Container frCtrlCon in frCtrlList)
@@ -700,7 +700,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                 {
                     frifCtrlIdx = frCtrlCon.GetParameterValue("FrCtrlIdx").Value<long>();
                     frValideFrameList = new Dictionary<int, int>();
-                    record241 = this.IntermediateData.GetItemByPath("/MSB" + frifCtrlIdx);
+                    msbItem = this.IntermediateData.GetItemByPath("/MSB" + frifCtrlIdx);
                     frifFrTrigCons = frifCtrlCon.GetChildsByDefName("FrIfLPdu");
 
                     for (int j = 0; j < frifFrTrigCons.Count; j++)
@@ -709,7 +709,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                         // record holds at least as many children as the controller has FrIfLPdu
                         // containers, in matching order; fewer children throw
                         // ArgumentOutOfRangeException. Names and values must parse as int.
-                        frValideFrameList[int.Parse(record241.Childs[j].Name)] = int.Parse(record241.Childs[j].Value);
+                        frValideFrameList[int.Parse(msbItem.Childs[j].Name)] = int.Parse(msbItem.Childs[j].Value);
                     }
 
                     // Value 0 marks a frame linked to a valid frame and 1 marks an MSB frame; more
@@ -751,7 +751,7 @@ namespace Elmerex.Generator.FrCommon.Validation
             Container frifFrCtrlCon;
             Dictionary<int, int> frValideFrameList;
             IList<Container> frifFrTrigCons;
-            BaseIntermediateItem record241;
+            BaseIntermediateItem msbItem;
 
             foreach (Container frCtrlCon in frCtrlList)
             {
@@ -763,14 +763,14 @@ namespace Elmerex.Generator.FrCommon.Validation
                 {
                     frValideFrameList = new Dictionary<int, int>();
 
-                    record241 = this.IntermediateData.GetItemByPath("/MSB" + frCtrlIdx);
+                    msbItem = this.IntermediateData.GetItemByPath("/MSB" + frCtrlIdx);
                     frifFrTrigCons = frifFrCtrlCon.GetChildsByDefName("FrIfLPdu");
 
                     for (int j = 0; j < frifFrTrigCons.Count; j++)
                     {
                         // Same positional read as the SPLM check: record children are taken by
                         // index up to the controller's LPdu count.
-                        frValideFrameList[int.Parse(record241.Childs[j].Name)] = int.Parse(record241.Childs[j].Value);
+                        frValideFrameList[int.Parse(msbItem.Childs[j].Name)] = int.Parse(msbItem.Childs[j].Value);
                     }
 
                     var frLinkedVFrameCFrameTrigId = frValideFrameList.Where(x => x.Value == 0).Select(y => y.Key).ToArray();
