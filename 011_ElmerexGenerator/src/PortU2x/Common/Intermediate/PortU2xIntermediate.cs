@@ -312,9 +312,9 @@ namespace Elmerex.Generator.PortU2x.Common.Intermediate
             var availableRegs = GetPortRegisterAvailable();
             var numericContainer = GetContainerValue(portGroupType, String.Empty);
             var configuredRegs = GetPortRegisterConfigured(portGroupType);
-            var pmReg = string.Empty;
+            var regName = string.Empty;
 
-            var regNameValueItem = new BaseIntermediateItem(pmReg, String.Empty);
+            var regNameValueItem = new BaseIntermediateItem(regName, String.Empty);
             int registerValue = 0;
             
             foreach (var container in numericContainer)
@@ -399,7 +399,7 @@ namespace Elmerex.Generator.PortU2x.Common.Intermediate
                             }
 
                             var paramValue = pin.GetParameterValue(param);
-                            pmReg = reg;
+                            regName = reg;
 
                             if (CommonIntermediate.BoolParameters.Contains(param))
                             {
@@ -432,14 +432,14 @@ namespace Elmerex.Generator.PortU2x.Common.Intermediate
                         // A register that has no entry in the available list is written as 0. For
                         // the padding entries the name is cut at the first underscore, so
                         // "Reserve_3" is emitted as "Reserve".
-                        pmReg = reg.Split('_')[0];
+                        regName = reg.Split('_')[0];
                         registerValue = 0;
                     }
                     
                     // Port registers are written as four hex digits, that is 16 bits, one per pin
                     // position.
                     var hexValue = ToHex(registerValue, 4);
-                    regValue = new BaseIntermediateItem(pmReg, hexValue);
+                    regValue = new BaseIntermediateItem(regName, hexValue);
                     registerValueItem.AddChild(regValue);
                 }
 

@@ -39,13 +39,13 @@ namespace Elmerex.Generator.PortU2x.U2A8.Validation
                 // Only the first PortConfigSet and its first PortFilterGroupConfig child are
                 // inspected.
                 Container filterGroupContainer = Repository.GetContainerByDefName(PortMap.Port, PortMap.PortConfigSet, 0).GetChildByDefName(PortMap.PortFilterGroupConfig, 0);
-                var getSoCName = Repository.GetContainerByDefName(PortMap.Port, PortMap.PortGeneral, 0).GetParameterValue(PortMap.PortDeviceName).Value<string>();
+                var deviceName = Repository.GetContainerByDefName(PortMap.Port, PortMap.PortGeneral, 0).GetParameterValue(PortMap.PortDeviceName).Value<string>();
                 Dictionary<string, List<string>> conditionalFilter = new Dictionary<string, List<string>>();
                 // The device check is a substring test against this one comma-separated text, not
                 // a lookup in a list. Any device name found anywhere inside it selects the filter
                 // table. Every other device leaves conditionalFilter empty, so no filter
                 // parameters become mandatory for it.
-                if ("R7F702301EABG, R7F702301EBBA, R7F702301AEBBA, R7F702301AFABG, R7F702301BEBBA, R7F702301BFABG".Contains(getSoCName))
+                if ("R7F702301EABG, R7F702301EBBA, R7F702301AEBBA, R7F702301AFABG, R7F702301BEBBA, R7F702301BFABG".Contains(deviceName))
                 {
                     conditionalFilter = this.PortFilterGroupU2A8;
                 }
