@@ -642,7 +642,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 pseudo = pseudo + (items.Value.Count - 1);
             }
             // find shared dynamic buffer
-            sharedDynBufferList = SumSlduLength + HeaderSection - pseudo * (payLoadLength + 16) <= 8192 ? sharedStaticBufferList : getSharedDynamicBufferList(dynListClone, sharedStaticBufferList);
+            sharedDynBufferList = SumSlduLength + HeaderSection - pseudo * (payLoadLength + 16) <= CommonMapName.FrCONST.RAMSIZE ? sharedStaticBufferList : getSharedDynamicBufferList(dynListClone, sharedStaticBufferList);
             foreach (var items in sharedDynBufferList.ToList())
             {
                 // A group with one member shares nothing, so it is dropped.

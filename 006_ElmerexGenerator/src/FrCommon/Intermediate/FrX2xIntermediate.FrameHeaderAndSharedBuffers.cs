@@ -717,7 +717,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                     // 8192 bytes is the message-buffer memory limit; the first frame whose total
                     // fits ends allocation for this controller, and the remaining frames keep
                     // whatever msbDict already held for them.
-                    if (!(total > 8192))
+                    if (!(total > CommonMapName.FrCONST.RAMSIZE))
                     {
                         checkMsbValid = true;
                         break;

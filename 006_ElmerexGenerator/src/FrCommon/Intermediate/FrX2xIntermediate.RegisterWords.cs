@@ -779,7 +779,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
 
             // The SLDU sum plus header section over 8192 counts as an error only when the repair
             // flag for this controller is false.
-            if (!(maxFrameLengthsShifted <= 128 && usedRam <= 8192) || ((this.SumSlduLength + this.HeaderSection) > 8192 && !this.RepareFlag[int.Parse(frCtrlIdx)]))
+            if (!(maxFrameLengthsShifted <= 128 && usedRam <= CommonMapName.FrCONST.RAMSIZE) || ((this.SumSlduLength + this.HeaderSection) > CommonMapName.FrCONST.RAMSIZE && !this.RepareFlag[int.Parse(frCtrlIdx)]))
             {
                 MsbAllocationErr = true;
             }

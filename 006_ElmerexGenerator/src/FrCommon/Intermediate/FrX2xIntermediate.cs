@@ -432,7 +432,7 @@ namespace Elmerex.Generator.FrCommon.Intermediate
                 // than 8192 bytes of header plus data, and only when at least one communication
                 // action exists. Otherwise MSBDic keeps the sync-frame assignment and FinalMsb
                 // stays empty.
-                if ((finalMSB > 128 || (HeaderSection + SumSlduLength) > 8192) && (AllProfile.Count != 0))
+                if ((finalMSB > 128 || (HeaderSection + SumSlduLength) > CommonMapName.FrCONST.RAMSIZE) && (AllProfile.Count != 0))
                 {
                     // Reallocation Msb and data pointer for this controller
                     Dictionary<Dictionary<string, int>, Dictionary<string, string>> Msb_DataP =

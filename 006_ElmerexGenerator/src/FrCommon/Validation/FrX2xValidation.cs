@@ -826,7 +826,7 @@ namespace Elmerex.Generator.FrCommon.Validation
                 var temp = frIfCtrlValidSlotRepMap.Values.Select(long.Parse).Max();
 
                 // The bound is inclusive: 8192 passes and 8193 is reported, once per controller.
-                if (temp > 8192)
+                if (temp > CommonMapName.FrCONST.RAMSIZE)
                 {
                     result.Type = ValidationResult.MessageType.Error;
                     result.Message.Add(FrResources.ERR081022_MSG);
