@@ -128,8 +128,8 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
             string errorMSG = string.Empty;
             // The DEM event reference is required only when the interrupt consistency check is
             // enabled.
-            bool enableAccessOST = Repository.GetContainerByDefName("Gpt", "GptDriverConfiguration", 0).GetParameterValue("GptInterruptConsistencyCheck").Value<bool>();
-            if (enableAccessOST)
+            bool interruptConsistencyCheck = Repository.GetContainerByDefName("Gpt", "GptDriverConfiguration", 0).GetParameterValue("GptInterruptConsistencyCheck").Value<bool>();
+            if (interruptConsistencyCheck)
             {
                 var avalue = Repository.GetContainerByDefName("Gpt","GptDemEventParameterRefs", 0)?.GetReferenceValue("GPT_E_INT_INCONSISTENT")?.Value<string>();
                 // Checks are short-circuited in order: the reference must be set, the DEM module
@@ -154,15 +154,15 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
         {
             ValidationResult monitor = new ValidationResult { ModuleId = BasicConfiguration.ModuleId, Code = 1 };
             string errorMSG = string.Empty;
-            IList<Container> subContainersC0 = Repository.GetContainersByDefName("Gpt","GptChannelConfiguration", 0);
+            IList<Container> channelContainers = Repository.GetContainersByDefName("Gpt","GptChannelConfiguration", 0);
             Container gptOptionCon = Repository.GetContainerByDefName("Gpt","GptConfigurationOfOptApiServices", 0);
             // With the enable/disable notification API on, each channel without a notification
             // function, whether missing, empty or a null pointer, adds one warning.
             if ((gptOptionCon.GetParameterValue("GptEnableDisableNotificationApi").Value<bool>()))
             {
-                foreach (var subintContainer2 in subContainersC0)
+                foreach (var channelContainer in channelContainers)
                 {
-                    var channelNotiValue = subintContainer2.GetParameterValue("GptNotification");
+                    var channelNotiValue = channelContainer.GetParameterValue("GptNotification");
                     if (channelNotiValue == null || string.IsNullOrEmpty(channelNotiValue.Value<string>()) || StringUtils.IsNullPointer(channelNotiValue.Value<string>()))
                     {
                         errorMSG = string.Format(Properties.GptResource.WRN100001, this.getFileName());
@@ -182,15 +182,15 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
         {
             ValidationResult monitor = new ValidationResult { ModuleId = BasicConfiguration.ModuleId, Code = 1 };
             string errorMSG = string.Empty;
-            IList<Container> subContainersC0 = Repository.GetContainersByDefName("Gpt","GptChannelConfiguration", 0);
+            IList<Container> channelContainers = Repository.GetContainersByDefName("Gpt","GptChannelConfiguration", 0);
             Container gptOptionCon = Repository.GetContainerByDefName("Gpt","GptConfigurationOfOptApiServices", 0);
             // The inverse of CheckWRN100001: with the notification API off, any configured
             // notification is reported as information only.
             if (!(gptOptionCon.GetParameterValue("GptEnableDisableNotificationApi").Value<bool>()))
             {
-                foreach (var subintContainer2 in subContainersC0)
+                foreach (var channelContainer in channelContainers)
                 {
-                    if (!StringUtils.IsNullPointer(subintContainer2.GetParameterValue("GptNotification")?.Value<string>()))
+                    if (!StringUtils.IsNullPointer(channelContainer.GetParameterValue("GptNotification")?.Value<string>()))
                     {
                         // The negated value passed here is always true on this path, because the
                         // branch runs only when the API is disabled.
@@ -670,11 +670,11 @@ namespace Elmerex.Generator.GptX2x.ResourceCommon.Validation
                 Code = 15,
                 ModuleId = BasicConfiguration.ModuleId
             };
-            bool enableAccessOST = GptUtil.GetGeneralParameterValue("GptDriverConfiguration", "GptInterruptConsistencyCheck").Value<bool>();
+            bool interruptConsistencyCheck = GptUtil.GetGeneralParameterValue("GptDriverConfiguration", "GptInterruptConsistencyCheck").Value<bool>();
             Container corDemEventParameterRefs = Repository.GetContainerByDefName("Gpt","GptDemEventParameterRefs", 0);
             // The DEM reference is reported as unused only when the consistency check is off and
             // the reference is actually filled in.
-            if (!enableAccessOST && corDemEventParameterRefs != null)
+            if (!interruptConsistencyCheck && corDemEventParameterRefs != null)
             {
                 var refItem = corDemEventParameterRefs.GetReferenceValue("GPT_E_INT_INCONSISTENT");
                 if (refItem != null && !string.IsNullOrEmpty(refItem.Value<string>()))
