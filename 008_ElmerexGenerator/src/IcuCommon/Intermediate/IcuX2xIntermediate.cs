@@ -655,15 +655,15 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(1037)]
         protected virtual BaseIntermediateItem ComputeIcuChannelHandles()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(MapName.IcuMapCommon.IcuChannelHandles, string.Empty);
+            BaseIntermediateItem channelHandles = new BaseIntermediateItem(MapName.IcuMapCommon.IcuChannelHandles, string.Empty);
             foreach (Container child in this.ConfigSet.GetChildsByDefName(MapName.PDFDesign.IcuChannel))
             {
                 long icuChannelIdValue = IcuX2xUtilities.GetParamValue<long>(child, MapName.PDFDesign.IcuChannelId).GetValueOrDefault();
                 // Handles use the channel ID in two-digit hex, for example ID 10 gives 0x0AU.
-                foo.AddChild(new BaseIntermediateItem($"{MapName.CDFDesign.IcuConfIcuChannel}{child.ShortName}", $"({this.BasicConfiguration.AppendInstanceToMacro(MapName.IcuTypeCommon.IcuChannelType, AppendType.VALUEDEFINE)})" + $"0x{icuChannelIdValue:X2}U"));
+                channelHandles.AddChild(new BaseIntermediateItem($"{MapName.CDFDesign.IcuConfIcuChannel}{child.ShortName}", $"({this.BasicConfiguration.AppendInstanceToMacro(MapName.IcuTypeCommon.IcuChannelType, AppendType.VALUEDEFINE)})" + $"0x{icuChannelIdValue:X2}U"));
             }
 
-            return foo;
+            return channelHandles;
         }
 
         /// <summary>
@@ -673,9 +673,9 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(1087)]
         protected virtual BaseIntermediateItem ComputeIcuConfigsetHandles()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(MapName.IcuMapCommon.IcuConfigsetHandles, string.Empty);
-            foo.AddChild(new BaseIntermediateItem(MapName.CDFDesign.IcuConfig, $"(&{MapName.CDFDesign.IcuGaaConfiguration}[{Constant.INT_ZERO}])"));
-            return foo;
+            BaseIntermediateItem configsetHandles = new BaseIntermediateItem(MapName.IcuMapCommon.IcuConfigsetHandles, string.Empty);
+            configsetHandles.AddChild(new BaseIntermediateItem(MapName.CDFDesign.IcuConfig, $"(&{MapName.CDFDesign.IcuGaaConfiguration}[{Constant.INT_ZERO}])"));
+            return configsetHandles;
         }
 
         /// <summary>
@@ -685,7 +685,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(1133)]
         protected virtual BaseIntermediateItem ComputeIcuFunctionPrototype()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(MapName.IcuMapCommon.IcuFunctionPrototype, string.Empty);
+            BaseIntermediateItem functionPrototypes = new BaseIntermediateItem(MapName.IcuMapCommon.IcuFunctionPrototype, string.Empty);
             IList<string> icuChannelNotificationFuncs = this.Repo
                 .GetContainersByDefName(this.BasicConfiguration.ModuleName, MapName.PDFDesign.IcuChannel)
                 .Select(x => IcuX2xUtilities.GetIcuNotification(x, x.GetStringValue(MapName.PDFDesign.IcuMeasurementMode)))
@@ -695,11 +695,11 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
             {
                 if (!StringUtils.IsNullPointer(func))
                 {
-                    foo.AddChild(new BaseIntermediateItem(string.Format(MapName.IcuTypeCommon.IcuExternType, apiCodeMacroName) + $" {func} (void);", string.Empty));
+                    functionPrototypes.AddChild(new BaseIntermediateItem(string.Format(MapName.IcuTypeCommon.IcuExternType, apiCodeMacroName) + $" {func} (void);", string.Empty));
                 }
             }
 
-            return foo;
+            return functionPrototypes;
         }
 
         /// <summary>
@@ -712,12 +712,12 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         /// <returns> Macro value </returns>
         public virtual BaseIntermediateItem computeIcuHwIpConfig(string returnName, string containerName, string matchParam, Regex regex)
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(returnName, string.Empty);
+            BaseIntermediateItem hwIpConfig = new BaseIntermediateItem(returnName, string.Empty);
             // The item is on as soon as any child of the given definition has a matching value.
             bool check = this.ConfigSet.GetChildsByDefName(containerName).Any(y => regex.Match(y.GetStringValue(matchParam)).Success);
 
-            foo.Value = check ? "STD_ON" : "STD_OFF";
-            return foo;
+            hwIpConfig.Value = check ? "STD_ON" : "STD_OFF";
+            return hwIpConfig;
         }
 
         protected virtual List<string> ComputeIcuListHwIpConfig()
@@ -813,13 +813,13 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(1469)]
         protected virtual BaseIntermediateItem ComputeIcuTotalHwIpConfig()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(
+            BaseIntermediateItem totalHwIpConfig = new BaseIntermediateItem(
                 MapName.CDFDesign.IcuTotalHwIpConfig,
                 string.Empty);
             List<string> types = this.ComputeIcuListHwIpConfig();
 
-            foo.Value = $"{types.Count.ToString()}U";
-            return foo;
+            totalHwIpConfig.Value = $"{types.Count.ToString()}U";
+            return totalHwIpConfig;
         }
 
         /// <summary>
@@ -840,11 +840,11 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(107)]
         protected virtual BaseIntermediateItem ComputeIcuGaaHwDepFunc()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(
+            BaseIntermediateItem hwDepFunc = new BaseIntermediateItem(
                 MapName.CDFDesign.IcuGaaHwDepFunc,
                 MapName.CDFDesign.IcuHwFuncTableType);
             List<string> types = this.ComputeIcuListHwTimerConfig();
-            List<BaseIntermediateItem> bar = new List<BaseIntermediateItem>();
+            List<BaseIntermediateItem> hwDepFuncItems = new List<BaseIntermediateItem>();
             Dictionary<string, string> icuCorrespondHwIpConfig = new Dictionary<string, string>
             {
                 { MapName.IcuMapCommon.IcuChannelIntpInput, MapName.ParamValueCommon.IcuExtIntFunc },
@@ -866,13 +866,13 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
 
             foreach (KeyValuePair<string, string> param in icuCorrespondHwIpConfig)
             {
-                bar.Add(new BaseIntermediateItem(param.Key, param.Value));
+                hwDepFuncItems.Add(new BaseIntermediateItem(param.Key, param.Value));
                 // The child list is assigned on every pass. The result is the same because the
                 // same list object is used each time.
-                foo.Childs = bar;
+                hwDepFunc.Childs = hwDepFuncItems;
             }
 
-            return foo;
+            return hwDepFunc;
         }
 
         /// <summary>
@@ -895,7 +895,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(154)]
         protected virtual BaseIntermediateItem ComputeIcuGaaHwIpConfig()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(
+            BaseIntermediateItem hwIpConfig = new BaseIntermediateItem(
                 MapName.CDFDesign.IcuHwIpType,
                 MapName.CDFDesign.IcuHwIpType);
             List<string> types = this.ComputeIcuListHwTimerConfig();
@@ -916,16 +916,16 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                 if (types.Contains(key))
                 {
                     item = icuCorrespondHwIpConfig[key];
-                    BaseIntermediateItem bar = new BaseIntermediateItem(key, string.Empty)
+                    BaseIntermediateItem hwIpItem = new BaseIntermediateItem(key, string.Empty)
                     {
                         Childs = this.BuildParamStructureHwIpConfig(item)
                     };
 
-                    foo.AddChild(bar);
+                    hwIpConfig.AddChild(hwIpItem);
                 }
             }
 
-            return foo;
+            return hwIpConfig;
         }
 
         private string computePEXINSTCRegsAddress(Container conIcuChannel)
@@ -963,7 +963,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         [IntermediateItem(250)]
         protected virtual BaseIntermediateItem ComputeIcuGaaPinChannelConfig()
         {
-            BaseIntermediateItem foo = new BaseIntermediateItem(
+            BaseIntermediateItem pinChannelConfig = new BaseIntermediateItem(
                 MapName.CDFDesign.IcuGaaPinChannelConfig,
                 MapName.IcuTypeCommon.IcuPinChannelConfigType);
             int i = 0;
@@ -978,16 +978,16 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                     // alone, in IcuChannelId order.
                     if (Regex.IsMatch(conIcuChannel.GetStringValue(MapName.PDFDesign.IcuChannelInputSelection), "^(IRQ)(\\d+)$"))
                     {
-                        BaseIntermediateItem bar = new BaseIntermediateItem(
+                        BaseIntermediateItem channelItem = new BaseIntermediateItem(
                         conIcuChannel.ShortName,
                         $"{i++}")
                         { Childs = this.BuildParamStructurePinChannelConfig(conIcuChannel) };
-                        foo.AddChild(bar);
+                        pinChannelConfig.AddChild(channelItem);
                     }
                 }
             }
 
-            return foo;
+            return pinChannelConfig;
         }
 
         /// <summary>
@@ -1179,7 +1179,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         protected virtual BaseIntermediateItem ComputeIcuGaaChannelUserRegConfig()
         {
             {
-                BaseIntermediateItem meo = new BaseIntermediateItem(
+                BaseIntermediateItem channelUserRegConfig = new BaseIntermediateItem(
                     MapName.CDFDesign.IcuGaaChannelUserRegConfig,
                     MapName.IcuTypeCommon.IcuChannelUserRegConfigType);
                 int i = Constant.INT_ZERO;
@@ -1191,21 +1191,21 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                 {
                     string icuChannelInputSelectionStrValue = conIcuChannel.GetStringValue(MapName.PDFDesign.IcuChannelInputSelection);
 
-                    BaseIntermediateItem bar = new BaseIntermediateItem(
+                    BaseIntermediateItem channelItem = new BaseIntermediateItem(
                         conIcuChannel.ShortName,
                         $"{i++}")
                     { Childs = this.buildParamStructureTimerChannelConfig(conIcuChannel, false) };
-                    meo.AddChild(bar);
+                    channelUserRegConfig.AddChild(channelItem);
                     // An extra channel adds a second entry from the same container. For example,
                     // base channels with IDs 0 and 1, where channel 0 has an extra channel,
                     // produce indexes 0, 1 (extra) and 2.
                     if (IcuX2xUtilities.CheckHasExtraChannel(conIcuChannel))
                     {
-                        bar = new BaseIntermediateItem(
+                        channelItem = new BaseIntermediateItem(
                         MapName.ParamValueCommon.ExtraDutyCycleChannel,
                         $"{i++}")
                         { Childs = this.buildParamStructureTimerChannelConfig(conIcuChannel, true) };
-                        meo.AddChild(bar);
+                        channelUserRegConfig.AddChild(channelItem);
                     }
                 }
 
@@ -1213,7 +1213,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                 // computation starts again from slot 0. The reset happens only after the whole
                 // loop, so an exception part-way leaves the counters advanced.
                 this.ClearRamIndex();
-                return meo;
+                return channelUserRegConfig;
             }
         }
 
@@ -1448,7 +1448,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         protected virtual BaseIntermediateItem ComputeIcuIncludeHeaderSpecific()
         {
             {
-                BaseIntermediateItem foo = new BaseIntermediateItem(
+                BaseIntermediateItem includeHeader = new BaseIntermediateItem(
                     MapName.IcuMapCommon.IcuIncludeHeaderSpecific,
                     string.Empty);
                 List<string> icuHwIpChannelConfigItems = this.ComputeIcuListHwIpConfig();
@@ -1471,8 +1471,8 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                     }
                 }
 
-                foo.Value = icuRamDataIndexValue;
-                return foo;
+                includeHeader.Value = icuRamDataIndexValue;
+                return includeHeader;
             }
         }
     }
