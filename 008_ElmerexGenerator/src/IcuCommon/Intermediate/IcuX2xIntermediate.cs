@@ -1000,7 +1000,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
         {
             string re = string.Empty;
             int channelProperties = Constant.INT_ZERO;
-            Dictionary<string, int> modePreparationValResultDirectTransferProperties = new Dictionary<string, int>()
+            Dictionary<string, int> timestampBufferProperties = new Dictionary<string, int>()
             {
                 { MapName.ParamValueCommon.IcuCircularBuffer, 8 },
                 { MapName.ParamValueCommon.IcuLinearBuffer, 0 },
@@ -1019,7 +1019,7 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
             {
                 // Timestamp channels encode the buffer type: circular gives 8, linear gives 0. Any
                 // other property value throws KeyNotFoundException.
-                channelProperties = modePreparationValResultDirectTransferProperties[paramValue];
+                channelProperties = timestampBufferProperties[paramValue];
             }
             else if (measurementMode.Equals(MapName.PDFDesign.IcuModeSignalMeasurement))
             {
@@ -1452,26 +1452,26 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
                     MapName.IcuMapCommon.IcuIncludeHeaderSpecific,
                     string.Empty);
                 List<string> icuHwIpChannelConfigItems = this.ComputeIcuListHwIpConfig();
-                string icuRamDataIndexValue = string.Empty;
+                string includeLines = string.Empty;
 
-                icuRamDataIndexValue += $"#include \"Icu_PBTypes.h\"{new string(' ', 96)}" + "/* PRQA S 0857 # JV-01 */\r\n";
+                includeLines += $"#include \"Icu_PBTypes.h\"{new string(' ', 96)}" + "/* PRQA S 0857 # JV-01 */\r\n";
                 foreach (string hwIpConfigStrValue in icuHwIpChannelConfigItems)
                 {
                     // INTP and IRQ share one pin header pair. If both families are present, those
                     // two headers are emitted twice.
                     if (hwIpConfigStrValue.Equals(MapName.IcuMapCommon.IcuChannelIntpInput) || hwIpConfigStrValue.Equals(MapName.IcuMapCommon.IcuChannelIrqInput))
                     {
-                        icuRamDataIndexValue += $"#include \"Icu_PIN_PBTypes.h\"\r\n";
-                        icuRamDataIndexValue += $"#include \"Icu_PIN_Ram.h\"\r\n";
+                        includeLines += $"#include \"Icu_PIN_PBTypes.h\"\r\n";
+                        includeLines += $"#include \"Icu_PIN_Ram.h\"\r\n";
                     }
                     else
                     {
                         // Each timer family includes a header named after its family key.
-                        icuRamDataIndexValue += "#include " + $"\"Icu_{hwIpConfigStrValue}_Ram.h\"\r\n";
+                        includeLines += "#include " + $"\"Icu_{hwIpConfigStrValue}_Ram.h\"\r\n";
                     }
                 }
 
-                includeHeader.Value = icuRamDataIndexValue;
+                includeHeader.Value = includeLines;
                 return includeHeader;
             }
         }
