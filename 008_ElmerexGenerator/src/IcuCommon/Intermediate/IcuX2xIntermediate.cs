@@ -952,11 +952,9 @@ namespace Elmerex.Generator.IcuCommon.Intermediate
 
         protected virtual List<BaseIntermediateItem> BuildParamStructurePinChannelConfig(Container conIcuChannelInput)
         {
-            Container conIcuChannel = new Container();
-            conIcuChannel = conIcuChannelInput;
             return new List<BaseIntermediateItem>
             {
-                new BaseIntermediateItem(MapName.CDFDesign.IcuPEXINSTCRegsAddress, $"{"(P2VAR(void, ICU_CONFIG_DATA, REGSPACE)) "}" + $"{this.computePEXINSTCRegsAddress(conIcuChannel)}"),
+                new BaseIntermediateItem(MapName.CDFDesign.IcuPEXINSTCRegsAddress, $"{"(P2VAR(void, ICU_CONFIG_DATA, REGSPACE)) "}" + $"{this.computePEXINSTCRegsAddress(conIcuChannelInput)}"),
             };
         }
 
