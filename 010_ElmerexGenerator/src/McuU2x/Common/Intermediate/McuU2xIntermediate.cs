@@ -613,10 +613,10 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
             bool isConfiguredAnyManiClm = false;
             foreach (Container clockSettingChild in confClockSetting)
             {
-                Container clcokMonitorConf = clockSettingChild.GetChildByDefName("McuClockMonitorSettingConf", 0);
+                Container clockMonitorConf = clockSettingChild.GetChildByDefName("McuClockMonitorSettingConf", 0);
                 // Each setting overwrites the flag, so the loop stops at the first setting that
                 // enables any CLM; the flag is true if any setting enables one.
-                isConfiguredAnyManiClm = GetClmIds.Any(x => McuCommonUtils.GetParamValue<bool>(clcokMonitorConf, $"McuClm{x}Operation").GetValueOrDefault());
+                isConfiguredAnyManiClm = GetClmIds.Any(x => McuCommonUtils.GetParamValue<bool>(clockMonitorConf, $"McuClm{x}Operation").GetValueOrDefault());
                 if (isConfiguredAnyManiClm)
                 {
                     break;
@@ -904,14 +904,14 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                         || mcuCalClockIdName.Equals("McuEXTCLK0OClk") 
                         || mcuCalClockIdName.Equals("McuEXTCLK1OClk"))
                     {
-                        string cnSonNameString = mapClockGenDivValue[pair.Key].Key[(int)Constant.INT_ZERO];
+                        string childName = mapClockGenDivValue[pair.Key].Key[(int)Constant.INT_ZERO];
                         string legalValueItemString = mapClockGenDivValue[pair.Key].Key[(int)Constant.INT_ONE];
                         Dictionary<string, long> tempMap = mapClockGenDivValue[pair.Key].Value;
-                        Container cnConSon = con.GetChildByDefName(cnSonNameString, 0);
+                        Container childContainer = con.GetChildByDefName(childName, 0);
                         // divider selected from the list
                         if (tempMap != null)
                         {
-                            string valueString2 = McuCommonUtils.GetStringValue(cnConSon, legalValueItemString);
+                            string valueString2 = McuCommonUtils.GetStringValue(childContainer, legalValueItemString);
                             // An unmapped ADC divider selection sets the divider value to 0.
                             tempMap.TryGetValue(valueString2, out ulCLKDCValue);
                             // control status is CLKD_Control_Use
@@ -919,7 +919,7 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                         }
                         else // divider given as a number
                         {
-                            ulCLKDCValue = McuCommonUtils.GetParamValue<long>(cnConSon, legalValueItemString).GetValueOrDefault();
+                            ulCLKDCValue = McuCommonUtils.GetParamValue<long>(childContainer, legalValueItemString).GetValueOrDefault();
                             // control status is CLKD_Control_NotUse
                             ucClkControlValue = 7L;
                         }
@@ -1038,10 +1038,6 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                 { "aaEcmErrorMaskRegValue", (int)Constant.INT_ONE },
             };
 
-            // This sum is not used below; the three keys of the map only fix which arrays are
-            // emitted and in what order.
-            int totalCountFroArray = mapEcmRegReadValue.Values.Sum();
-
             uint[] ecmIntTypeRegValue = new uint[numOfEcmReg];
             uint[] ecmInternalResetRegValue = new uint[numOfEcmReg];
             uint[] ecmErrorMaskRegValue = new uint[numOfEcmReg];
@@ -1052,11 +1048,11 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                 foreach (Container con in listEcmSource)
                 {
                     string refPath = con.GetReferenceValue(McuECM.McuEcmErrorAssignment).Value<string>();
-                    string virErrSrcSttring = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
+                    string errorSourceName = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
                     // A name that does not end in "_ID_" followed by digits yields an empty group,
                     // and Convert.ToUInt32 then throws a FormatException.
                     Regex ecmErrIdMatch = new Regex(@"^MCU_\w+_ID_(\d+)$");
-                    var matchResult = ecmErrIdMatch.Match(virErrSrcSttring);
+                    var matchResult = ecmErrIdMatch.Match(errorSourceName);
                     string stringNumber = matchResult.Groups[(int)Constant.INT_ONE].ToString();
                     // The number after "_ID_" picks the register word and bit; for example
                     // MCU_X_ID_70 gives word 70 / 32 = 2 and bit 70 % 32 = 6, so an ID must stay
@@ -1550,9 +1546,9 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                 foreach (Container con in listEcmSource)
                 {
                     string refPath = con.GetReferenceValue(McuECM.McuEcmErrorAssignment).Value<string>();
-                    string virErrSrcSttring = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
+                    string errorSourceName = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
                     Regex ecmErrIdMatch = new Regex(@"^MCU_\w+_ID_(\d+)$");
-                    var matchResult = ecmErrIdMatch.Match(virErrSrcSttring);
+                    var matchResult = ecmErrIdMatch.Match(errorSourceName);
                     string stringNumber = matchResult.Groups[(int)Constant.INT_ONE].ToString();
                     uint numErrorSou = Convert.ToUInt32(stringNumber);
 
@@ -1617,9 +1613,9 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                 foreach (Container con in listEcmSource)
                 {
                     string refPath = con.GetReferenceValue(McuECM.McuEcmErrorAssignment).Value<string>();
-                    string virErrSrcSttring = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
+                    string errorSourceName = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
                     Regex ecmErrIdMatch = new Regex(@"^MCU_\w+_ID_(\d+)$");
-                    var matchResult = ecmErrIdMatch.Match(virErrSrcSttring);
+                    var matchResult = ecmErrIdMatch.Match(errorSourceName);
                     string stringNumber = matchResult.Groups[(int)Constant.INT_ONE].ToString();
                     uint numErrorSou = Convert.ToUInt32(stringNumber);
 
@@ -1691,9 +1687,9 @@ namespace Elmerex.Generator.McuU2x.Common.Intermediate
                 foreach (Container con in listEcmSource)
                 {
                     string refPath = con.GetReferenceValue(McuECM.McuEcmErrorAssignment).Value<string>();
-                    string virErrSrcSttring = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
+                    string errorSourceName = McuCommonUtils.GetStringValue(con, McuECM.McuEcmErrorSource);
                     Regex ecmErrIdMatch = new Regex(@"^MCU_\w+_ID_(\d+)$");
-                    var matchResult = ecmErrIdMatch.Match(virErrSrcSttring);
+                    var matchResult = ecmErrIdMatch.Match(errorSourceName);
                     string stringNumber = matchResult.Groups[(int)Constant.INT_ONE].ToString();
                     uint numErrorSou = Convert.ToUInt32(stringNumber);
 

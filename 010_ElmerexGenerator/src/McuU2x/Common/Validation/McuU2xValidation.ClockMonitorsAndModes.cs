@@ -475,13 +475,13 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
 
             var containers = this.McuConfig.GetChildsByDefName("McuModeSettingConf");
             // Read once at module level. Its absence only matters for deep-stop modes.
-            var mcuWPGNode = Repository.GetParameterValue(BasicConfiguration.ModuleName, "McuPowerGoodCount");
+            var powerGoodCount = Repository.GetParameterValue(BasicConfiguration.ModuleName, "McuPowerGoodCount");
             foreach (var modeSetting in containers)
             {
                 var mcuModeType = modeSetting.GetParameterValue("McuModeType");
                 // A deep-stop mode requires McuPowerGoodCount to be present. Other mode types are
                 // not checked here.
-                if (mcuWPGNode == null && mcuModeType.Value<string>().Equals("MCU_DEEPSTOP_MODE"))
+                if (powerGoodCount == null && mcuModeType.Value<string>().Equals("MCU_DEEPSTOP_MODE"))
                 {
                     result.Type = ValidationResult.MessageType.Error;
                     result.Code = 31; // Error_31

@@ -397,10 +397,10 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
                 if (DemMandatoryEventNames[1] == DemMandatoryEvents)
                 {
                     // Get parameter state of McuEcmInterruptConsistencyCheck
-                    Container containerRefModeScenario = Repository.GetContainerByDefName(BasicConfiguration.ModuleName, "McuGeneralConfiguration");
-                    // If McuGeneralConfiguration is absent, containerRefModeScenario is null and
+                    Container generalConfiguration = Repository.GetContainerByDefName(BasicConfiguration.ModuleName, "McuGeneralConfiguration");
+                    // If McuGeneralConfiguration is absent, generalConfiguration is null and
                     // this call throws.
-                    bool ParamMcuEcmInterruptConsistencyCheck = containerRefModeScenario.GetParamValue<bool>("McuEcmInterruptConsistencyCheck").GetValueOrDefault();
+                    bool ParamMcuEcmInterruptConsistencyCheck = generalConfiguration.GetParamValue<bool>("McuEcmInterruptConsistencyCheck").GetValueOrDefault();
                     if (ParamMcuEcmInterruptConsistencyCheck)
                     {
                         if (DemPar != null)
@@ -472,10 +472,10 @@ namespace Elmerex.Generator.McuU2x.Common.Validation
             };
 
             // Get Parameter state from McuGeneralConfiguration
-            Container containerRefModeScenario = Repository.GetContainerByDefName(BasicConfiguration.ModuleName, "McuGeneralConfiguration");
+            Container generalConfiguration = Repository.GetContainerByDefName(BasicConfiguration.ModuleName, "McuGeneralConfiguration");
             // Value<bool>() is called with no null check. A missing McuProvideRAMStateISR
             // parameter or a missing McuGeneralConfiguration container throws here.
-            bool ParamMcuProvideRAMStateISR = containerRefModeScenario.GetParameterValue("McuProvideRAMStateISR").Value<bool>();
+            bool ParamMcuProvideRAMStateISR = generalConfiguration.GetParameterValue("McuProvideRAMStateISR").Value<bool>();
 
             if (ParamMcuProvideRAMStateISR)
             {

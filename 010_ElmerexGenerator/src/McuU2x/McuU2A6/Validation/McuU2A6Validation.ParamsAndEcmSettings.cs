@@ -153,15 +153,15 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                     .GetParameterValue("McuProvideRAMStateISR").Value<bool>();
             if (!provideRamState) return result;
             var ramErrorSourceNames = GetEcmRamErrorSourceNames();
-            var numberOfErrorSourceName = McuConfig.GetChildsByDefName(Common.MapName.McuECM.McuEcmErrorSourcesCfg, 0);
-            var multiDetailSettingContainer = McuConfig.GetChildsByDefName(Common.MapName.McuECM.McuEcmDetailSetting, 0);
+            var errorSourceContainers = McuConfig.GetChildsByDefName(Common.MapName.McuECM.McuEcmErrorSourcesCfg, 0);
+            var detailSettingContainers = McuConfig.GetChildsByDefName(Common.MapName.McuECM.McuEcmDetailSetting, 0);
             // If there are no error sources or no detail settings, nothing can be assigned, so the
             // rule passes.
-            if (numberOfErrorSourceName.Count == 0 || multiDetailSettingContainer.Count == 0)
+            if (errorSourceContainers.Count == 0 || detailSettingContainers.Count == 0)
             {// Container does not exist , skip
                 return result;
             }
-            foreach (var errorSource in numberOfErrorSourceName)
+            foreach (var errorSource in errorSourceContainers)
             {
                 // If the error source name is a RAM error
                 var errorSourceName = McuCommonUtils.GetStringValue(errorSource, Common.MapName.McuECM.McuEcmErrorSource);
@@ -174,14 +174,14 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 string containerRefPath =
                     errorSource.GetReferenceValue(Common.MapName.McuECM.McuEcmErrorAssignment).Value<string>();
                 // Get EcmDetailSetting container by "refValueLastItemsPath"
-                Container multiDetailSetting2 =
-                    multiDetailSettingContainer.Where(e =>
+                Container detailSetting =
+                    detailSettingContainers.Where(e =>
                         e.ShortName.Equals(StringUtils.GetElementLastInArray(containerRefPath, '/'))).
                         Where(x => McuCommonUtils.GetParamValue<bool>(x, Common.MapName.McuECM.McuEcmErrorInterruptPE0) != true
                         && McuCommonUtils.GetParamValue<bool>(x, Common.MapName.McuECM.McuEcmErrorInterruptPE1) != true).FirstOrDefault();
                 // A fault arises only when the assigned detail setting routes to neither PE0 nor
                 // PE1. An assignment to either PE is accepted.
-                if (multiDetailSetting2 == null)
+                if (detailSetting == null)
                 {
                     continue;
                 }
@@ -193,11 +193,11 @@ namespace Elmerex.Generator.McuU2x.McuU2A6.Validation
                 string messageResult = string.Format(Resources.ERR101012_U2A8,
                     Common.MapName.McuECM.McuEcmErrorInterruptPE0,
                     Common.MapName.McuECM.McuEcmErrorInterruptPE1,
-                    multiDetailSetting2.ShortName,
+                    detailSetting.ShortName,
                     errorSource.ShortName,
                     "McuProvideRAMStateISR",
                     GetCdfFileName(),
-                    multiDetailSetting2.Path);
+                    detailSetting.Path);
                 result.Message.Add(messageResult);
             }
             return result;
