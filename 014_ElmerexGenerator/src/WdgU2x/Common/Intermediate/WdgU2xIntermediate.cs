@@ -25,12 +25,12 @@ namespace Elmerex.Generator.WdgU2x.Common.Intermediate
             double wdgClock = 0;
             // When immediate-value clocking is off, the peripheral clock is used and the reference
             // parameter is ignored.
-            bool isWDTATDelayEnable = Utils.GetParameterValue<bool>("WdgGeneral", "WdgEnableClkImmediateValue");
+            bool isClkImmediateValueEnabled = Utils.GetParameterValue<bool>("WdgGeneral", "WdgEnableClkImmediateValue");
             double wdtbTckClk = Utils.GetMcuPeripheralClock();
             var reference = Utils.GetParameterValue<string>("WdgGeneral", "WdgClockRefImmediateValue");
             // Example: "WDTBTCKI_312_5KHZ" gives 312500. An unrecognised or empty reference gives
             // zero.
-            wdgClock = !isWDTATDelayEnable ? wdtbTckClk :
+            wdgClock = !isClkImmediateValueEnabled ? wdtbTckClk :
                        "WDTBTCKI_10MHZ" == reference ? 10000000L :
                        "WDTBTCKI_312_5KHZ" == reference ? 312500L :
                        "WDTBTCKI_240KHZ" == reference ? 240000L :

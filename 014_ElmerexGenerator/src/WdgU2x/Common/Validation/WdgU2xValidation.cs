@@ -128,10 +128,10 @@ namespace Elmerex.Generator.WdgU2x.Common.Validation
             string clocksrcWdtb = Utils.GetParameterValue<string>("WdgGeneral", "WdgClockRefImmediateValue");
             // The clock reference is checked only when immediate-value clocking is enabled, which
             // matches GetWdgClock, where this flag decides whether the reference is used at all.
-            bool clockrefesvalue = Utils.GetParameterValue<bool>("WdgGeneral", "WdgEnableClkImmediateValue");
+            bool enableImmediateValue = Utils.GetParameterValue<bool>("WdgGeneral", "WdgEnableClkImmediateValue");
 
             // An empty reference is not reported here.
-            if (!string.IsNullOrEmpty(clocksrcWdtb) && clockrefesvalue)// Only validate if value is not empty
+            if (!string.IsNullOrEmpty(clocksrcWdtb) && enableImmediateValue)// Only validate if value is not empty
             {
                 // The numbered units accept only the 10 MHz and 312.5 kHz references, and unit A
                 // accepts only the 240 kHz and 1.875 kHz ones. Any other pairing, such as unit A
