@@ -235,7 +235,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
             return new BaseIntermediateItem("WDG_WDTB_UNIT_NUMBER", wdtbUnitNumber);
         }
 
-        [IntermediateItem(685, DBPath = "/WDG_MAXIMUM_TIMEOUT")]//U2A-2617
+        [IntermediateItem(685, DBPath = "/WDG_MAXIMUM_TIMEOUT")]
         protected virtual BaseIntermediateItem ComputeWdg59MaximumTimeout()
         {
             //Get max timeout
@@ -258,7 +258,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         /// </summary>
         ///
 
-        [IntermediateItem(731, DBPath = "/WDG_INITIAL_TIMEOUT")]//U2A-2617
+        [IntermediateItem(731, DBPath = "/WDG_INITIAL_TIMEOUT")]
         protected virtual BaseIntermediateItem ComputeWdg59InitialTimeout()
         {
             //Get Initial timeout
