@@ -192,7 +192,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
 
             // If the parameter value is null, the Equals call below throws NullReferenceException.
             // There is no fallback.
-            string isrCategory = (string)Utils.GetParameterValue<string>("WdgGeneral", "WdgIsrCategory");
+            string isrCategory = Utils.GetParameterValue<string>("WdgGeneral", "WdgIsrCategory");
 
             // The comparison ignores case, so "cat2" also yields STD_ON. Any other value,
             // including an empty string, yields STD_OFF.
@@ -247,7 +247,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
             double wdgMaxTimeoutValue = this.Utils.GetParameterValue<double>("WdgGeneral", "WdgMaxTimeout");
             // The cast to long drops the fraction. Without the +0.5, a value such as 49.9999 from
             // floating-point scaling would become 49 instead of 50.
-            wdgMaxTimeoutValue = (double)(wdgMaxTimeoutValue * 1000 + 0.5);
+            wdgMaxTimeoutValue = wdgMaxTimeoutValue * 1000 + 0.5;
             long maximumTimeoutValue = (long)wdgMaxTimeoutValue;
             intermediateItem = new BaseIntermediateItem("WDG_MAXIMUM_TIMEOUT", maximumTimeoutValue + "U");
             return intermediateItem;
@@ -266,7 +266,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
             // Same scaling and rounding as the maximum timeout. For example, 0.02 gives 20 + 0.5 =
             // 20.5, which truncates to 20, so the output is "20U".
             double wdgInitialTimeoutValue = this.Utils.GetParameterValue<double>("WdgGeneral", "WdgInitialTimeout");
-            wdgInitialTimeoutValue = (double)(wdgInitialTimeoutValue * 1000 + 0.5);
+            wdgInitialTimeoutValue = wdgInitialTimeoutValue * 1000 + 0.5;
             long initialTimeout = (long)wdgInitialTimeoutValue;
             intermediateItem = new BaseIntermediateItem("WDG_INITIAL_TIMEOUT", initialTimeout + "U");
             return intermediateItem;
@@ -1123,7 +1123,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         {
             BaseIntermediateItem intermediateItem = null;
 
-            string wdgActivationCodeMode = (string)Utils.GetParameterValue<string>("WdgGeneral", "WdgActivationCodeMode");
+            string wdgActivationCodeMode = Utils.GetParameterValue<string>("WdgGeneral", "WdgActivationCodeMode");
             // Removes the first "WDG_" found anywhere in the value, then the next line prefixes
             // "WDG_" again. For example, "WDG_ABC" becomes "ABC" and then "WDG_ABC". If "WDG_" is
             // absent, IndexOf returns -1 and Remove throws ArgumentOutOfRangeException. A null
@@ -1460,7 +1460,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmiscfgEInt()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
@@ -1486,7 +1486,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmincfgEInt()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
@@ -1510,7 +1510,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmdtmcfgEDelayTimer()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
@@ -1544,7 +1544,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmemkMask()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
@@ -1578,7 +1578,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmisCheckValue()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
@@ -1612,7 +1612,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmieCheckValue()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
@@ -1644,7 +1644,7 @@ namespace Elmerex.Generator.WdgCommon.Common.Intermediate
         protected virtual BaseIntermediateItem ComputeWdg59EcmmsseCheckValue()
         {
             BaseIntermediateItem intermediateItem = null;
-            string wdgErrorModeSetting = (string)this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
+            string wdgErrorModeSetting = this.Utils.GetParameterValue<string>("WdgGeneral", "WdgErrorModeSetting");
 
             if ("WDG_FE_LEVEL_INTERRUPT_MODE" == wdgErrorModeSetting)
             {
