@@ -962,9 +962,8 @@ namespace Elmerex.Generator.McuCommon.Intermediate
             double ret = 0;
             // Accuracy parameter is a percentage; dividing by 100 gives a fraction, e.g. 1.5
             // becomes 0.015. A missing parameter counts as 0%.
-            double val1Tmp = McuCommonUtils.GetParamValue<double>(ClockMonitorSettingConfCon, mon).GetValueOrDefault();
-            val1 = (double)(val1Tmp);
-            ret = (double)(val1 / 100);
+            val1 = McuCommonUtils.GetParamValue<double>(ClockMonitorSettingConfCon, mon).GetValueOrDefault();
+            ret = val1 / 100;
             return ret;
         }
         #endregion
