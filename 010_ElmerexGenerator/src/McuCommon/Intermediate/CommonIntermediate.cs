@@ -427,15 +427,15 @@ namespace Elmerex.Generator.McuCommon.Intermediate
         protected virtual BaseIntermediateItem ComputeMcuConfigSetStructure()
         {
             var container = Repo.GetContainerByDefName(Mcu, "McuModuleConfiguration");
-            int cout = 0;
+            int configSetIndex = 0;
             // Throws if there is no module configuration container. The configuration set is
             // always entry 0, matching the fixed index passed to the setting pointers.
-            var mcuConfigSetStructure = new BaseIntermediateItem(container.ShortName, cout.ToString());
+            var mcuConfigSetStructure = new BaseIntermediateItem(container.ShortName, configSetIndex.ToString());
 
             //Generate Variables,pointer
             var items = new List<BaseIntermediateItem>();
             items.Add(GenerateStartOfDbToc());
-            items.AddRange(GenerateGeneralParams(container, cout));
+            items.AddRange(GenerateGeneralParams(container, configSetIndex));
             items.AddRange(GenerateFeintNotification());
             items.AddRange(GenerateEiintNotification());
             items.AddRange(GenerateEiintDCLSNotification());
