@@ -1054,7 +1054,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             var checkResult = new ValidationResult() { ModuleId = BasicConfiguration.ModuleId, Code = 20 };
             var message = string.Empty;
             var paramPath = string.Empty;
-            var carValue = string.Empty;
+            var fileName = string.Empty;
             string val = string.Empty;
             var param = string.Empty;
 
@@ -1085,9 +1085,9 @@ namespace Elmerex.Generator.SpiCommon.Validation
                             if (ctn == null)
                             {
                                 param = item;
-                                carValue = GetFileName();
+                                fileName = GetFileName();
                                 checkResult.Type = ValidationResult.MessageType.Error;
-                                message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083020, param, refParam, val, gcnChild.ShortName, carValue, gcnChild.Path);
+                                message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083020, param, refParam, val, gcnChild.ShortName, fileName, gcnChild.Path);
                                 checkResult.Message.Add(message);
                                 //Break when error is detected at 1st instance, so not to report
                                 //multiple errors (because of same reference being checked) for same
@@ -1116,9 +1116,9 @@ namespace Elmerex.Generator.SpiCommon.Validation
                             if (gcn == null)
                             {
                                 param = item;
-                                carValue = GetFileName();
+                                fileName = GetFileName();
                                 checkResult.Type = ValidationResult.MessageType.Error;
-                                message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083020, param, refParam, val, gcnChild.ShortName, carValue, gcnChild.Path);
+                                message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083020, param, refParam, val, gcnChild.ShortName, fileName, gcnChild.Path);
                                 checkResult.Message.Add(message);
                                 //Break when error is detected at 1st instance, so not to report
                                 //multiple errors (because of same reference being checked) for same
@@ -1168,9 +1168,9 @@ namespace Elmerex.Generator.SpiCommon.Validation
                     ctn = Repository.GetContainerByShortNamePath("Dem", keyValue.Value);
                     if (ctn == null)
                     {
-                        carValue = GetFileName();
+                        fileName = GetFileName();
                         checkResult.Type = ValidationResult.MessageType.Error;
-                        message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083020, keyValue.Value, keyValue.Key, generalCfg.ShortName, generalCfg.ShortName, carValue, generalCfg.Path);
+                        message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083020, keyValue.Value, keyValue.Key, generalCfg.ShortName, generalCfg.ShortName, fileName, generalCfg.Path);
                         checkResult.Message.Add(message);
                     }
                     else { }
@@ -1188,7 +1188,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             var checkResult = new ValidationResult() { ModuleId = BasicConfiguration.ModuleId, Code = 21 };
             var message = string.Empty;
             var param = string.Empty;
-            var carValue = string.Empty;
+            var fileName = string.Empty;
 
             Container demEventParameterRefs = new Container();
             KeyValuePair<string, string> hitParamValue = new KeyValuePair<string, string>();
@@ -1231,9 +1231,9 @@ namespace Elmerex.Generator.SpiCommon.Validation
                             // message can name both parameters.
                             hitParamValue = demEventParamValues.Where(x => x.Value.Equals(param)).FirstOrDefault();
 
-                            carValue = GetFileName();
+                            fileName = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
-                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083021, param, demParam, hitParamValue.Key, "SpiDemEventParameterRefs", carValue, demEventParameterRefs.Path);
+                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083021, param, demParam, hitParamValue.Key, "SpiDemEventParameterRefs", fileName, demEventParameterRefs.Path);
                             checkResult.Message.Add(message);
 
                             break;
@@ -1260,7 +1260,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             var hasInterruptibleSeq = false;
 
             var interruptibleSeqEnable = false;
-            var carValue = string.Empty;
+            var fileName = string.Empty;
 
             IList<Container> listSeqContainer = null;
 
@@ -1278,10 +1278,10 @@ namespace Elmerex.Generator.SpiCommon.Validation
                     hasInterruptibleSeq = Utils.GetValueOfParam<bool>(container, "SpiInterruptibleSequence");
                     if (hasInterruptibleSeq)
                     {
-                        carValue = GetFileName();
+                        fileName = GetFileName();
                         checkResult.Type = ValidationResult.MessageType.Error;
                         message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083030, "SpiInterruptibleSequence", "SpiSequence", container.ShortName, "SpiLevelDelivered", "SpiGeneral",
-                                                                                    generalCfg.ShortName, "SpiInterruptibleSeqAllowed", "SpiGeneral", generalCfg.ShortName, carValue, container.Path);
+                                                                                    generalCfg.ShortName, "SpiInterruptibleSeqAllowed", "SpiGeneral", generalCfg.ShortName, fileName, container.Path);
                         checkResult.Message.Add(message);
                     }
                     else { }
@@ -1296,7 +1296,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
         {
             var checkResult = new ValidationResult() { ModuleId = BasicConfiguration.ModuleId, Code = 35 };
 
-            string carValue = string.Empty;
+            string fileName = string.Empty;
             var message = string.Empty;
             int dmaNumber = 0;
             var dmaEnable = false;
@@ -1314,9 +1314,9 @@ namespace Elmerex.Generator.SpiCommon.Validation
                     dmaNumber = container.GetChildsByDefName("SpiDma").Count;
                     if (dmaNumber == 0)
                     {
-                        carValue = GetFileName();
+                        fileName = GetFileName();
                         checkResult.Type = ValidationResult.MessageType.Error;
-                        message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083035, "SpiDma", "SpiDmaMode", "SpiGeneral", generalCfg.ShortName, carValue, container.Path);
+                        message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083035, "SpiDma", "SpiDmaMode", "SpiGeneral", generalCfg.ShortName, fileName, container.Path);
                         checkResult.Message.Add(message);
                     }
                     else { }
@@ -1331,7 +1331,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
         {
             var checkResult = new ValidationResult() { ModuleId = BasicConfiguration.ModuleId, Code = 36 };
 
-            string carValue = string.Empty;
+            string fileName = string.Empty;
             var message = string.Empty;
             var hasError = false;
             string param = string.Empty;
@@ -1396,11 +1396,11 @@ namespace Elmerex.Generator.SpiCommon.Validation
 
                     if (hasError)
                     {
-                        carValue = GetFileName();
+                        fileName = GetFileName();
                         checkResult.Type = ValidationResult.MessageType.Error;
                         // dmaContainer is the SpiDma entry where the loop stopped, which is the
                         // one that produced the duplicate.
-                        message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083036, param, "SpiDma", dmaContainer.ShortName, carValue, dmaContainer.Path);
+                        message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083036, param, "SpiDma", dmaContainer.ShortName, fileName, dmaContainer.Path);
                         checkResult.Message.Add(message);
                     }
                     else { }
@@ -1415,7 +1415,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
         {
             var checkResult = new ValidationResult() { ModuleId = BasicConfiguration.ModuleId, Code = 37 };
 
-            string carValue = string.Empty;
+            string fileName = string.Empty;
 
             var message = string.Empty;
             var dmaEnable = false;
@@ -1451,9 +1451,9 @@ namespace Elmerex.Generator.SpiCommon.Validation
                         // earlier drivers also count.
                         if (!hardwareUnitSelection.Contains(dmaHw))
                         {
-                            carValue = GetFileName();
+                            fileName = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
-                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083037, "SpiDmaHwUnit", "SpiDma", spiDmaContainer.ShortName, carValue, ctn.Path);
+                            message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083037, "SpiDmaHwUnit", "SpiDma", spiDmaContainer.ShortName, fileName, ctn.Path);
                             checkResult.Message.Add(message);
                             break;
                         }
@@ -2377,7 +2377,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             var listSpiDriverContainer = new List<Container>();
             var hasError = false;
             ItemValue checkSymb = null;
-            var carValue = string.Empty;
+            var fileName = string.Empty;
 
             var path = string.Empty;
 
@@ -2395,14 +2395,14 @@ namespace Elmerex.Generator.SpiCommon.Validation
                     checkSymb = currSpiDronContainer.GetParameterValue("SpiClockFrequencyRefImmediateValue");
                     if (checkSymb == null)
                     {
-                        carValue = GetFileName();
+                        fileName = GetFileName();
                         checkResult.Type = ValidationResult.MessageType.Error;
                         checkResult.Message.Add(string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083179,
                                                                "SpiClockFrequencyRefImmediateValue",
                                                                "SpiDriver",
                                                                "SpiEnableClkImmediateValue",
                                                                "SpiGeneral",
-                                                               carValue,
+                                                               fileName,
                                                                path));
                     }
                     else { }
@@ -2443,10 +2443,10 @@ namespace Elmerex.Generator.SpiCommon.Validation
                         // checked. A repeat inside the same driver is not reported here.
                         if (hasHwUnitList.Exists(x => x == hwUnit))
                         {
-                            var carval = GetFileName();
+                            var fileName = GetFileName();
                             checkResult.Type = ValidationResult.MessageType.Error;
                             message = string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083184, hwUnit, "SpiHwUnit", "SpiExternalDevice",
-                            containerExternalDevice.ShortName, carval, containerExternalDevice.Path);
+                            containerExternalDevice.ShortName, fileName, containerExternalDevice.Path);
                             checkResult.Message.Add(message);
                         }
                         else { }
@@ -2468,7 +2468,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
             Container generalContainer = new Container();
 
             bool hasError = false;
-            var carValue = string.Empty;
+            var fileName = string.Empty;
             // The pattern accepts a single word-character file name ending in ".h", such as
             // "Spi_Cbk.h". Paths and other extensions fail it.
             string pattern = @"^\w+\.h$";
@@ -2515,7 +2515,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
 
                     if (hasError)
                     {
-                        carValue = GetFileName();
+                        fileName = GetFileName();
                         checkResult.Type = ValidationResult.MessageType.Error;
                         checkResult.Message.Add(string.Format(Elmerex.Generator.SpiCommon.Properties.SpiResources.ERR083187,
                                                                "SpiUserCallbackHeaderFile",
@@ -2528,7 +2528,7 @@ namespace Elmerex.Generator.SpiCommon.Validation
                                                                "SpiSeqEndNotification",
                                                                "SpiSequence",
                                                                seq.ShortName,
-                                                               carValue,
+                                                               fileName,
                                                                seq.Path));
                     }
                     else { }
