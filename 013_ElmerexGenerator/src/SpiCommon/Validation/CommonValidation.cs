@@ -2375,24 +2375,24 @@ namespace Elmerex.Generator.SpiCommon.Validation
         {
             var checkResult = new ValidationResult() { ModuleId = BasicConfiguration.ModuleId, Code = 179 };
             var listSpiDriverContainer = new List<Container>();
-            var hasError = false;
+            var immediateValueEnabled = false;
             ItemValue checkSymb = null;
             var fileName = string.Empty;
 
             var path = string.Empty;
 
-            var spiGenerral = Repository.GetContainerByDefName("Spi", "SpiGeneral");
-            hasError = Utils.GetValueOfParam<bool>(spiGenerral, "SpiEnableClkImmediateValue");
+            var spiGeneral = Repository.GetContainerByDefName("Spi", "SpiGeneral");
+            immediateValueEnabled = Utils.GetValueOfParam<bool>(spiGeneral, "SpiEnableClkImmediateValue");
             listSpiDriverContainer = Repository.GetContainersByDefName("Spi", "SpiDriver").ToList();
 
-            foreach (var currSpiDronContainer in listSpiDriverContainer)
+            foreach (var currSpiDriverContainer in listSpiDriverContainer)
             {
-                path = currSpiDronContainer.Path;
-                // hasError here means the immediate clock value is enabled. In that case every
-                // driver must carry SpiClockFrequencyRefImmediateValue.
-                if (hasError)
+                path = currSpiDriverContainer.Path;
+                // With the immediate clock value enabled, every driver must carry
+                // SpiClockFrequencyRefImmediateValue.
+                if (immediateValueEnabled)
                 {
-                    checkSymb = currSpiDronContainer.GetParameterValue("SpiClockFrequencyRefImmediateValue");
+                    checkSymb = currSpiDriverContainer.GetParameterValue("SpiClockFrequencyRefImmediateValue");
                     if (checkSymb == null)
                     {
                         fileName = GetFileName();
