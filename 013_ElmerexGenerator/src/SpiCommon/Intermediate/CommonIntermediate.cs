@@ -2773,8 +2773,8 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
             long numBuf = 0;
             long dataWidth = 0;
             string hwUnit = string.Empty;
-            string chNo = string.Empty;
-            string maxunitvalue = "(\\d+)(?!.*\\d$)";
+            string channelType = string.Empty;
+            string unitNumberPattern = "(\\d+)(?!.*\\d$)";
             IBasicConfiguration config = ObjectFactory.ObjectFactory.GetInstance<IBasicConfiguration>();
             string instanceName = config.ToInstanceValue(AppendType.NameWithoutIndexAndImpl);
 
@@ -2853,13 +2853,13 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
                 }
             }
 
-            chNo = this.Utils.GetValueOfParam<string>(channelCon, "SpiChannelType");
+            channelType = this.Utils.GetValueOfParam<string>(channelCon, "SpiChannelType");
             channelID = this.Utils.GetValueOfParam<long>(channelCon, "SpiChannelId");
             numBuf = this.Utils.GetValueOfParam<long>(channelCon, "SpiIbNBuffers");
             dataWidth = this.Utils.GetValueOfParam<long>(channelCon, "SpiDataWidth");
             offset = currOffset;
 
-            if (true == chNo.Equals("IB"))
+            if (true == channelType.Equals("IB"))
             {
                 if (isChannelAsnHSPI == false)
                 {
@@ -2881,10 +2881,10 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
                     Container jobIdCon = null;
                     foreach (Container job in jobList)
                     {
-                        var list2 = job.Childs.ToList().FindAll(x => x.DefinitionRef.Contains("SpiChannelList"));
-                        foreach (Container list2_test in list2)
+                        var channelLists = job.Childs.ToList().FindAll(x => x.DefinitionRef.Contains("SpiChannelList"));
+                        foreach (Container channelList in channelLists)
                         {
-                            var tempValue = this.Utils.GetValueOfReference(list2_test, "SpiChannelAssignment");
+                            var tempValue = this.Utils.GetValueOfReference(channelList, "SpiChannelAssignment");
                             if (tempValue == channelCon.Path)
                             {
                                 jobIdCon = job;
@@ -2892,14 +2892,14 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
                         }
                     }
 
-                    string memniMmd = this.Utils.GetValueOfParam<string>(this.Repo.GetContainerByShortNamePath("Spi", this.Utils.GetValueOfReference(jobIdCon, "SpiMemoryModeAssignment")), "SpiMemoryModeSelection");
-                    string hwuni = this.Utils.GetValueOfParam<string>(this.Repo.GetContainerByShortNamePath("Spi", this.Utils.GetValueOfReference(jobIdCon, "SpiDeviceAssignment")), "SpiHwUnit");
+                    string jobMemoryMode = this.Utils.GetValueOfParam<string>(this.Repo.GetContainerByShortNamePath("Spi", this.Utils.GetValueOfReference(jobIdCon, "SpiMemoryModeAssignment")), "SpiMemoryModeSelection");
+                    string jobHwUnit = this.Utils.GetValueOfParam<string>(this.Repo.GetContainerByShortNamePath("Spi", this.Utils.GetValueOfReference(jobIdCon, "SpiDeviceAssignment")), "SpiHwUnit");
                     string tempId = this.Utils.GetValueOfParam<long>(jobIdCon, "SpiJobId").ToString();
 
-                    int.TryParse(Regex.Match(hwuni, maxunitvalue).Groups[1].Value, out index);
-                    if (hwuni.Contains("MSPI"))
+                    int.TryParse(Regex.Match(jobHwUnit, unitNumberPattern).Groups[1].Value, out index);
+                    if (jobHwUnit.Contains("MSPI"))
                     {
-                        if (memniMmd.Equals("FIXED_BUFFER_MEMORY_MODE"))
+                        if (jobMemoryMode.Equals("FIXED_BUFFER_MEMORY_MODE"))
                         {
                             res = GetMSPIpRAM(index);
                             // The Tx and Rx buffer address is the MSPI control register base, plus
@@ -2930,7 +2930,7 @@ namespace Elmerex.Generator.SpiCommon.Intermediate
                             offset += JRatio * numBuf;
                         }
                     }
-                    else if (hwuni.Contains("CSIH"))
+                    else if (jobHwUnit.Contains("CSIH"))
                     {
 						// IES Checker 2.0 suppress "Use of 'String.Format' with string constant argument."
                         returnValues[0] = string.Format("(volatile Spi{0}_DataBufferType*)Spi{1}_GaaChannelBuffer + {2}U", instanceName, instanceName, offset);
