@@ -158,7 +158,7 @@ namespace Elmerex.Generator.SpiCommon.Generation
         {
             // Maps each intermediate-data node to the resource key prefix of its comment;
             // insertion order fixes the emit order of the handle groups in the header.
-            Dictionary<string, string> springParamWithHandle = new Dictionary<string, string>()
+            Dictionary<string, string> handleGroupComments = new Dictionary<string, string>()
             {
                 { "SpiChannelHandles", "SPI_CHANNEL_HANDLE" },
                 { "SpiJobHandles", "SPI_JOB_HANDLE" },
@@ -167,7 +167,7 @@ namespace Elmerex.Generator.SpiCommon.Generation
                 { "SpiConfigurationSetHandles", "SPI_CONFIGURATION_SET_HANDLE" },
             };
             var generationItems = new List<BaseGenerationItem>();
-            foreach (var item in springParamWithHandle)
+            foreach (var item in handleGroupComments)
             {
                 // Both lookups need the node to exist; a missing handle group makes GetItemByPath
                 // return something whose Childs access fails, so every listed key is required.

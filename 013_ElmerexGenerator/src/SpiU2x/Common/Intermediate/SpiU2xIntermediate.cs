@@ -1037,7 +1037,7 @@ namespace Elmerex.Generator.SpiU2x.Common.Intermediate
         protected string GetucPhyChannelIndex(Container jobCon)
         {
             int macroId = 0;
-            string winv = string.Empty;
+            string result = string.Empty;
             string hexMatch = @"MSPI(\d)(\d)";
             string hwUnit = string.Empty;
             hwUnit = Utils.GetValueOfParam<string>(container: Repo.GetContainerByShortNamePath(configuration_name: "Spi",
@@ -1045,9 +1045,9 @@ namespace Elmerex.Generator.SpiU2x.Common.Intermediate
 
             if (int.TryParse((Regex.Match(hwUnit, hexMatch).Groups[2].Value), out macroId))
             {
-                winv = string.Format("0x{0:X2}U", macroId);
+                result = string.Format("0x{0:X2}U", macroId);
             }
-            return winv;
+            return result;
         }
         /// <summary>
         /// Maps the memory mode name to its C enum literal. An unmapped name throws
