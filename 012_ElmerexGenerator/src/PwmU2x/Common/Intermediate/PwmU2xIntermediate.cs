@@ -847,7 +847,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                 }
             }
 
-            value = $"{string.Format("0x{0:X4}U", value1)}";
+            value = string.Format("0x{0:X4}U", value1);
 
             return value;
         }
@@ -972,7 +972,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                 }
             }
 
-            value = $"{string.Format("0x{0:X4}U", value1)}";
+            value = string.Format("0x{0:X4}U", value1);
 
             return value;
         }
@@ -995,7 +995,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                 }
             }
 
-            value = $"{string.Format("0x{0:X2}U", value1)}";
+            value = string.Format("0x{0:X2}U", value1);
 
             return value;
         }
@@ -1039,11 +1039,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
             // and 16-bit C fields.
             if (!tauUnit.Contains(PwmMap.Taud))
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
 
             return value;
@@ -1079,11 +1079,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 
             if (!tauUnit.Contains(PwmMap.Taud))
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
 
             return value;
@@ -1115,11 +1115,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 
             if (!tauUnit.Contains(PwmMap.Taud))
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
 
             return value;
@@ -1150,11 +1150,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 
             if (!tauUnit.Contains(PwmMap.Taud))
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
 
             return value;
@@ -1191,11 +1191,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 
             if (!tauUnit.Contains(PwmMap.Taud))
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
 
             return value;
@@ -1227,11 +1227,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 
             if (!tauUnit.Contains(PwmMap.Taud))
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
 
             return value;
@@ -1366,11 +1366,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
             // the other types.
             if (GetTimerUnitType(timerUnit).Equals("PWM_HWIP_TAUD"))
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X8}U", value1)}";
+                value = string.Format("0x{0:X8}U", value1);
             }
 
             return value;
@@ -1407,11 +1407,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
             // that, which is the same type as the master.
             if (GetTimerUnitType(timerUnit).Equals("PWM_HWIP_TAUD"))
             {
-                value = $"{string.Format("0x{0:X4}U", value1)}";
+                value = string.Format("0x{0:X4}U", value1);
             }
             else
             {
-                value = $"{string.Format("0x{0:X2}U", value1)}";
+                value = string.Format("0x{0:X2}U", value1);
             }
 
             return value;
@@ -1528,7 +1528,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                 value1 |= 0x409;
             }
 
-            value = $"{string.Format("0x{0:X4}U", value1)}";
+            value = string.Format("0x{0:X4}U", value1);
 
             return value;
         }
@@ -1671,7 +1671,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                     // string.
                     if (regularMatch.Value.Equals(unit))
                     {
-                        value = $"{string.Format("0x{0:X2}U", value1)}";
+                        value = string.Format("0x{0:X2}U", value1);
                     }
 
                     value1 += 0x1;
@@ -1683,7 +1683,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                 {
                     if (regularMatch.Value.Equals(unit))
                     {
-                        value = $"{string.Format("0x{0:X2}U", value1)}";
+                        value = string.Format("0x{0:X2}U", value1);
                     }
 
                     value1 += 0x1;
@@ -2123,7 +2123,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
             // get pattern timer selection
             value = GetIdBySpecificPattern(diagContainer, paramName) | triggerUpdateTimingDictionaryValue.Where(trigger => trigger.Key.Equals(triggerUpdate)).FirstOrDefault().Value << PwmMap.Four;
 
-            return $"{string.Format("0x{0:X4}U", value)}";
+            return string.Format("0x{0:X4}U", value);
         }
 
         protected virtual int GetPeriodValueFromDiagUnit(Container diagContainer)
@@ -2188,7 +2188,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
                 value = Constant.INT_ONE << PwmMap.Sixteen;
             }
 
-            return $"{string.Format("0x{0:X8}UL", value)}";
+            return string.Format("0x{0:X8}UL", value);
         }
 
         protected virtual string ComputeUsDefaultPwgcnCtdr(Container diagContainer)
@@ -2197,7 +2197,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
             // The trigger delay uses the same fraction of the period. Delay 8192 with period 1000
             // gives 250.
             value = (int)diagContainer.GetParameterValue(PwmMap.PwmTriggerDelayDefault).Value<long>() * GetPeriodValueFromDiagUnit(diagContainer) >> PwmMap.Fifthteen;
-            return $"{string.Format("0x{0:X4}U", value)}";
+            return string.Format("0x{0:X4}U", value);
         }
 
         protected virtual string ConputeUsOffset(Container diagContainer)
@@ -2206,7 +2206,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
 
             value = (int)diagContainer.GetParameterValue(PwmMap.PwmOffset).Value<long>() * GetPeriodValueFromDiagUnit(diagContainer) >> PwmMap.Fifthteen;
 
-            return $"{string.Format("0x{0:X4}U", value)}";
+            return string.Format("0x{0:X4}U", value);
         }
 
         protected virtual string ConputeBlTriggerAdjustOffset(Container diagContainer)
@@ -2232,7 +2232,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Intermediate
             // the third group. Unit 1, 2 and 3 give 0x4B.
             value = GetIdBySpecificPattern(diagContainer, PwmMap.PwmAdcSelection) << PwmMap.Six | int.Parse(pwmtimerSelectionMatch.Groups[2].Value) << PwmMap.Two | int.Parse(pwmtimerSelectionMatch.Groups[3].Value);
 
-            return $"{string.Format("0x{0:X8}UL", value)}";
+            return string.Format("0x{0:X8}UL", value);
         }
 
         #endregion
