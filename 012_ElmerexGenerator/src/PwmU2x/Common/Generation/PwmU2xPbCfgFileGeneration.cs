@@ -269,7 +269,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Generation
         [ItemGenerationAttribute(Section = ItemGenerationAttribute.SectionName.GlobalDataDefinition, SectionOrder = 2)]
         protected override BaseGenerationItem[] GenPwmGlobalData()
         {
-            var generetedItems = new List<BaseGenerationItem>();
+            var generatedItems = new List<BaseGenerationItem>();
             // The diagnostic tables are appended to the config-data section only when the
             // diagnostic unit is enabled, once per run, and each name only if not yet listed.
             if (IntermediateData.GetStringDataByPath("/" + MapName.PreCompileTime.PwmDiagUnitUsed).Equals("STD_ON"))
@@ -309,7 +309,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Generation
                     // range name, which supplies its array dimension.
                     if (item.Key.Equals(MapName.PostBuildTime.PwmGaaDiagNotifyConfig))
                     {
-                        generetedItems.AddRange(structGeneration.GenStructure(item.Value,
+                        generatedItems.AddRange(structGeneration.GenStructure(item.Value,
                                                                           qualifier,
                                                                           precomment,
                                                                           MapName.PostBuildTime.PwmGaaDiagNotifyConfigRange,
@@ -317,11 +317,11 @@ namespace Elmerex.Generator.PwmU2x.Common.Generation
                     }
                     else if (item.Key.Equals(MapName.PostBuildTime.PwmGaaDiagNotiGrConfig))
                     {
-                        generetedItems.AddRange(genDiagNotiGrConfig(precomment, item.Value, qualifier));
+                        generatedItems.AddRange(genDiagNotiGrConfig(precomment, item.Value, qualifier));
                     }
                     else
                     {
-                        generetedItems.AddRange(structGeneration.GenStructure(item.Value,
+                        generatedItems.AddRange(structGeneration.GenStructure(item.Value,
                                                                             qualifier,
                                                                             precomment,
                                                                             string.Empty,
@@ -331,7 +331,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Generation
                 }
             }
 
-            return generetedItems.ToArray();
+            return generatedItems.ToArray();
         }
     }
 }

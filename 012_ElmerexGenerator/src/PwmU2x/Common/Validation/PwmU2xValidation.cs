@@ -1289,7 +1289,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
                 Code = 904
             };
             // Make list of mapping between ClkX and BaudRateClkX
-            Dictionary<string, string> taujClkFromDiagChannel = new Dictionary<string, string>()
+            Dictionary<string, string> diagClkBaudRates = new Dictionary<string, string>()
             { { PwmMap.PwmClk0, PwmMap.PwmBaudRateClk0 },
             { PwmMap.PwmClk1, PwmMap.PwmBaudRateClk1 },
             { PwmMap.PwmClk2, PwmMap.PwmBaudRateClk2 },
@@ -1315,7 +1315,7 @@ namespace Elmerex.Generator.PwmU2x.Common.Validation
 
             // A clock used by any diag channel needs its baud rate parameter in the diag unit. If
             // no diag unit exists, the check is skipped: ERR121900 reports the missing unit.
-            foreach (var clkDiagChannel in taujClkFromDiagChannel)
+            foreach (var clkDiagChannel in diagClkBaudRates)
             {
                 //If one of channel use that clock and doesn't have baudRate it will report
                 if (null != pwmDiagContainer && pwmDiagClks.Exists(clk => clk == clkDiagChannel.Key) &&
