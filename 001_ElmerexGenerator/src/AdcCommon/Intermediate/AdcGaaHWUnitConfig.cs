@@ -114,10 +114,10 @@
         var hwUnitId = Hw.GetId(true);
         var macroDec = $"ELMEREX_INTADCX{hwUnitId}I0";
         // If the macro yields no address, pEicRegAddress is not written at all.
-        var fereiMacroVal = Repo.GetAddressByMacroDefinition(macroDec);
-        if (!string.IsNullOrEmpty(fereiMacroVal))
+        var macroAddress = Repo.GetAddressByMacroDefinition(macroDec);
+        if (!string.IsNullOrEmpty(macroAddress))
         {
-          SetParam("pEicRegAddress", new ParamStruct($"(P2VAR(uint16, ADC_CONFIG_DATA, REGSPACE)){fereiMacroVal.ToUpper().Replace("X", "x")}", "define"));
+          SetParam("pEicRegAddress", new ParamStruct($"(P2VAR(uint16, ADC_CONFIG_DATA, REGSPACE)){macroAddress.ToUpper().Replace("X", "x")}", "define"));
         }
       }
 
@@ -127,10 +127,10 @@
         var id = Hw.GetId(true);
         // using 0 as group instance
         var vcrMacroDec = $"ELMEREX_ADCX{id}VCR" + $"{ 0:X2}";
-        var fereiMacroVal = Repo.GetAddressByMacroDefinition(vcrMacroDec);
-        if (!string.IsNullOrEmpty(fereiMacroVal))
+        var macroAddress = Repo.GetAddressByMacroDefinition(vcrMacroDec);
+        if (!string.IsNullOrEmpty(macroAddress))
         {
-          SetParam("pHwUnitBaseAddress", new ParamStruct($"(P2VAR(Adc_ConfigRegisters, ADC_CONFIG_DATA, REGSPACE)){fereiMacroVal.ToUpper().Replace("X", "x")}", "define"));
+          SetParam("pHwUnitBaseAddress", new ParamStruct($"(P2VAR(Adc_ConfigRegisters, ADC_CONFIG_DATA, REGSPACE)){macroAddress.ToUpper().Replace("X", "x")}", "define"));
         }
       }
 
@@ -336,27 +336,26 @@
       {
         if (AdcUtil.GetGeneralParam<bool>("AdcEnableTrackHold"))
         {
-          Dictionary<string, int> futGp = new Dictionary<string, int>
+          Dictionary<string, int> trackHoldGroupCodes = new Dictionary<string, int>
           {
             { "ADC_TH_GROUPA", 0 },
             { "ADC_TH_GROUPB", 1 },
           };
 
           int usTrackHoldSelect = 0;
-          // Despite its name this is true when self-diagnosis is disabled; its filter matches
-          // the one in SetucTrackHoldEnable.
-          bool selfDiagEnabled = !AdcUtil.GetGeneralParam<bool>("AdcEnableSelfDiag");
+          // Its filter matches the one in SetucTrackHoldEnable.
+          bool selfDiagDisabled = !AdcUtil.GetGeneralParam<bool>("AdcEnableSelfDiag");
           IEnumerable<AdcChannel> chGs = this.HardwareUnit.Groups
                                              .SelectMany(gr => gr.Channels.Where(ch => !ch.GetParam<string>("AdcChannelTrackHold").Equals("ADC_TH_DISABLED"))
-                                                                          .Where(ch => selfDiagEnabled || gr.GetParam<string>("AdcSelfDiagMode").Equals("ADC_SELF_DIAG_OFF")
+                                                                          .Where(ch => selfDiagDisabled || gr.GetParam<string>("AdcSelfDiagMode").Equals("ADC_SELF_DIAG_OFF")
                                                                                        || !ch.GetParam<bool>("AdcEnableChSelfDiag")));
           foreach (AdcChannel chG in chGs)
           {
             int idx = (int)chG.GetParam<long>("AdcChannelId");
             var trMode = chG.GetParam<string>("AdcChannelTrackHold");
             // Two bits per channel hold the group code (A=0, B=1), e.g. channel 3 in group B sets
-            // bit 6; a mode missing from futGp throws.
-            usTrackHoldSelect |= (futGp[trMode] << (idx * 2));
+            // bit 6; a mode missing from trackHoldGroupCodes throws.
+            usTrackHoldSelect |= (trackHoldGroupCodes[trMode] << (idx * 2));
           }
 
           SetParam("usTrackHoldGroupSelect", new ParamStruct($"0x{usTrackHoldSelect:X4}U", "define"));

@@ -1820,12 +1820,12 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 						foreach (var group in hw.Groups)
 						{
 							var sgidByGroup = group.GetParam<long>("AdcScanGroup");
-							var enableDmaTransfer = hw.GetParam<bool>("AdcEnableInterruptErr");
+							var enableInterruptErr = hw.GetParam<bool>("AdcEnableInterruptErr");
 							var id2 = group.GetId(false);
 							// limitcheckValues holds the groups of every config set (see
 							// GetLimitFlag). The hardware unit's AdcEnableInterruptErr
 							// flag gates the error bit.
-							if (sgid == sgidByGroup && (limitcheckValues[id2] || idErr || owErr) && enableDmaTransfer)
+							if (sgid == sgidByGroup && (limitcheckValues[id2] || idErr || owErr) && enableInterruptErr)
 							{
 								var id3 = "ADE" + hardwareId;
 								regV |= (1 << airOptions[id3]);

@@ -122,14 +122,14 @@ namespace Elmerex.Generator.AdcU2x.Common.Intermediate
 
                 // Distinct runs after OrderBy and keeps the first of each unit, so the list stays
                 // in hardware index order and the position matches the table's layout.
-                var hwTrigSfotGroup = groupDic.Where(x => trgList.Any(trg => x.Value[trg] != 0))
+                var hwTriggUnits = groupDic.Where(x => trgList.Any(trg => x.Value[trg] != 0))
                     .Select(t => t.Key.HardwareUnit)
                     .OrderBy(hw => hw.GetHwIndex())
                     .Distinct()
                     .ToList();
-                if (hwTrigSfotGroup.Contains(HardwareUnit))
+                if (hwTriggUnits.Contains(HardwareUnit))
                 {
-                    var index = hwTrigSfotGroup.IndexOf(HardwareUnit);
+                    var index = hwTriggUnits.IndexOf(HardwareUnit);
                     result = String.Format("&{0}[{1}]", "Adc_GaaPicTriggControlRegs", index);
                 }
                 else
