@@ -442,7 +442,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 		{
 			var result = new BaseIntermediateItem("ADC_REQUESTGROUP00_MASK", string.Empty);
 			var options = GetDmaRequestGroupMask();
-			var val = (int)0;
+			var val = 0;
 			if (AdcUtil.GetGeneralParam<bool>("AdcEnableDma"))
 			{
 				if (options.Keys.Contains("DMA0SEL0"))
@@ -472,7 +472,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 		{
 			var result = new BaseIntermediateItem("ADC_REQUESTGROUP01_MASK", string.Empty);
 			var options = GetDmaRequestGroupMask();
-			var val = (int)0;
+			var val = 0;
 			if (AdcUtil.GetGeneralParam<bool>("AdcEnableDma"))
 			{
 				if (options.Keys.Contains("DMA0SEL1"))
@@ -530,7 +530,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 		{
 			var result = new BaseIntermediateItem("ADC_REQUESTGROUP11_MASK", string.Empty);
 			var options = GetDmaRequestGroupMask();
-			var val = (int)0;
+			var val = 0;
 			if (AdcUtil.GetGeneralParam<bool>("AdcEnableDma"))
 			{
 				if (options.Keys.Contains("DMA1SEL1"))
@@ -1006,7 +1006,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 				// channels get 0xFF. If DMA is enabled but no scan group uses it, maxOfDmaChannel
 				// stays -1 and no entries are produced.
 				for (int i = 0; !(i > maxOfDmaChannel); i++) {
-					var val = (int)0xFF;
+					var val = 0xFF;
 
 					var id = string.Format(AdcResources.DMA_CHANNEL_ID, i);
 					if (values.Keys.Contains(i))
@@ -1062,7 +1062,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 
 				for (int i = 0; !(i > maxOfDmaChannel); i++)
 				{
-					var val = (int)0xFF;
+					var val = 0xFF;
 
 					var id = string.Format(AdcResources.DMA_CHANNEL_ID, i);
 					if (values.Keys.Contains(i))
@@ -1787,7 +1787,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 		protected virtual BaseIntermediateItem GetADC_INTERRUPT_REQUEST()
 		{
 			var result = new BaseIntermediateItem("ADC_INTERRUPT_REQUEST", string.Empty);
-			var regV = (int)0;
+			var regV = 0;
 			var gc = false;
 			var airFlag = GetAirFlag();
 			var any = false;
@@ -1861,7 +1861,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 			{
 				var getsgDmaChannel = getSGDma();
 
-				var regV = (int)0;
+				var regV = 0;
 				var airOptions = GetAIROptions();
 				foreach (var hw in ConfigSets.SelectMany((cs) => cs.HwUnits))
 				{
@@ -2080,7 +2080,7 @@ namespace Elmerex.Generator.AdcCommon.Intermediate
 
 		protected int GetHwIndex(Container hwc)
 		{
-			var hwId = (int)0;
+			var hwId = 0;
 			var key = hwc.GetParameterValue("AdcHwUnitId").Value<string>();
 			if (HwUnitInfo.ContainsKey(key))
 			{
