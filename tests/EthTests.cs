@@ -98,6 +98,15 @@ namespace Elmerex.Generator.Tests
         }
 
         [Fact]
+        public void GeneratesTwoConfigSetsWhoseControllersShareTheirIndices()
+        {
+            string set = @"(<ECUC-CONTAINER-VALUE>\s*<SHORT-NAME>EthConfigSet_)0(<[\s\S]*</ECUC-CONTAINER-VALUE>)(?=\s*</CONTAINERS>)";
+            TestRun run = Run("U2A16", "R7F702300EBBB", set, "${1}0${2}\n${1}1${2}");
+            Assert.True(run.ExitCode == 0, run.Log);
+            Assert.Contains("#define ETH_CTRL_RX_BUF_LEN_BYTE_1 (uint16)0x0000U", run.Read("include", "Eth_Cfg.h"));
+        }
+
+        [Fact]
         public void WarningStillWritesFiles()
         {
             TestRun run = Run("U2A6", "R7F702302FAFK", "ETH_NONE", "ETH_CBS");

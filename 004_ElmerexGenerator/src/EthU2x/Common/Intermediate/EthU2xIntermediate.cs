@@ -157,9 +157,9 @@ namespace Elmerex.Generator.EthU2x.Common.Intermediate
                                                   { "ETH_RX_BUF_TOTAL",         string.Format("{0}0x{1:X4}{2}",YesSchema11?"(uint16)":"",  0, YesSchema11 ? "U" : "")},
                                                   { "ETH_TX_BUF_TOTAL",         string.Format("{0}0x{1:X4}{2}",YesSchema11?"(uint16)":"",  0, YesSchema11 ? "U" : "")},
                  };
-                    // Dictionary.Add throws ArgumentException if two controllers, even in
-                    // different config sets, share the same EthCtrlIdx.
-                    multiTable.Add(ethCtrlIdx.ToString(), innerDictionary);
+                    // One row per EthCtrlIdx: a controller of another config set with the same
+                    // index shares its row.
+                    multiTable[ethCtrlIdx.ToString()] = innerDictionary;
                 }
             }
             return IntermediateHelper.CreateMultiParamStructure("ID_RESOURCE_CONFIG_U2x", multiTable, EthSpecificParameterMap["ID_RESOURCE_CONFIG_U2x"]);
