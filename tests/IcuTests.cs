@@ -78,6 +78,16 @@ namespace Elmerex.Generator.Tests
             Assert.Contains("Icu_GaaTimestampRamData[2];", pb);
         }
 
+        [Fact]
+        public void PostBuildSourcePlacesEveryRamBufferInTheNoInitSection()
+        {
+            string pb = Run("U2A16", "R7F702300EBBB").Read("src", "Icu_PBcfg.c");
+            int start = pb.IndexOf("#define ICU_START_SEC_VAR_NO_INIT_UNSPECIFIED");
+            Assert.InRange(start, 0, pb.IndexOf("Icu_GaaChannelRamData[11];"));
+            Assert.InRange(pb.IndexOf("Icu_GaaSignalMeasureRamData[3];"), 0, pb.IndexOf("#define ICU_STOP_SEC_VAR_NO_INIT_UNSPECIFIED"));
+            Assert.DoesNotContain("CONFIG_DATA_UNSPECIFIED", pb.Substring(0, pb.IndexOf("Icu_GaaEdgeCountRamData[")));
+        }
+
         [Theory]
         [InlineData("U2A16", "ERR122004", "IcuPrescalerCk0</DEFINITION-REF>", "IcuPrescalerCk0X</DEFINITION-REF>")]
         [InlineData("U2A16", "ERR122005", "IcuMaxChannel</DEFINITION-REF><VALUE>10<", "IcuMaxChannel</DEFINITION-REF><VALUE>9<")]

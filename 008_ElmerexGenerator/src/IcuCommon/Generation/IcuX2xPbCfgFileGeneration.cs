@@ -275,24 +275,23 @@ namespace Elmerex.Generator.IcuCommon.Generation
             var icuGaaEdgeCountRamData = ramAllocation.GetItemByPath(CDFDesign.IcuGaaEdgeCountRamData);
 
             // This opening marker is written with no QAC message, while the matching stop marker
-            // and the no-init markers carry the 5087 justification.
-            var globalData = $"{BasicConfiguration.ModuleName.ToUpper()}_START_SEC_{IcuMapCommon.ConfigDataUnspecified}";
+            // and the second pair carry the 5087 justification.
+            var globalData = $"{BasicConfiguration.ModuleName.ToUpper()}_START_SEC_{IcuMapCommon.VarNoInitUnspecified}";
             var qac = new Dictionary<string, string>()
             {
                 { IcuMapCommon.QacCode5087 , IcuMapCommon.QacJV01 }
             };
-            // Order matters: the channel and signal buffers sit between the START/STOP pair for
-            // the unspecified config data section, and the timestamp and edge-count buffers sit
-            // between a second START/STOP pair for the no-init section. Each buffer lands in the
-            // section whose markers enclose it, so a call moved outside its pair changes its
-            // placement.
+            // Order matters: the channel and signal buffers sit between one START/STOP pair for
+            // the no-init section, and the timestamp and edge-count buffers sit between a second
+            // pair. Each buffer lands in the section whose markers enclose it, so a call moved
+            // outside its pair changes its placement.
             returnData.AddRange(createIncludeWithDefine(globalData));
             returnData.AddRange(
                 createRamAllocation(icuChannelRamData, IcuResources.Icu_GaaChannelRamData_COMMENT));
             returnData.AddRange(
                 createRamAllocation(icuSignalRamData, IcuResources.Icu_GaaSignalMeasureRamData_COMMENT));
-            var stopHeaderConfigDataUnspe = BasicConfiguration.ModuleName.ToUpper() + "_STOP_SEC_" + IcuMapCommon.ConfigDataUnspecified;
-            returnData.AddRange(createIncludeWithDefine(stopHeaderConfigDataUnspe, qac));
+            var stopHeaderChannelRamData = BasicConfiguration.ModuleName.ToUpper() + "_STOP_SEC_" + IcuMapCommon.VarNoInitUnspecified;
+            returnData.AddRange(createIncludeWithDefine(stopHeaderChannelRamData, qac));
             var startVarNotInitUnSpec = BasicConfiguration.ModuleName.ToUpper() + "_START_SEC_" + IcuMapCommon.VarNoInitUnspecified;
             returnData.AddRange(createIncludeWithDefine(startVarNotInitUnSpec, qac));
             returnData.AddRange(
