@@ -45,14 +45,6 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
                 ObjectFactory.GetInstance<IIntermediateData>(),
                 ObjectFactory.GetInstance<IBasicConfiguration>())
         {
-            // Only this constructor loads the general parameters and the clock. The injecting
-            // constructor leaves flsUseInterrupts and timeoutMonitoringEnable null and mcuClock 0,
-            // and the timeout methods then dereference those null fields.
-            loadGeneralContainer();
-            // mcuClock is in Hz. It stays 0 when neither the immediate value nor an MCU reference
-            // yields a frequency, and every loop count derived from it then drops to the floor of
-            // 1.
-            mcuClock = CalculateMcuClock();
         }
 
         /// <summary>
@@ -70,6 +62,12 @@ namespace Elmerex.Generator.FlsCommon.Intermediate
                 interdata,
                 basicConfig)
         {
+            // Both constructors load the general parameters and the clock here.
+            loadGeneralContainer();
+            // mcuClock is in Hz. It stays 0 when neither the immediate value nor an MCU reference
+            // yields a frequency, and every loop count derived from it then drops to the floor of
+            // 1.
+            mcuClock = CalculateMcuClock();
         }
 
         /// <summary>
